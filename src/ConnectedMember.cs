@@ -1,0 +1,7 @@
+/// <summary>
+/// Connected-member record that carries only a type string.
+/// </summary>
+public class ConnectedMember
+{
+    public string type { get; set; }
+}

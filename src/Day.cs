@@ -1,0 +1,7 @@
+/// <summary>
+/// Day record that holds only a type string.
+/// </summary>
+public class Day
+{
+    public string type { get; set; }
+}

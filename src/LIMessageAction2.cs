@@ -1,0 +1,7 @@
+/// <summary>
+/// Wraps only a token model; other JSON keys are not kept.
+/// </summary>
+public class LIMessageAction2
+{
+  public TokenType legacyAuthToken { get; set; }
+}

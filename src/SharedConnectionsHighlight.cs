@@ -1,0 +1,7 @@
+/// <summary>
+/// Holds the count of shared connections read from a JSON highlight.
+/// </summary>
+public class SharedConnectionsHighlight
+{
+	public int count { get; set; }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Holds only a type string bound from JSON.
+/// </summary>
+public class SharedSecret
+{
+	public string type { get; set; }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Holds one plain text string read from a subtext field.
+/// </summary>
+public class Subtext
+{
+    public string text { get; set; }
+}
