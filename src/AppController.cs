@@ -863,7 +863,7 @@ internal sealed partial class AppController
     /// Recursive search that returns all descendants of the exact given type; subclasses do not
     /// match because GetType is compared. Deeper controls come first, then the direct children.
     /// </summary>
-    public static IEnumerable<Control> FindControlsOfType(Control control, Type type)
+    public static IEnumerable<Control> FindControlsOfType(Control control, System.Type type)
     {
         IEnumerable<Control> controls = control.Controls.Cast<Control>();
         return from x in controls.SelectMany((Control x) => AppController.FindControlsOfType(x, type)).Concat(controls)
@@ -874,7 +874,7 @@ internal sealed partial class AppController
     /// <summary>
     /// Same search as FindControlsOfType, starting from a form.
     /// </summary>
-    public static IEnumerable<Control> FindFormControlsOfType(Form control, Type type)
+    public static IEnumerable<Control> FindFormControlsOfType(Form control, System.Type type)
     {
         IEnumerable<Control> controls = control.Controls.Cast<Control>();
         return from x in controls.SelectMany((Control x) => AppController.FindControlsOfType(x, type)).Concat(controls)

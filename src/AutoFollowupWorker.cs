@@ -431,7 +431,7 @@ internal sealed partial class AutoFollowupWorker
 								// Clients rejected by ConnectionAutomation.xy against the location
 								// list are logged and marked through anl, so later passes skip
 								// them at the check above. A five-second wait follows.
-								if (!ConnectionAutomation.xy(list6, gd2.Location))
+								if (!ConnectionAutomation.IsKeywordsMatching(list6, gd2.Location))
 								{
 									ActivityLog.bro(StringTable.Lookup( -61939189) + gd2.Name + StringTable.Lookup( -61946652) + gd2.Location);
 									ProfileTracker.anl(gd2.ProfileID);

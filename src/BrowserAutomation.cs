@@ -65,14 +65,14 @@ internal sealed class BrowserAutomation
 			// is running still re-points the three shared SQLite connections based on the chosen
 			// folder. Both branches do the same work and differ only in the folder spliced into
 			// the path.
-			AppController.DeserializeOrCreate(StringTable.Lookup(-61945641) + dataFolder + StringTable.Lookup(-61945660));
+			AppController.SetConnectionString(StringTable.Lookup(-61945641) + dataFolder + StringTable.Lookup(-61945660));
 			AppController.Database = new SQLiteConnection(AppController.GetConnectionString());
 			VariableStore.Connection = new SQLiteConnection(AppController.GetConnectionString());
 			AccountData.Connection = new SQLiteConnection(AppController.GetConnectionString());
 		}
 		else
 		{
-			AppController.DeserializeOrCreate(StringTable.Lookup(-61945641) + Application.StartupPath + StringTable.Lookup(-61945660));
+			AppController.SetConnectionString(StringTable.Lookup(-61945641) + Application.StartupPath + StringTable.Lookup(-61945660));
 			AppController.Database = new SQLiteConnection(AppController.GetConnectionString());
 			VariableStore.Connection = new SQLiteConnection(AppController.GetConnectionString());
 			AccountData.Connection = new SQLiteConnection(AppController.GetConnectionString());

@@ -1135,12 +1135,12 @@ internal sealed partial class ConnectionAutomation
                                             string tabUpdateFolderName = StringTable.Lookup(-61947154);
                                             string message = a.Template;
                                             string client_message = a.ClientMessage;
-                                            // `GetMatchingMessages` returns the templates that fit
+                                            // `ProcessOtherProposal` returns the templates that fit
                                             // this listing. When it returns none, the account's
                                             // own template is used. If that is empty too, the
                                             // listing is reported to the service and left without
                                             // a proposal.
-                                            var auto_follow_who_declined = GetMatchingMessages(a, templates4d, fp);
+                                            var auto_follow_who_declined = ProcessOtherProposal(a, templates4d, fp);
 
                                             if (auto_follow_who_declined.Count <= 0)
                                             {
@@ -2090,11 +2090,11 @@ internal sealed partial class ConnectionAutomation
                                                 {
                                                     if (list_allowed_locations.Count > 0)
                                                     {
-                                                        // `MatchesAnyTerm` compares the location with the
+                                                        // `IsKeywordsMatching` compares the location with the
                                                         // allowed terms. A mismatch shows the location, then
                                                         // dismisses the listing or only delays it, depending
                                                         // on `DontInterested`.
-                                                        if (!MatchesAnyTerm(list_allowed_locations, searchItem.Location))
+                                                        if (!IsKeywordsMatching(list_allowed_locations, searchItem.Location))
                                                         {
                                                             if (AppController.EmbedProcessingForm != null)
                                                             {
@@ -2182,7 +2182,7 @@ internal sealed partial class ConnectionAutomation
 
                                                                 if (!string.IsNullOrEmpty(locationFromMessage))
                                                                 {
-                                                                    if (!MatchesAnyTerm(list_allowed_locations, locationFromMessage))
+                                                                    if (!IsKeywordsMatching(list_allowed_locations, locationFromMessage))
                                                                     {
                                                                         if (AppController.EmbedProcessingForm != null)
                                                                         {

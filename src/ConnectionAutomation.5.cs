@@ -703,7 +703,7 @@ internal sealed partial class ConnectionAutomation
                                 // minus 200 wide and 600 tall.
                                 PdfDocument document = new PdfDocument();
                                 XPdfFontOptions options = new XPdfFontOptions(PdfFontEncoding.Unicode, PdfFontEmbedding.Always);
-                                XFont font = new XFont(StringTable.Lookup(-61950226), 12, XFontStyle.Regular, options);
+                                XFont font = new XFont(StringTable.Lookup(-61950226), 12, XFontStyleEx.Regular, options);
                                 PdfPage page = document.AddPage();
                                 XGraphics gfx = XGraphics.FromPdfPage(page);
                                 XTextFormatter tf = new XTextFormatter(gfx);

@@ -225,7 +225,7 @@ internal sealed partial class ConnectionAutomation
         // The candidate templates come from xy using the prospect's JobType. An empty list leaves
         // the account-level texts in place.
         List<ClientMessageInfo> proposals =
-            xy(proposalsObject, abbProposalDataList, new FoundProposal
+            ProcessOtherProposal(proposalsObject, abbProposalDataList, new FoundProposal
             {
                 JobType = finalProposal.JobType
             });
@@ -491,7 +491,7 @@ internal sealed partial class ConnectionAutomation
         }
         BrowserAutomation.DismissPopups();
         List<ClientMessageInfo> proposals =
-            xy(replyForGettingFromDataBase, abbProposalDataList, new FoundProposal
+            ProcessOtherProposal(replyForGettingFromDataBase, abbProposalDataList, new FoundProposal
             {
                 JobType = proposal.JobType
             });

@@ -40,7 +40,7 @@ public class FilterValue
 	/// Nullable, so a reply without a count leaves null rather than 0.
 	/// </summary>
 	public int? count { get; set; }
-	public Image image { get; set; }
+	public ImageInfo image { get; set; }
 }
 
 public class FilteredRequest

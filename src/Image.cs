@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Newtonsoft.Json;
 
-public class Image
+public class ImageInfo
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private List<Artifact> artifacts_Field;

@@ -25,6 +25,7 @@ using Google.Apis.Services;
 using Google.Apis.Sheets.v4;
 using Google.Apis.Sheets.v4.Data;
 using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Remote;
 
@@ -845,7 +846,7 @@ internal sealed class InvitationWorker
             // the cycle in the outer catch.
             int dailyLimit = !string.IsNullOrEmpty(VariableStore.GetVariableByName(settingPrefix + StringTable.Lookup(-61935614)).Value) ? Convert.ToInt32(VariableStore.GetVariableByName(settingPrefix + StringTable.Lookup(-61935614)).Value) : 20;
             // This is a comma-separated list. An empty setting yields one empty string, which is
-            // passed to IsLocationAllowed as is. The SelectMany over one-item lists returns the
+            // passed to IsKeywordsMatching as is. The SelectMany over one-item lists returns the
             // split pieces unchanged and untrimmed, so a space after a comma stays part of the
             // entry.
             string allowedLocations = VariableStore.GetVariableByName(StringTable.Lookup(-61938216) + accountId.ToString() + StringTable.Lookup(-61938190)).Value;
@@ -1063,7 +1064,7 @@ internal sealed class InvitationWorker
                                 // location cannot be read is still invited.
                                 if (!string.IsNullOrEmpty(location))
                                 {
-                                    if (!ConnectionAutomation.IsLocationAllowed(locations, location))
+                                    if (!ConnectionAutomation.IsKeywordsMatching(locations, location))
                                     {
                                         ActivityLog.AddStatus(StringTable.Lookup(-61961904) + location);
                                         // A disallowed location is final: the row becomes Failed,
@@ -1432,7 +1433,7 @@ internal sealed class InvitationWorker
                                         }
                                         if (!string.IsNullOrEmpty(location))
                                         {
-                                            if (!ConnectionAutomation.IsLocationAllowed(locations, location))
+                                            if (!ConnectionAutomation.IsKeywordsMatching(locations, location))
                                             {
                                                 ActivityLog.AddStatus(StringTable.Lookup(-61961904) + location);
                                                 SetInvitationStatus(profile.ProfileID, Convert.ToInt16(AppController.SendStatus.Failed));
@@ -2314,7 +2315,7 @@ internal sealed class InvitationWorker
                                 };
                                 // A disallowed location excludes the profile permanently, not only
                                 // for this template.
-                                if (!ConnectionAutomation.IsLocationAllowed(strs1, oM.ProfileLocation))
+                                if (!ConnectionAutomation.IsKeywordsMatching(strs1, oM.ProfileLocation))
                                 {
                                     ActivityLog.AddStatus(StringTable.Lookup(-61939189) + oM.FirstName + StringTable.Lookup(-61946652) + oM.ProfileLocation);
                                     ProfileTracker.ExcludeProfile(profileUrl);

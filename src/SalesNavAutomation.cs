@@ -12,7 +12,6 @@
  * namespace-free XML in VariableStore, keyed by a prefix plus an APMFeatureNames member name.
  */
 using HtmlAgilityPack;
-using MotorCoreTemplate;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
 using PdfSharp;

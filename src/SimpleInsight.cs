@@ -19,5 +19,5 @@ public class SimpleInsight
 	[JsonProperty(PropertyName = "$type")]
 	public string Type { get; set; }
 
-	public Image image { get; set; }
+	public ImageInfo image { get; set; }
 }
