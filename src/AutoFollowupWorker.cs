@@ -83,14 +83,14 @@ internal sealed partial class AutoFollowupWorker
 					{
 						// The skip is logged, then a two-second wait runs before returning, so no
 						// other step of this pass runs.
-						ActivityLog.bro(StringTable.Lookup( -61937914));
+						ActivityLog.AddStatus(StringTable.Lookup( -61937914));
 						AppController.WaitWhileRunning(2.0);
 						return;
 					}
 				}
 				else if (timeOfDay >= timeSpan || timeOfDay <= timeSpan2)
 				{
-					ActivityLog.bro(StringTable.Lookup( -61937914));
+					ActivityLog.AddStatus(StringTable.Lookup( -61937914));
 					AppController.WaitWhileRunning(2.0);
 					return;
 				}
@@ -339,7 +339,7 @@ internal sealed partial class AutoFollowupWorker
 						string text = (Convert.ToInt32(holder.Template.TemplateName) > 1) ? StringTable.Lookup( -61938077) : string.Empty;
 						// The reported count is min(rows, Limit). With 40 rows and a limit of 15,
 						// the summary shows 15.
-						ActivityLog.brn(StringTable.Lookup( -61939086) + holder.Template.TemplateName + ((holder.Template.Duration == Convert.ToInt32(AppController.TimeUnit.Days)) ? (StringTable.Lookup( -61938145) + text) : (StringTable.Lookup( -61938069) + text)) + StringTable.Lookup( -61938133) + ((dataTable.Rows.Count > holder.Template.Limit) ? holder.Template.Limit : dataTable.Rows.Count) + StringTable.Lookup( -61937710));
+						ActivityLog.WriteHeader(StringTable.Lookup( -61939086) + holder.Template.TemplateName + ((holder.Template.Duration == Convert.ToInt32(AppController.TimeUnit.Days)) ? (StringTable.Lookup( -61938145) + text) : (StringTable.Lookup( -61938069) + text)) + StringTable.Lookup( -61938133) + ((dataTable.Rows.Count > holder.Template.Limit) ? holder.Template.Limit : dataTable.Rows.Count) + StringTable.Lookup( -61937710));
 						AppController.WaitWhileRunning(1.0);
 						// These are the messages already sent with this template. The already-sent
 						// filter checks each candidate against them, and their count is published
@@ -433,7 +433,7 @@ internal sealed partial class AutoFollowupWorker
 								// them at the check above. A five-second wait follows.
 								if (!ConnectionAutomation.xy(list6, gd2.Location))
 								{
-									ActivityLog.bro(StringTable.Lookup( -61939189) + gd2.Name + StringTable.Lookup( -61946652) + gd2.Location);
+									ActivityLog.AddStatus(StringTable.Lookup( -61939189) + gd2.Name + StringTable.Lookup( -61946652) + gd2.Location);
 									ProfileTracker.anl(gd2.ProfileID);
 									AppController.WaitWhileRunning(5.0);
 									continue;
@@ -461,7 +461,7 @@ internal sealed partial class AutoFollowupWorker
 								// The row is counted only after every filter has passed. The
 								// progress line shows it as n of min(rows, Limit).
 								num6++;
-								ActivityLog.brp(num6.ToString() + StringTable.Lookup( -61939157) + ((dataTable.Rows.Count > context.Template.Template.Limit) ? context.Template.Template.Limit : dataTable.Rows.Count));
+								ActivityLog.WriteProgress(num6.ToString() + StringTable.Lookup( -61939157) + ((dataTable.Rows.Count > context.Template.Template.Limit) ? context.Template.Template.Limit : dataTable.Rows.Count));
 								if (gd2 == null)
 								{
 									gd2 = new Profile3
@@ -470,7 +470,7 @@ internal sealed partial class AutoFollowupWorker
 										ProfileID = context.Profile.ClientProfileID
 									};
 								}
-								ActivityLog.bro(StringTable.Lookup( -61938736) + gd2.Name);
+								ActivityLog.AddStatus(StringTable.Lookup( -61938736) + gd2.Name);
 								// The proposal page is opened and popups are dismissed. The page
 								// status is then read from one attribute of an element found by
 								// tag.
@@ -488,7 +488,7 @@ internal sealed partial class AutoFollowupWorker
 									// row ends after the countdown.
 									if (webElement.GetAttribute(StringTable.Lookup( -61938691)).Contains(StringTable.Lookup( -61938707)))
 									{
-										ActivityLog.bro(StringTable.Lookup( -61938809) + gd2.Name);
+										ActivityLog.AddStatus(StringTable.Lookup( -61938809) + gd2.Name);
 										AppController.WaitWhileRunning(1.0);
 										ActivityTracker.auz(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
 										ProfileTracker.anl(gd2.ProfileID);
@@ -510,7 +510,7 @@ internal sealed partial class AutoFollowupWorker
 										if (webElement.GetAttribute(StringTable.Lookup( -61938691)).Contains(StringTable.Lookup( -61938753)))
 										{
 											text2 = StringTable.Lookup( -61938776);
-											ActivityLog.bro(StringTable.Lookup( -61938879) + gd2.Name);
+											ActivityLog.AddStatus(StringTable.Lookup( -61938879) + gd2.Name);
 											AppController.WaitWhileRunning(1.0);
 											ActivityTracker.auz(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
 											if (AppController.EmbedProcessingForm != null)
@@ -530,7 +530,7 @@ internal sealed partial class AutoFollowupWorker
 										// lacks the third marker. Nothing is recorded, so the same
 										// row returns on the next pass.
 										text2 = StringTable.Lookup( -61938543);
-										ActivityLog.bro(StringTable.Lookup( -61938917) + gd2.Name);
+										ActivityLog.AddStatus(StringTable.Lookup( -61938917) + gd2.Name);
 										AppController.WaitWhileRunning(1.0);
 										if (AppController.EmbedProcessingForm != null)
 										{
@@ -579,7 +579,7 @@ internal sealed partial class AutoFollowupWorker
 										AppController.WaitWhileRunning(5.0);
 										if (HasAmbiguousLocation(context.Profile.ClientProfileID, context.Profile.ClientName))
 										{
-											ActivityLog.bro(StringTable.Lookup( -61938879) + gd2.Name);
+											ActivityLog.AddStatus(StringTable.Lookup( -61938879) + gd2.Name);
 											AppController.WaitWhileRunning(1.0);
 											ActivityTracker.auz(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
 											ProfileTracker.anl(gd2.ProfileID);
@@ -625,7 +625,7 @@ internal sealed partial class AutoFollowupWorker
 												}
 												if (flag2)
 												{
-													ActivityLog.bro(StringTable.Lookup( -61939679));
+													ActivityLog.AddStatus(StringTable.Lookup( -61939679));
 													AppController.WaitWhileRunning(2.0);
 													if (AppController.EmbedProcessingForm != null)
 													{
@@ -652,7 +652,7 @@ internal sealed partial class AutoFollowupWorker
 										{
 											SheetsWriter.AppendTemplateLogRow(num8, gd2, context.Profile, context.Template.Template, text2, StringTable.Lookup( -61938552));
 										}
-										ActivityLog.bro(StringTable.Lookup( -61939240) + gd2.Name);
+										ActivityLog.AddStatus(StringTable.Lookup( -61939240) + gd2.Name);
 									}
 									else
 									{
@@ -660,7 +660,7 @@ internal sealed partial class AutoFollowupWorker
 										// contains the marker, the client is marked in
 										// ProfileTracker, and then that window is closed and
 										// control returns to the first.
-										ActivityLog.bro(StringTable.Lookup( -61939201) + gd2.Name);
+										ActivityLog.AddStatus(StringTable.Lookup( -61939201) + gd2.Name);
 										if (BrowserAutomation.FirefoxBrowser != null && ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count > 1)
 										{
 											((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Last());
@@ -679,7 +679,7 @@ internal sealed partial class AutoFollowupWorker
 									// Nothing is recorded, so the row stays eligible on the next
 									// pass, although it has already used one unit of the limit in
 									// this pass.
-									ActivityLog.bro(StringTable.Lookup( -61939201) + gd2.Name);
+									ActivityLog.AddStatus(StringTable.Lookup( -61939201) + gd2.Name);
 									AppController.WaitWhileRunning(1.0);
 								}
 								// Every row that reaches this point, including successful sends,
@@ -838,7 +838,7 @@ internal sealed partial class AutoFollowupWorker
 				((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[0]);
 			}
 			BrowserAutomation.NavigateTo(StringTable.Lookup( -61939433), 10, true);
-			ActivityLog.brn(StringTable.Lookup( -61938552));
+			ActivityLog.WriteHeader(StringTable.Lookup( -61938552));
 			AppController.WaitWhileRunning(2.0);
 			IWebElement webElement = BrowserAutomation.FindElementByTag(StringTable.Lookup( -61938744), null);
 			List<IWebElement> list = BrowserAutomation.FindElementsByTag(StringTable.Lookup( -61935932), webElement);
@@ -859,7 +859,7 @@ internal sealed partial class AutoFollowupWorker
 					}
 				}
 			}
-			ActivityLog.bro(StringTable.Lookup( -61935948));
+			ActivityLog.AddStatus(StringTable.Lookup( -61935948));
 			AppController.WaitWhileRunning(2.0);
 			JalnotecHttpHelper jalnotecHttpHelper = new JalnotecHttpHelper();
 			// The value scraped above becomes the header value, and one more fixed header is
@@ -959,12 +959,12 @@ internal sealed partial class AutoFollowupWorker
 									}
 								}
 							}
-							ActivityLog.bro(StringTable.Lookup( -61936452) + lIProjectConversationRoot.included.Count.ToString());
+							ActivityLog.AddStatus(StringTable.Lookup( -61936452) + lIProjectConversationRoot.included.Count.ToString());
 							AppController.WaitWhileRunning(3.0);
 						}
 						if (lIProjectConversationRoot.data != null && lIProjectConversationRoot.data.paging != null)
 						{
-							ActivityLog.bro(StringTable.Lookup( -61936452) + lIProjectConversationRoot.included.Count.ToString());
+							ActivityLog.AddStatus(StringTable.Lookup( -61936452) + lIProjectConversationRoot.included.Count.ToString());
 							AppController.WaitWhileRunning(3.0);
 							// Paging runs only when the total is above 10. The start moves past
 							// the first 10 entries and the total is capped at maxCount. With total
@@ -1067,7 +1067,7 @@ internal sealed partial class AutoFollowupWorker
 														}
 													}
 												}
-												ActivityLog.bro(StringTable.Lookup( -61936452) + lIProjectConversationRoot.included.Count.ToString());
+												ActivityLog.AddStatus(StringTable.Lookup( -61936452) + lIProjectConversationRoot.included.Count.ToString());
 												AppController.WaitWhileRunning(3.0);
 											}
 											else

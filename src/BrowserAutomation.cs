@@ -735,7 +735,7 @@ internal sealed class BrowserAutomation
 					break;
 				}
 			}
-			ActivityLog.bro(StringTable.Lookup(-61976429));
+			ActivityLog.AddStatus(StringTable.Lookup(-61976429));
 			AppController.WaitWhileRunning(2.0);
 		}
 		catch (Exception ex)

@@ -215,7 +215,7 @@ internal sealed partial class ConnectionAutomation
                                 profile.ProfileID = proposal.ClientProfileID;
                             }
 
-                            ActivityLog.LogStatus(StringTable.Lookup(-61938736) + profile.Name);
+                            ActivityLog.AddStatus(StringTable.Lookup(-61938736) + profile.Name);
 
                             // Opens the client's profile page with the timeout and flag passed
                             // straight through. Popups are then dismissed so they cannot cover the
@@ -239,7 +239,7 @@ internal sealed partial class ConnectionAutomation
                                 if (profile_status.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61938707)))
                                 {
 
-                                    ActivityLog.LogStatus(StringTable.Lookup(-61938809) + profile.Name);
+                                    ActivityLog.AddStatus(StringTable.Lookup(-61938809) + profile.Name);
                                     AppController.WaitWhileRunning(1);
                                     // `TrackFollowUp` with `true` records the profile as handled
                                     // without sending a message. This is the same flag value used
@@ -260,7 +260,7 @@ internal sealed partial class ConnectionAutomation
                                     if (profile_status.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61938753)))
                                     {
                                         style_value = StringTable.Lookup(-61938776);
-                                        ActivityLog.LogStatus(StringTable.Lookup(-61938879) + profile.Name);
+                                        ActivityLog.AddStatus(StringTable.Lookup(-61938879) + profile.Name);
                                         AppController.WaitWhileRunning(1);
                                         ActivityTracker.TrackFollowUp(proposal.ClientProfileID, pt.PersonalMessageTemplateID, true);
 
@@ -278,7 +278,7 @@ internal sealed partial class ConnectionAutomation
                                     if (!profile_status.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61938844)))
                                     {
                                         style_value = StringTable.Lookup(-61938543);
-                                        ActivityLog.LogStatus(StringTable.Lookup(-61938917) + profile.Name);
+                                        ActivityLog.AddStatus(StringTable.Lookup(-61938917) + profile.Name);
                                         AppController.WaitWhileRunning(1);
 
                                         if (AppController.EmbedProcessingForm != null)
@@ -341,20 +341,20 @@ internal sealed partial class ConnectionAutomation
                                         // were actually sent. Skipped rows and failed sends leave
                                         // it unchanged.
                                         AppController.Notification.AutoFollowupsProfilesCount++;
-                                        ActivityLog.LogStatus(StringTable.Lookup(-61939240) + profile.Name);
+                                        ActivityLog.AddStatus(StringTable.Lookup(-61939240) + profile.Name);
                                     }
                                     else
                                     {
                                         // A failed send and a missing message tab log the same
                                         // looked-up text. Neither case tracks the follow-up.
-                                        ActivityLog.LogStatus(StringTable.Lookup(-61939201) + profile.Name);
+                                        ActivityLog.AddStatus(StringTable.Lookup(-61939201) + profile.Name);
                                     }
 
                                     AppController.WaitWhileRunning(1);
                                 }
                                 else
                                 {
-                                    ActivityLog.LogStatus(StringTable.Lookup(-61939201) + profile.Name);
+                                    ActivityLog.AddStatus(StringTable.Lookup(-61939201) + profile.Name);
                                     AppController.WaitWhileRunning(1);
                                 }
 
@@ -408,14 +408,14 @@ internal sealed partial class ConnectionAutomation
             // empty list without setting `IsBusy` and without calling `UploadPendingProposals`.
             if (isBetween)
             {
-                ActivityLog.LogStatus(StringTable.Lookup(-61937914));
+                ActivityLog.AddStatus(StringTable.Lookup(-61937914));
                 AppController.WaitWhileRunning(2);
 
                 return new List<Profile3>();
             }
         }
 
-        ActivityLog.LogTitle(StringTable.Lookup(-61955218));
+        ActivityLog.WriteHeader(StringTable.Lookup(-61955218));
         AppController.WaitWhileRunning(2);
         List<Profile3> profiles = new List<Profile3>();
         // `IsBusy` stays set for the whole listing phase. It is cleared only at the end of the
@@ -479,7 +479,7 @@ internal sealed partial class ConnectionAutomation
             // one empty term.
             List<string> list_allowed_locations = allowedLocations.Split(new[] { ',' }).SelectMany(s => s.Split(new[] { ' ' })).ToList();
 
-            ActivityLog.LogStatus(StringTable.Lookup(-61955846));
+            ActivityLog.AddStatus(StringTable.Lookup(-61955846));
             // `user` supplies the user name for both name fields of the pending-item payload sent
             // from the submit flow.
             AccountRecord2 user = AccountData.FindAccountById(a.AccountID);
@@ -598,7 +598,7 @@ internal sealed partial class ConnectionAutomation
                                 // Proposals filtered out by the age check below are still part of
                                 // that count.
                                 string csDWLH = StringTable.Lookup(-61955737) + dsWDWLH.Rows.Count;
-                                ActivityLog.LogStatus(csDWLH);
+                                ActivityLog.AddStatus(csDWLH);
                                 AppController.WaitWhileRunning(2);
 
                                 int pbDWLH = 1;
@@ -652,7 +652,7 @@ internal sealed partial class ConnectionAutomation
                                         // total number of query rows, joined by a looked-up
                                         // separator.
                                         string csDWLH2 = pbDWLH.ToString() + StringTable.Lookup(-61939157) + dsWDWLH.Rows.Count;
-                                        ActivityLog.LogProgress(csDWLH2);
+                                        ActivityLog.WriteProgress(csDWLH2);
                                         pbDWLH++;
                                         // Each send has its own try, so one failing connection
                                         // request is logged and the rest still run.
@@ -677,7 +677,7 @@ internal sealed partial class ConnectionAutomation
                             if (dsWDWLH.Rows.Count > 0)
                             {
                                 string csDWLH = StringTable.Lookup(-61955737) + dsWDWLH.Rows.Count;
-                                ActivityLog.LogStatus(csDWLH);
+                                ActivityLog.AddStatus(csDWLH);
                                 AppController.WaitWhileRunning(2);
 
                                 int pbDWLH = 1;
@@ -700,7 +700,7 @@ internal sealed partial class ConnectionAutomation
                                     try
                                     {
                                         string csDWLH2 = pbDWLH.ToString() + StringTable.Lookup(-61939157) + dsWDWLH.Rows.Count;
-                                        ActivityLog.LogProgress(csDWLH2);
+                                        ActivityLog.WriteProgress(csDWLH2);
                                         pbDWLH++;
                                         SendConnectionRequest(pdr, a, templates4d);
                                         pbDWLH++;
@@ -728,8 +728,8 @@ internal sealed partial class ConnectionAutomation
                     ProcessProposals(a, templates4d);
                 }
 
-                ActivityLog.LogTitle(StringTable.Lookup(-61955218));
-                ActivityLog.LogStatus(string.Empty);
+                ActivityLog.WriteHeader(StringTable.Lookup(-61955218));
+                ActivityLog.AddStatus(string.Empty);
 
                 // Navigates to the listing page, then checks the URL. If it lacks a looked-up
                 // fragment, `IsTracking` is cleared and an empty list is returned. Later passes
@@ -1017,7 +1017,7 @@ internal sealed partial class ConnectionAutomation
                                                 {
                                                     if (a.DontInterested)
                                                     {
-                                                        ActivityLog.LogStatus(StringTable.Lookup(-61952856) + fp.Title);
+                                                        ActivityLog.AddStatus(StringTable.Lookup(-61952856) + fp.Title);
                                                         AppController.WaitWhileRunning(2);
                                                         // Dismiss sequence, reused below. It first clicks
                                                         // the looked-up action element so the form input
@@ -1109,7 +1109,7 @@ internal sealed partial class ConnectionAutomation
                                                     }
                                                     else
                                                     {
-                                                        ActivityLog.LogStatus(StringTable.Lookup(-61952856) + fp.Title);
+                                                        ActivityLog.AddStatus(StringTable.Lookup(-61952856) + fp.Title);
                                                         AppController.WaitWhileRunning(2);
 
                                                         int delay = new Random().Next(thread_sleep_from, thread_sleep_to);
@@ -1125,7 +1125,7 @@ internal sealed partial class ConnectionAutomation
 
                                             // Reaching this point means the listing passed the
                                             // include filter, or there was no include list.
-                                            ActivityLog.LogStatus(StringTable.Lookup(-61952645) + fp.Title);
+                                            ActivityLog.AddStatus(StringTable.Lookup(-61952645) + fp.Title);
                                             AppController.WaitWhileRunning(1);
 
                                             // `tabUpdateFolderName` starts as a looked-up default.
@@ -1207,7 +1207,7 @@ internal sealed partial class ConnectionAutomation
                                                         new ErrorLogger(uploadException, string.Empty);
                                                     }
 
-                                                    ActivityLog.LogStatus(StringTable.Lookup(-61952737) + fp.Title + StringTable.Lookup(-61946652) + fp.JobType);
+                                                    ActivityLog.AddStatus(StringTable.Lookup(-61952737) + fp.Title + StringTable.Lookup(-61946652) + fp.JobType);
                                                     AppController.WaitWhileRunning(2);
 
                                                     // With `DontInterested` on and the dismiss button
@@ -2017,7 +2017,7 @@ internal sealed partial class ConnectionAutomation
 
                                                                                 AppController.WaitWhileRunning(2);
 
-                                                                                ActivityLog.LogStatus(StringTable.Lookup(-61953029) + fp.Title);
+                                                                                ActivityLog.AddStatus(StringTable.Lookup(-61953029) + fp.Title);
 
                                                                                 BrowserAutomation.ClickElement(btnDontIterested);
                                                                                 AppController.WaitWhileRunning(2);
@@ -2059,7 +2059,7 @@ internal sealed partial class ConnectionAutomation
                                                                             // and nothing is clicked.
                                                                             if (AppController.EmbedProcessingForm != null)
                                                                             {
-                                                                                ActivityLog.LogStatus(StringTable.Lookup(-61953029) + fp.Title);
+                                                                                ActivityLog.AddStatus(StringTable.Lookup(-61953029) + fp.Title);
                                                                             }
 
                                                                             AppController.WaitWhileRunning(2);
@@ -2312,7 +2312,7 @@ internal sealed partial class ConnectionAutomation
 
                                                                 if (existing == null)
                                                                 {
-                                                                    ActivityLog.LogStatus(StringTable.Lookup(-61934254) + fp.Title);
+                                                                    ActivityLog.AddStatus(StringTable.Lookup(-61934254) + fp.Title);
                                                                     AppController.WaitWhileRunning(2);
 
                                                                     int new_proposal_id = SaveProposal(a.AccountID, fp.Title, fp.JobType, fp.ProposalURL, message, searchItem, consultation, true, a.SendMail, tabUpdateFolderName, IsEnabledAutoSMS);
@@ -2334,7 +2334,7 @@ internal sealed partial class ConnectionAutomation
 
                                                                     VariableStore.UpsertVariable(StringTable.Lookup(-61953147), last_row.ToString());
 
-                                                                    ActivityLog.LogProgress(VariableStore.GetVariableByName(StringTable.Lookup(-61953147)).Value);
+                                                                    ActivityLog.WriteProgress(VariableStore.GetVariableByName(StringTable.Lookup(-61953147)).Value);
 
                                                                     // In this branch the dismiss step runs whether or
                                                                     // not `DontInterested` is set.
@@ -2373,7 +2373,7 @@ internal sealed partial class ConnectionAutomation
                                                                 }
                                                                 else
                                                                 {
-                                                                    ActivityLog.LogStatus(StringTable.Lookup(-61953089) + fp.Title);
+                                                                    ActivityLog.AddStatus(StringTable.Lookup(-61953089) + fp.Title);
                                                                     AppController.WaitWhileRunning(2);
 
                                                                     if (a.DontInterested)
@@ -2425,7 +2425,7 @@ internal sealed partial class ConnectionAutomation
                                                             {
                                                                 BrowserAutomation.DismissPopups();
 
-                                                                ActivityLog.LogStatus(StringTable.Lookup(-61953112) + fp.Title);
+                                                                ActivityLog.AddStatus(StringTable.Lookup(-61953112) + fp.Title);
                                                                 AppController.WaitWhileRunning(2);
 
                                                                 var btnDontIterested = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61952899), proposal_details);
@@ -2740,7 +2740,7 @@ internal sealed partial class ConnectionAutomation
                                                             bool condition = btnadsmltApplyToMe.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61936428)) || comment_form.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61953543));
                                                             if (condition)
                                                             {
-                                                                ActivityLog.LogStatus(StringTable.Lookup(-61934254) + fp.Title);
+                                                                ActivityLog.AddStatus(StringTable.Lookup(-61934254) + fp.Title);
                                                                 AppController.WaitWhileRunning(2);
 
                                                                 // Only this path counts a real submission. The
@@ -2766,7 +2766,7 @@ internal sealed partial class ConnectionAutomation
 
                                                                 VariableStore.UpsertVariable(StringTable.Lookup(-61953147), last_row.ToString());
 
-                                                                ActivityLog.LogProgress(VariableStore.GetVariableByName(StringTable.Lookup(-61953147)).Value);
+                                                                ActivityLog.WriteProgress(VariableStore.GetVariableByName(StringTable.Lookup(-61953147)).Value);
                                                                 BrowserAutomation.DismissPopups();
 
                                                                 int delay = new Random().Next(thread_sleep_from, thread_sleep_to);
@@ -2781,7 +2781,7 @@ internal sealed partial class ConnectionAutomation
                                                                 // The form is closed, and every button whose
                                                                 // looked-up attribute and text contain looked-up
                                                                 // markers is clicked to leave the form.
-                                                                ActivityLog.LogStatus(StringTable.Lookup(-61934123) + fp.Title);
+                                                                ActivityLog.AddStatus(StringTable.Lookup(-61934123) + fp.Title);
                                                                 AppController.WaitWhileRunning(2);
 
                                                                 var closeButton = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962662), null);
@@ -2810,7 +2810,7 @@ internal sealed partial class ConnectionAutomation
                                                         }
                                                         else
                                                         {
-                                                            ActivityLog.LogStatus(StringTable.Lookup(-61934123) + fp.Title);
+                                                            ActivityLog.AddStatus(StringTable.Lookup(-61934123) + fp.Title);
                                                             AppController.WaitWhileRunning(2);
 
                                                             var closeButton = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962662), null);

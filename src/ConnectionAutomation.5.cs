@@ -421,7 +421,7 @@ internal sealed partial class ConnectionAutomation
             {
                 ss = !string.IsNullOrEmpty(VariableStore.GetVariableByName(StringTable.Lookup(-61938216) + AppController.Counter.ToString() + StringTable.Lookup(-61953671)).Value) && Convert.ToBoolean(VariableStore.GetVariableByName(StringTable.Lookup(-61938216) + AppController.Counter.ToString() + StringTable.Lookup(-61953671)).Value);
             }
-            ActivityLog.Write(StringTable.Lookup(-61938736) + fullName);
+            ActivityLog.AddStatus(StringTable.Lookup(-61938736) + fullName);
             // First bp replaces a placeholder, then template tokens are filled for fullName, then
             // eight looked-up strings are removed. The PDF text later goes through the same
             // sequence, so a change here must also be made there.
@@ -453,7 +453,7 @@ internal sealed partial class ConnectionAutomation
                 }
             }
             conversations = BrowserAutomation.FindElementsByClass(StringTable.Lookup(-61939292), frName);
-            ActivityLog.Write(StringTable.Lookup(-61936696) + fullName);
+            ActivityLog.AddStatus(StringTable.Lookup(-61936696) + fullName);
             // The input is the first match inside the first pane. With no pane or no input,
             // ifffileselect is null, nothing is typed and the method returns false.
             List<IWebElement> l = conversations.Count > 0 ? BrowserAutomation.FindElementsByClass(StringTable.Lookup(-61936672), conversations[0]) : new List<IWebElement>();
@@ -803,7 +803,7 @@ internal sealed partial class ConnectionAutomation
                         {
                             AppController.Notification.AutoFollowupsProfilesCount++;
                         }
-                        ActivityLog.Write(StringTable.Lookup(-61936843));
+                        ActivityLog.AddStatus(StringTable.Lookup(-61936843));
                     }
                     return true;
                 }

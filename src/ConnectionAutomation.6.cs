@@ -127,7 +127,7 @@ internal sealed partial class ConnectionAutomation
                 ).ToList<ProposalRecord>();
             if (proposals.Count > 0)
             {
-                ActivityLog.brn(StringTable.Lookup(-61950394) + proposals.Count.ToString());
+                ActivityLog.WriteHeader(StringTable.Lookup(-61950394) + proposals.Count.ToString());
                 foreach (ProposalRecord proposal in proposals)
                 {
                     // Each prospect has its own try block. A failure, such as a null Seniority
@@ -387,7 +387,7 @@ internal sealed partial class ConnectionAutomation
                         // again.
                         BrowserAutomation.DismissPopups();
                         BrowserAutomation.ClickElement(webElement5);
-                        ActivityLog.bro(StringTable.Lookup(-61950341));
+                        ActivityLog.AddStatus(StringTable.Lookup(-61950341));
                         webElement3 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
                         webElements = BrowserAutomation.FindElementsByClass(StringTable.Lookup(-61939292), webElement3);
                         if (webElements.Count > 1)
@@ -435,7 +435,7 @@ internal sealed partial class ConnectionAutomation
         {
             // Reached only when both the chosen and the account-level message texts are empty. The
             // URL is logged, followed by a short pause.
-            ActivityLog.brn(StringTable.Lookup(-61949974) + finalProposal.ProfileURL);
+            ActivityLog.WriteHeader(StringTable.Lookup(-61949974) + finalProposal.ProfileURL);
             AppController.WaitWhileRunning(2);
         }
     }
@@ -457,7 +457,7 @@ internal sealed partial class ConnectionAutomation
         }
         str4 = replyForGettingFromDataBase.ConnectionRequest;
 
-        ActivityLog.bro(StringTable.Lookup(-61950076) + gd.Name);
+        ActivityLog.AddStatus(StringTable.Lookup(-61950076) + gd.Name);
         BrowserAutomation.NavigateTo(proposal.ProfileURL, 10, true);
         IWebElement profileInfo = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
         if (profileInfo == null)

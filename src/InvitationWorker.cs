@@ -1010,7 +1010,7 @@ internal sealed class InvitationWorker
                             progress[3] = StringTable.Lookup(-61938133);
                             progress[4] = profiles.Count.ToString();
                             progress[5] = StringTable.Lookup(-61937710);
-                            ActivityLog.SetProgress(string.Concat(progress));
+                            ActivityLog.WriteProgress(string.Concat(progress));
                             index++;
                             // Navigates the shared browser. Every check below reads the driver's
                             // current Url, so a redirect after loading decides the outcome.
@@ -1389,7 +1389,7 @@ internal sealed class InvitationWorker
                                     progress[3] = StringTable.Lookup(-61938133);
                                     progress[4] = queue.Count.ToString();
                                     progress[5] = StringTable.Lookup(-61937710);
-                                    ActivityLog.SetProgress(string.Concat(progress));
+                                    ActivityLog.WriteProgress(string.Concat(progress));
                                     // Incremented before navigating, so a profile later rejected
                                     // for its location, or one whose send fails, still uses up the
                                     // day's allowance.
@@ -2263,7 +2263,7 @@ internal sealed class InvitationWorker
                         now3[3] = StringTable.Lookup(-61938133);
                         now3[4] = (dataTable.Rows.Count > template.Limit ? template.Limit : dataTable.Rows.Count).ToString();
                         now3[5] = StringTable.Lookup(-61937710);
-                        ActivityLog.SetHeader(string.Concat(now3));
+                        ActivityLog.WriteHeader(string.Concat(now3));
                         AppController.WaitWhileRunning(1d);
                         // Messages already recorded for this template. A profile listed here is
                         // never messaged again by this template, and the count is shown on the
@@ -2343,7 +2343,7 @@ internal sealed class InvitationWorker
                                 // or are excluded below still use up the template limit.
                                 num4++;
                                 int shownLimit = dataTable.Rows.Count > template.Limit ? template.Limit : dataTable.Rows.Count;
-                                ActivityLog.SetProgress(num4.ToString() + StringTable.Lookup(-61939157) + shownLimit.ToString());
+                                ActivityLog.WriteProgress(num4.ToString() + StringTable.Lookup(-61939157) + shownLimit.ToString());
                                 ActivityLog.AddStatus(StringTable.Lookup(-61938736) + oM.FirstName);
                                 BrowserAutomation.NavigateTo(oM.ProfileURL, 10, true);
                                 BrowserAutomation.DismissPopups();

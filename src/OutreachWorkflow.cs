@@ -76,7 +76,7 @@ internal sealed class OutreachWorkflow
 			// Writes a section header and then the prospect's name, so the log shows which profile
 			// the following lines belong to.
 			ActivityLog.WriteHeader(StringTable.Lookup(-61934351));
-			ActivityLog.Write(StringTable.Lookup(-61934360) + profile.Name);
+			ActivityLog.AddStatus(StringTable.Lookup(-61934360) + profile.Name);
 			AppController.WaitWhileRunning(1.0);
 			// The profile address is a fixed prefix from the string table followed by ProfileID;
 			// 20 and true are passed straight to NavigateTo, and the 15-second wait after it gives
@@ -159,7 +159,7 @@ internal sealed class OutreachWorkflow
 	/// </summary>
 	public static bool TrySendMessage(Profile3 profile, ProposalRecord proposal, InvitationRecord invitation, bool normalizeLineBreaks)
 	{
-		ActivityLog.Write(StringTable.Lookup(-61934464) + profile.Name);
+		ActivityLog.AddStatus(StringTable.Lookup(-61934464) + profile.Name);
 		AppController.WaitWhileRunning(3.0);
 		Random random = new Random();
 		bool flag;
@@ -293,7 +293,7 @@ internal sealed class OutreachWorkflow
 							flag = !webElement4.Text.Contains(StringTable.Lookup(-61934560));
 							if (flag)
 							{
-								ActivityLog.Write(StringTable.Lookup(-61934123) + profile.Name);
+								ActivityLog.AddStatus(StringTable.Lookup(-61934123) + profile.Name);
 								// The countdown is shown on the embedded processing form's status
 								// label when that form exists, otherwise on the standalone
 								// processing form's label.
@@ -334,7 +334,7 @@ internal sealed class OutreachWorkflow
 						bool flag21 = webElement5 == null;
 						if (flag21)
 						{
-							ActivityLog.Write(StringTable.Lookup(-61934123) + profile.Name);
+							ActivityLog.AddStatus(StringTable.Lookup(-61934123) + profile.Name);
 							AppController.ShowCountdownSeconds(num, (AppController.EmbedProcessingForm != null) ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
 							return false;
 						}
@@ -442,7 +442,7 @@ internal sealed class OutreachWorkflow
 										{
 											webElement10.Click();
 											AppController.WaitWhileRunning(10.0);
-											ActivityLog.Write(StringTable.Lookup(-61934254) + profile.Name);
+											ActivityLog.AddStatus(StringTable.Lookup(-61934254) + profile.Name);
 											return true;
 										}
 									}
@@ -455,7 +455,7 @@ internal sealed class OutreachWorkflow
 								// countdown runs before true is returned.
 								BrowserAutomation.ClickElement(webElement8);
 								AppController.WaitWhileRunning(10.0);
-								ActivityLog.Write(StringTable.Lookup(-61934254) + profile.Name);
+								ActivityLog.AddStatus(StringTable.Lookup(-61934254) + profile.Name);
 								AppController.ShowCountdownSeconds(num, (AppController.EmbedProcessingForm != null) ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
 								return true;
 							}
@@ -466,7 +466,7 @@ internal sealed class OutreachWorkflow
 						return false;
 					}
 					// Reached when neither confirmation nor the first scan opened the composer.
-					ActivityLog.Write(StringTable.Lookup(-61934123) + profile.Name);
+					ActivityLog.AddStatus(StringTable.Lookup(-61934123) + profile.Name);
 					AppController.ShowCountdownSeconds(num, (AppController.EmbedProcessingForm != null) ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
 					return false;
 				}
@@ -476,12 +476,12 @@ internal sealed class OutreachWorkflow
 					// ordinary failure, so ProcessProfile sees false rather than an exception.
 					Exception ex2 = ex;
 					ErrorLogger errorLogger = new ErrorLogger(ex2, string.Empty);
-					ActivityLog.Write(StringTable.Lookup(-61934123) + profile.Name);
+					ActivityLog.AddStatus(StringTable.Lookup(-61934123) + profile.Name);
 					AppController.ShowCountdownSeconds(num, (AppController.EmbedProcessingForm != null) ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
 					return false;
 				}
 			}
-			ActivityLog.Write(StringTable.Lookup(-61934123) + profile.Name);
+			ActivityLog.AddStatus(StringTable.Lookup(-61934123) + profile.Name);
 			AppController.ShowCountdownSeconds(num, (AppController.EmbedProcessingForm != null) ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
 			return false;
 		}
@@ -490,7 +490,7 @@ internal sealed class OutreachWorkflow
 			// The outer catch covers template substitution and the text replacements; it writes
 			// the failure line and runs the countdown, but does not pass the exception to
 			// ErrorLogger.
-			ActivityLog.Write(StringTable.Lookup(-61934123) + profile.Name);
+			ActivityLog.AddStatus(StringTable.Lookup(-61934123) + profile.Name);
 			AppController.ShowCountdownSeconds(num, (AppController.EmbedProcessingForm != null) ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
 			flag = false;
 		}
@@ -508,7 +508,7 @@ internal sealed class OutreachWorkflow
 	/// </summary>
 	private static bool TrySendInvitation(Profile3 profile, ProposalRecord proposal, InvitationRecord invitation, bool normalizeLineBreaks)
 	{
-		ActivityLog.Write(StringTable.Lookup(-61934271) + profile.Name);
+		ActivityLog.AddStatus(StringTable.Lookup(-61934271) + profile.Name);
 		AppController.WaitWhileRunning(3.0);
 		string text = AppController.ReplaceTemplateTokens(profile.Name, invitation.InvitationNote);
 		// When ProfileURL contains a given string, the placeholder is blanked; otherwise the URL
@@ -726,7 +726,7 @@ internal sealed class OutreachWorkflow
 							{
 								webElement15.Click();
 								AppController.WaitWhileRunning(10.0);
-								ActivityLog.Write(StringTable.Lookup(-61934604) + profile.Name);
+								ActivityLog.AddStatus(StringTable.Lookup(-61934604) + profile.Name);
 								return true;
 							}
 						}
@@ -736,7 +736,7 @@ internal sealed class OutreachWorkflow
 				{
 					// Failures in the page steps are logged as a failed invitation for this
 					// prospect without passing the exception to ErrorLogger.
-					ActivityLog.Write(StringTable.Lookup(-61934616) + profile.Name);
+					ActivityLog.AddStatus(StringTable.Lookup(-61934616) + profile.Name);
 					return false;
 				}
 				// Reached when no final send control matched; the note may have been typed, but
@@ -746,11 +746,11 @@ internal sealed class OutreachWorkflow
 		}
 		catch (Exception)
 		{
-			ActivityLog.Write(StringTable.Lookup(-61934616) + profile.Name);
+			ActivityLog.AddStatus(StringTable.Lookup(-61934616) + profile.Name);
 			return false;
 		}
 		// Reached only when IsRunning was false; nothing was done in the browser.
-		ActivityLog.Write(StringTable.Lookup(-61934616) + profile.Name);
+		ActivityLog.AddStatus(StringTable.Lookup(-61934616) + profile.Name);
 		return false;
 	}
 

@@ -371,7 +371,7 @@ sealed class ProfileAutomation
     {
         try
         {
-            ActivityLog.Write(StringTable.Lookup(-61938736) + profileName);
+            ActivityLog.AddStatus(StringTable.Lookup(-61938736) + profileName);
             // Token replacement runs before the removals below, so substrings that the template
             // inserts are removed as well.
             messageText = AppController.ReplaceTemplateTokens(profileName, messageText);
@@ -407,7 +407,7 @@ sealed class ProfileAutomation
 
             BrowserAutomation.ClickElement(messageButton);
             dialogs = BrowserAutomation.FindElementsByClass(StringTable.Lookup(-61939292), page);
-            ActivityLog.Write(StringTable.Lookup(-61936696) + profileName);
+            ActivityLog.AddStatus(StringTable.Lookup(-61936696) + profileName);
 
             // The first dialog found after the click is taken as the message window. If there is
             // none, inputs stays empty, messageBox is null and the method falls through to return
@@ -530,7 +530,7 @@ sealed class ProfileAutomation
                     }
                     // The send is recorded under the profileId argument, not the display name.
                     ProfileRepository3.MarkMessageSent(profileId);
-                    ActivityLog.Write(StringTable.Lookup(-61936843));
+                    ActivityLog.AddStatus(StringTable.Lookup(-61936843));
                     return true;
                 }
                 BrowserAutomation.DismissPopups();
@@ -568,7 +568,7 @@ sealed class ProfileAutomation
 
             if (LicenseValidator.ValidateLicense(StringTable.Lookup(-61937423)))
             {
-                ActivityLog.Write(StringTable.Lookup(-61937505));
+                ActivityLog.AddStatus(StringTable.Lookup(-61937505));
                 AppController.WaitWhileRunning(3d);
                 // The browser starts only after the license passes, so a gated or unlicensed call
                 // never opens it.
@@ -622,7 +622,7 @@ sealed class ProfileAutomation
                                         string profileId = link.GetAttribute(StringTable.Lookup(-61939648)).Replace(StringTable.Lookup(-61947714), string.Empty).Replace(StringTable.Lookup(-61947788), string.Empty);
                                         if (profiles.Where(x => x.ProfileID == profileId).FirstOrDefault() == null)
                                         {
-                                            ActivityLog.Write(StringTable.Lookup(-61937189) + name);
+                                            ActivityLog.AddStatus(StringTable.Lookup(-61937189) + name);
                                             ProfileRepository.SaveProfile(accountId, profileId, name, title);
                                             AppController.WaitWhileRunning(1d);
                                             // A stub holding only the ID joins the in-memory list,
@@ -664,7 +664,7 @@ sealed class ProfileAutomation
                         {
                             if (index <= maxProfiles)
                             {
-                                ActivityLog.Write(StringTable.Lookup(-61937204) + profile.Name);
+                                ActivityLog.AddStatus(StringTable.Lookup(-61937204) + profile.Name);
                                 BrowserAutomation.NavigateTo(StringTable.Lookup(-61947714) + profile.ProfileID + StringTable.Lookup(-61937158), 20, true);
                                 IWebElement section = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61937540), null);
                                 List<IWebElement> buttons = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), section);
@@ -803,7 +803,7 @@ sealed class ProfileAutomation
                     }
                 }
 
-                ActivityLog.Write(StringTable.Lookup(-61937296));
+                ActivityLog.AddStatus(StringTable.Lookup(-61937296));
                 AppController.WaitWhileRunning(3d);
                 BrowserAutomation.StartBrowser(2828, string.Empty, string.Empty);
 
@@ -851,7 +851,7 @@ sealed class ProfileAutomation
                                         {
                                             if (profiles.Where(x => x.ProfileID == profileId).FirstOrDefault() == null)
                                             {
-                                                ActivityLog.Write(StringTable.Lookup(-61937189) + name);
+                                                ActivityLog.AddStatus(StringTable.Lookup(-61937189) + name);
                                                 ProfileStore.GetOrCreateProfile(accountId, profileId, name, title);
                                                 AppController.WaitWhileRunning(1d);
                                                 // A stub with only the ID keeps a repeated
@@ -893,7 +893,7 @@ sealed class ProfileAutomation
                         {
                             if (index <= maxProfiles)
                             {
-                                ActivityLog.Write(StringTable.Lookup(-61937377) + profile.Name);
+                                ActivityLog.AddStatus(StringTable.Lookup(-61937377) + profile.Name);
                                 // The profile URL is the looked-up prefix plus the ID, with no
                                 // suffix.
                                 BrowserAutomation.NavigateTo(StringTable.Lookup(-61947714) + profile.ProfileID, 20, true);

@@ -145,7 +145,7 @@ internal sealed class SearchQueryBuilder
 		BrowserAutomation.StartBrowser(2828, string.Empty, string.Empty);
 		try
 		{
-			ActivityLog.Write(StringTable.Lookup(-61933178) + name);
+			ActivityLog.AddStatus(StringTable.Lookup(-61933178) + name);
 			// When imageUrl contains the marker, it is treated as serialized image data. After
 			// substitutions it is parsed as JSON into ProfileImage and replaced by rootUrl plus
 			// the path segment of the artifact whose width is exactly 100.
