@@ -1,3 +1,5 @@
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Outreach.Tests")]
+
 using System;
 using System.Windows.Forms;
 
