@@ -1,7 +1,7 @@
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Outreach.Tests")]
-
 using System;
 using System.Windows.Forms;
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Outreach.Tests")]
 
 internal static class Program
 {
