@@ -72,6 +72,12 @@ internal sealed partial class AppController
     private static extern bool ShowWindow(IntPtr handle, int command);
 
     /// <summary>
+    /// SQLite connection text made by placing the start-up folder between two fixed parts.
+    /// GetConnectionString and SetConnectionString are its only accessors.
+    /// </summary>
+    private static string connectionString = string.Concat(StringTable.Lookup(-61945641), Application.StartupPath, StringTable.Lookup(-61945660));
+
+    /// <summary>
     /// Built once during type initialisation. Changing the text later through SetConnectionString
     /// does not rebuild this connection.
     /// </summary>
@@ -143,12 +149,6 @@ internal sealed partial class AppController
     public static bool IsConnected = false;
 
     public static string SelectedProfile = string.Empty;
-
-    /// <summary>
-    /// SQLite connection text made by placing the start-up folder between two fixed parts.
-    /// GetConnectionString and SetConnectionString are its only accessors.
-    /// </summary>
-    private static string connectionString = string.Concat(StringTable.Lookup(-61945641), Application.StartupPath, StringTable.Lookup(-61945660));
 
     public static bool IsTracking = false;
 

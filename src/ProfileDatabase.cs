@@ -37,7 +37,7 @@ internal sealed class ProfileDatabase
 			}
 			using (AppDataContext dataContext = new AppDataContext(AppController.Database))
 			{
-				profileRecord = dataContext.GetProfiles().Where((ProfileRecord2 record) => record.ProfileID == profileId).FirstOrDefault<ProfileRecord2>();
+				profileRecord = dataContext.GetProjectDurations().Where((ProfileRecord2 record) => record.ProfileID == profileId).FirstOrDefault<ProfileRecord2>();
 				bool flag2 = profileRecord == null;
 				if (flag2)
 				{
@@ -47,7 +47,7 @@ internal sealed class ProfileDatabase
 					profileRecord.ProjectURL = projectUrl;
 					profileRecord.Duration = duration;
 					profileRecord.DurationType = durationType;
-					dataContext.GetProfiles().InsertOnSubmit(profileRecord);
+					dataContext.GetProjectDurations().InsertOnSubmit(profileRecord);
 					dataContext.SubmitChanges();
 				}
 				else
@@ -85,7 +85,7 @@ internal sealed class ProfileDatabase
 			}
 			using (AppDataContext dataContext = new AppDataContext(AppController.Database))
 			{
-				profileRecord = dataContext.GetProfiles().Where((ProfileRecord2 record) => record.ProjectURL == projectUrl).FirstOrDefault<ProfileRecord2>();
+				profileRecord = dataContext.GetProjectDurations().Where((ProfileRecord2 record) => record.ProjectURL == projectUrl).FirstOrDefault<ProfileRecord2>();
 				bool flag2 = profileRecord != null;
 				if (flag2)
 				{
@@ -122,7 +122,7 @@ internal sealed class ProfileDatabase
 			}
 			using (AppDataContext dataContext = new AppDataContext(AppController.Database))
 			{
-				profileRecord = dataContext.GetProfiles().Where((ProfileRecord2 record) => record.ProfileID == profileId).FirstOrDefault<ProfileRecord2>();
+				profileRecord = dataContext.GetProjectDurations().Where((ProfileRecord2 record) => record.ProfileID == profileId).FirstOrDefault<ProfileRecord2>();
 			}
 		}
 		catch (Exception)
@@ -145,7 +145,7 @@ internal sealed class ProfileDatabase
 		{
 			using (AppDataContext dataContext = new AppDataContext(AppController.Database))
 			{
-				return dataContext.GetProfiles().ToList<ProfileRecord2>();
+				return dataContext.GetProjectDurations().ToList<ProfileRecord2>();
 			}
 		}
 		catch (Exception ex)
