@@ -53,7 +53,7 @@ public class AntiAbuseMetadata
 	private GeoLocationBackfilled dbb;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private TagType dbc;
+	private VersionTag dbc;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private Premium dbd;
@@ -98,7 +98,7 @@ public class AntiAbuseMetadata
 	private LastNamePronunciationHint dbq;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private NameType dbr;
+	private FirstName dbr;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private FirstNamePronunciationHint dbs;
@@ -296,11 +296,11 @@ public class AntiAbuseMetadata
 	}
 
 	/// <summary>
-	/// The key is versionTag but the value type is TagType, so the value parsed from that key ends
+	/// The key is versionTag and the value type is VersionTag, so the value parsed from that key ends
 	/// up in dbc.
 	/// </summary>
 	[JsonProperty("/versionTag")]
-	public TagType VersionTag
+	public VersionTag VersionTag
 	{
 		get
 		{
@@ -431,7 +431,7 @@ public class AntiAbuseMetadata
 
 	/// <summary>
 	/// Both /lastName here and /memorialized below are read as Kind, while /firstName uses
-	/// NameType. Any change to Kind therefore changes how both of those keys are read.
+	/// FirstName. Any change to Kind therefore changes how both of those keys are read.
 	/// </summary>
 	[JsonProperty("/lastName")]
 	public Kind LastName
@@ -503,7 +503,7 @@ public class AntiAbuseMetadata
 	}
 
 	[JsonProperty("/firstName")]
-	public NameType FirstName
+	public FirstName FirstName
 	{
 		get
 		{

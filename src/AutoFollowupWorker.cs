@@ -1007,10 +1007,10 @@ internal sealed partial class AutoFollowupWorker
 											LIProjectConversationRoot lIProjectConversationRoot2 = (LIProjectConversationRoot)dataContractJsonSerializer2.ReadObject(stream2);
 											if (lIProjectConversationRoot2.included != null)
 											{
-												// Later pages use a different filter and accept only
+												// Later pages use the same filter but accept only
 												// the first title marker, with no excluding-marker
 												// check.
-												lIProjectConversationRoot2.included = lIProjectConversationRoot2.included.Where(IncludedFilterThree).ToList();
+												lIProjectConversationRoot2.included = lIProjectConversationRoot2.included.Where(IncludedFilterTwo).ToList();
 												foreach (LIProjectConversationIncluded item3 in lIProjectConversationRoot2.included)
 												{
 													if (item3.insights != null)

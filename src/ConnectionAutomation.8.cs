@@ -179,10 +179,10 @@ internal sealed partial class ConnectionAutomation
 
         Profile3 accountDetails = GetOrCreateProfile(StringTable.Lookup(-61948228));
         JalnotecHttpHelper httpHelper = new JalnotecHttpHelper();
-        string baseUrl = GetProfinderBaseUrl();
+        string baseUrl = GetSourceAccountID();
         string sampleMessage = File.ReadAllText(@"D:\VCREPO\Galvetia\Jalnotec-Source\ProfinderExecutables\ML_Profinder_Web_Automation\bin\Debug\sample.txt");
 
-        ClientMessagingRoot projectInfo = GetProfinderProjectInfo(httpHelper, foundProposal.ID, baseUrl);
+        ClientMessagingRoot projectInfo = getClientReceiverDetails(httpHelper, foundProposal.ID, baseUrl);
 
         string postURL = "https://messaging.service.example/api/sendmessage";
 

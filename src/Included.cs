@@ -44,11 +44,11 @@ public class Included
     private string publicIdentifier_Field;
 
     /// <summary>
-    /// Reuses the MessagingRecipientsSearchPicture model rather than a class of its own, so changes
+    /// Reuses the MessagingRecipientsResultPicture model rather than a class of its own, so changes
     /// to that class also change how this entry parses.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private MessagingRecipientsSearchPicture picture_Field;
+    private MessagingRecipientsResultPicture picture_Field;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string trackingId_Field;
@@ -149,7 +149,7 @@ public class Included
         }
     }
 
-    public MessagingRecipientsSearchPicture picture
+    public MessagingRecipientsResultPicture picture
     {
         get
         {

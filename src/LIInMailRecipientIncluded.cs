@@ -80,7 +80,7 @@ public class LIInMailRecipientIncluded
   public string versionTag { get; set; }
   public string firstName { get; set; }
   public ProfilePicture profilePicture { get; set; }
-  public Category geoLocation { get; set; }
+  public GeoLocation geoLocation { get; set; }
   [JsonProperty("*privacySettings")]
   public string PrivacySettings { get; set; }
   public object tempStatus { get; set; }
@@ -92,8 +92,8 @@ public class LIInMailRecipientIncluded
   public string educationCardUrn { get; set; }
   public bool? iweWarned { get; set; }
   /// <summary>
-  /// Both relationship properties below share the TargetType model.
+  /// Each relationship property below has its own model; both models read "type" into TargetType.
   /// </summary>
-  public TargetType memberRelationshipUnion { get; set; }
-  public TargetType memberRelationshipData { get; set; }
+  public MemberRelationshipUnion memberRelationshipUnion { get; set; }
+  public MemberRelationshipData memberRelationshipData { get; set; }
 }

@@ -3,5 +3,5 @@
 /// </summary>
 public class LIMessageAction2
 {
-  public TokenType legacyAuthToken { get; set; }
+  public LegacyAuthToken legacyAuthToken { get; set; }
 }

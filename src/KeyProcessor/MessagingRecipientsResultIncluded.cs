@@ -51,12 +51,11 @@ namespace KeyProcessor
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _publicIdentifier;
         /// <summary>
-        /// Typed as MessagingRecipientsSearchPicture, the picture shape used in search results, so
-        /// a picture in this record must have the same JSON layout as one in recipient search
-        /// results.
+        /// Typed as MessagingRecipientsResultPicture, the picture shape that Included uses too, so
+        /// a picture in this record must have the same JSON layout as one in an Included entry.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private MessagingRecipientsSearchPicture _picture;
+        private MessagingRecipientsResultPicture _picture;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _trackingId;
         /// <summary>
@@ -329,7 +328,7 @@ namespace KeyProcessor
             }
         }
 
-        public MessagingRecipientsSearchPicture picture
+        public MessagingRecipientsResultPicture picture
         {
             get
             {

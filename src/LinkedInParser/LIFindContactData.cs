@@ -9,7 +9,7 @@ namespace LinkedInParser
 {
     public class LIFindContactData
     {
-        private Metadata metadataValue;
+        private LIFindContactMetadata metadataValue;
 
         private string entityUrnValue;
 
@@ -23,7 +23,7 @@ namespace LinkedInParser
 
         private string typeValue;
 
-        public Metadata metadata
+        public LIFindContactMetadata metadata
         {
             get { return this.metadataValue; }
             set { this.metadataValue = value; }

@@ -1,0 +1,9 @@
+/// <summary>
+/// Fields and baseType pair for an anonymous recipe.
+/// </summary>
+public class ComLinkedinDecoRecipeAnonymousAnon1918694303
+{
+    public Fields fields { get; set; }
+
+    public string baseType { get; set; }
+}
