@@ -82,3 +82,13 @@ internal sealed class Dialogs : IDisposable
         this.running = false;
     }
 }
+
+internal static class Handler
+{
+    /// <summary>Runs a form's or control's own event handler, as a click on it would.</summary>
+    public static void Click(object target, string handler)
+    {
+        target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+            .Invoke(target, new object[] { target, EventArgs.Empty });
+    }
+}
