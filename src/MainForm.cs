@@ -1,11 +1,13 @@
 /*
  * The main window that frmValidate shows after a successful validation. Load reads the shared
  * settings and makes the first stored account the current one (AppController.Counter). One tab
- * each hosts the keyword reply editor, the follow-up message editor and the attachment panel. The
- * run area starts the chosen workflow on a background worker with its own processing window, which
- * it assigns to AppController.EmbedProcessingForm for the run; Stop clears the run flag through
- * AppController.KillBrowserProcesses, which ends every wait. frmValidate stays hidden as the
- * Application.Run form, so closing this window ends the program.
+ * each hosts the keyword reply editor, the follow-up message editor and the attachment panel,
+ * beside a list of the records it keeps; a selected record loads into the editor, and the list
+ * refreshes after each save or delete. The run area starts the chosen workflow on a background
+ * worker with its own processing window, which it assigns to AppController.EmbedProcessingForm
+ * for the run; Stop clears the run flag through AppController.KillBrowserProcesses, which ends
+ * every wait. frmValidate stays hidden as the Application.Run form, so closing this window ends
+ * the program.
  */
 using System;
 using System.Collections.Generic;
@@ -30,6 +32,18 @@ public class MainForm : Form
 	private MultiProposalMessageFollowups multiProposalMessageFollowups;
 
 	private DownloadPanel downloadPanel;
+
+	private ListBox lstResponses;
+
+	private ListBox lstFollowups;
+
+	private ListBox lstAttachments;
+
+	private List<MultiResponse2> responses;
+
+	private List<AutoFollowUpTemplate> followups;
+
+	private List<AttachmentFile> attachments;
 
 	private ComboBox cmbWorkflow;
 
@@ -119,6 +133,105 @@ public class MainForm : Form
 		{
 			AppController.Counter = account.AccountID;
 		}
+		this.RefreshResponses();
+		this.RefreshFollowups();
+		this.RefreshAttachments();
+	}
+
+	/// <summary>
+	/// Lists the records after a "New" entry and selects that entry, which puts up a blank editor.
+	/// </summary>
+	private static void ListRecords<T>(ListBox list, List<T> records, Func<T, string> text)
+	{
+		list.Items.Clear();
+		list.Items.Add("New");
+		foreach (T record in records)
+		{
+			list.Items.Add(text(record));
+		}
+		list.SelectedIndex = 0;
+	}
+
+	private void RefreshResponses()
+	{
+		this.responses = KeywordMessageStore.GetAllMessages();
+		ListRecords(this.lstResponses, this.responses, r => r.Keywords);
+	}
+
+	private void RefreshFollowups()
+	{
+		this.followups = TemplateRepository.ListByType(AppController.Counter, Convert.ToInt32(AppController.ProposalKind.Proposals));
+		ListRecords(this.lstFollowups, this.followups, t => t.Message);
+	}
+
+	private void RefreshAttachments()
+	{
+		this.attachments = UploadRecordRepository.GetRecordsByTemplate(0, Convert.ToInt32(AppController.FollowupKind.ClientMessaging));
+		ListRecords(this.lstAttachments, this.attachments, a => a.FileAbsolutePath);
+	}
+
+	/// <summary>
+	/// The editors take their record once, before they show: a new record hides Delete for good,
+	/// and the attachment panel reads its template when it loads. So each selection puts a fresh
+	/// editor in the old one's place.
+	/// </summary>
+	private static T Replace<T>(T old, T editor) where T : Control
+	{
+		editor.Dock = DockStyle.Fill;
+		old.Parent.Controls.Add(editor);
+		editor.BringToFront();
+		old.Dispose();
+		return editor;
+	}
+
+	private void lstResponses_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		if (this.lstResponses.SelectedIndex < 0)
+		{
+			return;
+		}
+		// "New" gives id 0 and keeps the editor's own first keyword.
+		MultiResponse editor = new MultiResponse();
+		MultiResponse2 row = (this.lstResponses.SelectedIndex > 0) ? this.responses[this.lstResponses.SelectedIndex - 1] : new MultiResponse2();
+		editor.KeywordID = row.KeywordID;
+		if (row.KeywordID > 0)
+		{
+			editor.Keywords = row.Keywords;
+			editor.Message = row.Message;
+		}
+		editor.ConfirmAddUpdateCompleted += id => this.RefreshResponses();
+		this.multiResponse = Replace(this.multiResponse, editor);
+	}
+
+	private void lstFollowups_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		if (this.lstFollowups.SelectedIndex < 0)
+		{
+			return;
+		}
+		MultiProposalMessageFollowups editor = new MultiProposalMessageFollowups();
+		AutoFollowUpTemplate row = (this.lstFollowups.SelectedIndex > 0) ? this.followups[this.lstFollowups.SelectedIndex - 1] : new AutoFollowUpTemplate();
+		editor.KeywordID = row.PersonalMessageTemplateID;
+		editor.Message = row.Message;
+		editor.ConfirmAddUpdateCompleted += id => this.RefreshFollowups();
+		this.multiProposalMessageFollowups = Replace(this.multiProposalMessageFollowups, editor);
+	}
+
+	private void lstAttachments_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		if (this.lstAttachments.SelectedIndex < 0)
+		{
+			return;
+		}
+		// "New" gives record 0 and no file, so Browse has no earlier file to delete.
+		DownloadPanel panel = new DownloadPanel();
+		AttachmentFile row = (this.lstAttachments.SelectedIndex > 0) ? this.attachments[this.lstAttachments.SelectedIndex - 1] : new AttachmentFile();
+		panel.SetItemType(Convert.ToInt32(AppController.FollowupKind.ClientMessaging));
+		panel.SetSelectedIndex(0);
+		panel.SetPendingCount(row.RecordID);
+		panel.SetFilePath(row.FileAbsolutePath);
+		panel.AddValueChangedHandler(id => this.RefreshAttachments());
+		this.downloadPanel = Replace(this.downloadPanel, panel);
 	}
 
 	private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -142,6 +255,9 @@ public class MainForm : Form
 		this.multiResponse = new MultiResponse();
 		this.multiProposalMessageFollowups = new MultiProposalMessageFollowups();
 		this.downloadPanel = new DownloadPanel();
+		this.lstResponses = new ListBox();
+		this.lstFollowups = new ListBox();
+		this.lstAttachments = new ListBox();
 		this.cmbWorkflow = new ComboBox();
 		this.btnStart = new Button();
 		this.btnStop = new Button();
@@ -163,12 +279,25 @@ public class MainForm : Form
 		this.downloadPanel.SetPendingCount(0);
 		this.downloadPanel.Dock = DockStyle.Fill;
 		this.downloadPanel.Name = "downloadPanel";
+		// Each tab lists its editor's records on the left; selecting one loads it into the editor.
+		this.lstResponses.Dock = DockStyle.Left;
+		this.lstResponses.Name = "lstResponses";
+		this.lstResponses.SelectedIndexChanged += this.lstResponses_SelectedIndexChanged;
+		this.lstFollowups.Dock = DockStyle.Left;
+		this.lstFollowups.Name = "lstFollowups";
+		this.lstFollowups.SelectedIndexChanged += this.lstFollowups_SelectedIndexChanged;
+		this.lstAttachments.Dock = DockStyle.Left;
+		this.lstAttachments.Name = "lstAttachments";
+		this.lstAttachments.SelectedIndexChanged += this.lstAttachments_SelectedIndexChanged;
 		responsePage.Name = "responsePage";
 		responsePage.Controls.Add(this.multiResponse);
+		responsePage.Controls.Add(this.lstResponses);
 		followupPage.Name = "followupPage";
 		followupPage.Controls.Add(this.multiProposalMessageFollowups);
+		followupPage.Controls.Add(this.lstFollowups);
 		attachmentPage.Name = "attachmentPage";
 		attachmentPage.Controls.Add(this.downloadPanel);
+		attachmentPage.Controls.Add(this.lstAttachments);
 		this.tabEditors.Location = new Point(8, 8);
 		this.tabEditors.Name = "tabEditors";
 		this.tabEditors.Size = new Size(620, 480);

@@ -100,12 +100,65 @@ public class MultiProposalMessageFollowups : global::System.Windows.Forms.UserCo
         }
     }
 
+    /// <summary>
+    /// Saves the proposals follow-up of the current account: the delay number is the template
+    /// name, which the follow-up worker reads as the age threshold, the unit list gives the
+    /// AppController.TimeUnit, the condition list the AppController.ClientFilter, the option the
+    /// auto-connect flag and the order list the category. Seniority starts empty, since the worker
+    /// splits it. KeywordID chooses insert or update, and listeners then get the KeywordID, as in
+    /// the keyword reply editor.
+    /// </summary>
     private void SaveButton_Click(object sender, global::System.EventArgs e)
     {
+        try
+        {
+            global::TemplateRepository.SaveTemplate(new global::AutoFollowUpTemplate
+            {
+                PersonalMessageTemplateID = this.KeywordID,
+                AccountID = global::AppController.Counter,
+                Type = global::System.Convert.ToInt32(global::AppController.ProposalKind.Proposals),
+                TemplateName = this.delayNumericUpDown.Value.ToString(),
+                Duration = this.delayUnitComboBox.SelectedIndex,
+                ClientType = this.conditionComboBox.SelectedIndex,
+                AutoConnect = this.optionCheckBox.Checked,
+                CategoryID = this.orderComboBox.SelectedIndex,
+                Message = this.messageTextBox.Text,
+                Seniority = string.Empty
+            });
+            global::System.Windows.Forms.MessageBox.Show("Follow-up completed.");
+            if (this.ConfirmAddUpdateCompleted != null)
+            {
+                this.ConfirmAddUpdateCompleted(this.KeywordID);
+            }
+        }
+        catch (global::System.Exception ex)
+        {
+            global::System.Windows.Forms.MessageBox.Show(ex.Message);
+        }
     }
 
+    /// <summary>
+    /// Does nothing unless the user answers Yes; then deletes the template with the current
+    /// KeywordID and gives listeners 0.
+    /// </summary>
     private void DeleteButton_Click(object sender, global::System.EventArgs e)
     {
+        try
+        {
+            if (global::System.Windows.Forms.MessageBox.Show("Are you sure want to delete ?", "Confirmation", global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question) == global::System.Windows.Forms.DialogResult.Yes)
+            {
+                global::TemplateRepository.DeleteTemplate(this.KeywordID);
+                global::System.Windows.Forms.MessageBox.Show("Follow-up successfully deleted");
+                if (this.ConfirmAddUpdateCompleted != null)
+                {
+                    this.ConfirmAddUpdateCompleted(0);
+                }
+            }
+        }
+        catch (global::System.Exception ex)
+        {
+            global::System.Windows.Forms.MessageBox.Show(ex.Message);
+        }
     }
 
     protected override void Dispose(bool disposing)

@@ -2,7 +2,7 @@
  * Stores upload records for templates through a DbLinq data context over the shared
  * AppController.Database connection. Every method opens that connection only if it is closed, and
  * closes it in its finally block, so each call leaves it closed whatever happens. SaveRecord
- * inserts or updates a row and then reads back through GetRecordsByTemplate. DeleteRecord removes
+ * inserts or updates a row and then reads back through GetRecordByAbsolutePath. DeleteRecord removes
  * rows first and their files on disk second. Failures are swallowed and become default results: 0,
  * an empty list or null.
  */
@@ -44,7 +44,7 @@ sealed class UploadRecordRepository
                                     where p.RecordID == recordid
                                     select p).FirstOrDefault();
                     // A positive id that matches no row changes nothing, yet SubmitChanges still
-                    // runs and an id is still returned.
+                    // runs.
                     if (uploadedfile != null)
                     {
                         uploadedfile.FileRelativePath = filerelativepath;
@@ -52,10 +52,9 @@ sealed class UploadRecordRepository
                     }
                 }
                 db.SubmitChanges();
-                // Returns the RecordID of the first record listed for this template and upload
-                // type, which is not necessarily the one just saved. If that list is empty,
-                // indexing throws, the catch shows the message, and the method returns 0.
-                return GetRecordsByTemplate(templateid, uploadtypeid)[0].RecordID;
+                // Reads the saved record back by its absolute path, which the panel keeps unique.
+                // If no record has it, the catch shows the message and the method returns 0.
+                return GetRecordByAbsolutePath(fileabsolutepath).RecordID;
             }
         }
         catch(Exception ex)
