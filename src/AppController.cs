@@ -216,10 +216,10 @@ internal sealed partial class AppController
     /// </summary>
     public static void ShowCountdown(string configName, ref Ambiance_Label label)
     {
-        int from = SearchConfig.GetDelay(configName).Time;
+        int from = SearchConfig.GetSetting(configName).Time;
         // Random.Next below throws when TimeTo is less than Time, so the delay settings must keep
         // TimeTo at or above Time.
-        int to = Convert.ToInt32(SearchConfig.GetDelay(configName).TimeTo);
+        int to = Convert.ToInt32(SearchConfig.GetSetting(configName).TimeTo);
         bool inMinutes = configName == StringTable.Lookup(-61945713) || configName == StringTable.Lookup(-61945671) || configName == StringTable.Lookup(-61945772) || configName == StringTable.Lookup(-61945777) || configName == StringTable.Lookup(-61945732) || configName == StringTable.Lookup(-61945837);
         // Minute-based settings are turned into seconds before the random draw, so the range
         // itself is scaled as well.

@@ -213,12 +213,12 @@ internal sealed partial class AutoFollowupWorker
 					GatherProjectDurations(accountId, list4, StringTable.Lookup( -61938684), num2 * 10);
 					VariableStore.UpsertVariable(StringTable.Lookup( -61938586), System.DateTime.Now.ToString());
 				}
-				// The list from ProfileTracker.fqh is passed to the list overload of
-				// ProfileTracker.anl only when it is non-null and non-empty.
-				List<ExcludedProfile> list5 = ProfileTracker.fqh();
+				// The list from ProfileTracker.GetExcludedProfiles is passed to the list overload of
+				// ProfileTracker.ExcludeProfile only when it is non-null and non-empty.
+				List<ExcludedProfile> list5 = ProfileTracker.GetExcludedProfiles();
 				if (list5 != null && list5.Count > 0)
 				{
-					ProfileTracker.anl(list5);
+					ProfileTracker.ExcludeProfile(list5);
 				}
 				// This sheet import runs only when its variable is set and a credential exists.
 				// CurrentSheetInfo was assigned above under that same credential condition, so its
@@ -235,7 +235,7 @@ internal sealed partial class AutoFollowupWorker
 					if (values.Count > 1)
 					{
 						// Reading starts at index 1 so that the header row is skipped. Each later
-						// row's first cell is passed to ProfileTracker.anl, the same call the loop
+						// row's first cell is passed to ProfileTracker.ExcludeProfile, the same call the loop
 						// below uses to mark a client as handled.
 						for (int n = 1; n < values.Count; n++)
 						{
@@ -243,7 +243,7 @@ internal sealed partial class AutoFollowupWorker
 							{
 								// A row with no cells throws when indexed. The inner catch logs it
 								// and the loop continues with the next row.
-								ProfileTracker.anl(values[n][0].ToString());
+								ProfileTracker.ExcludeProfile(values[n][0].ToString());
 							}
 							catch (Exception inner)
 							{
@@ -344,7 +344,7 @@ internal sealed partial class AutoFollowupWorker
 						// These are the messages already sent with this template. The already-sent
 						// filter checks each candidate against them, and their count is published
 						// to the notification object.
-						List<SentMessage> list8 = ActivityTracker.ava(holder.Template.PersonalMessageTemplateID);
+						List<SentMessage> list8 = ActivityTracker.GetSentMessages(holder.Template.PersonalMessageTemplateID);
 						if (AppController.Notification != null)
 						{
 							AppController.Notification.AutoFollowupsProfilesCount = list8.Count;
@@ -424,17 +424,17 @@ internal sealed partial class AutoFollowupWorker
 								// Clients known to ProfileTracker, or already matched by a sent
 								// message for this template, are skipped silently. No count, delay
 								// or log is recorded for them.
-								if (ProfileTracker.fqg(context.Profile.ClientProfileID) != null || list8.Where(context.MatchesSentMessage).FirstOrDefault() != null)
+								if (ProfileTracker.FindExcludedProfile(context.Profile.ClientProfileID) != null || list8.Where(context.MatchesSentMessage).FirstOrDefault() != null)
 								{
 									continue;
 								}
 								// Clients rejected by ConnectionAutomation.xy against the location
-								// list are logged and marked through anl, so later passes skip
+								// list are logged and marked through ExcludeProfile, so later passes skip
 								// them at the check above. A five-second wait follows.
 								if (!ConnectionAutomation.xy(list6, gd2.Location))
 								{
 									ActivityLog.bro(StringTable.Lookup( -61939189) + gd2.Name + StringTable.Lookup( -61946652) + gd2.Location);
-									ProfileTracker.anl(gd2.ProfileID);
+									ProfileTracker.ExcludeProfile(gd2.ProfileID);
 									AppController.WaitWhileRunning(5.0);
 									continue;
 								}
@@ -484,14 +484,14 @@ internal sealed partial class AutoFollowupWorker
 								if (webElement != null)
 								{
 									// When the first marker is present, the client is recorded
-									// through auz with true and marked in ProfileTracker, and the
+									// through RecordSentMessage with true and marked in ProfileTracker, and the
 									// row ends after the countdown.
 									if (webElement.GetAttribute(StringTable.Lookup( -61938691)).Contains(StringTable.Lookup( -61938707)))
 									{
 										ActivityLog.bro(StringTable.Lookup( -61938809) + gd2.Name);
 										AppController.WaitWhileRunning(1.0);
-										ActivityTracker.auz(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
-										ProfileTracker.anl(gd2.ProfileID);
+										ActivityTracker.RecordSentMessage(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
+										ProfileTracker.ExcludeProfile(gd2.ProfileID);
 										if (AppController.EmbedProcessingForm != null)
 										{
 											AppController.ShowCountdownSeconds(delay, AppController.EmbedProcessingForm.lblStatus);
@@ -503,7 +503,7 @@ internal sealed partial class AutoFollowupWorker
 										continue;
 									}
 									// Templates of type Submitted stop at the second marker: the
-									// client is recorded through auz, but unlike the branch above
+									// client is recorded through RecordSentMessage, but unlike the branch above
 									// it is not marked in ProfileTracker.
 									if (context.Template.Template.ClientType == Convert.ToInt32(AppController.ClientFilter.Submitted))
 									{
@@ -512,7 +512,7 @@ internal sealed partial class AutoFollowupWorker
 											text2 = StringTable.Lookup( -61938776);
 											ActivityLog.bro(StringTable.Lookup( -61938879) + gd2.Name);
 											AppController.WaitWhileRunning(1.0);
-											ActivityTracker.auz(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
+											ActivityTracker.RecordSentMessage(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
 											if (AppController.EmbedProcessingForm != null)
 											{
 												AppController.ShowCountdownSeconds(delay, AppController.EmbedProcessingForm.lblStatus);
@@ -581,8 +581,8 @@ internal sealed partial class AutoFollowupWorker
 										{
 											ActivityLog.bro(StringTable.Lookup( -61938879) + gd2.Name);
 											AppController.WaitWhileRunning(1.0);
-											ActivityTracker.auz(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
-											ProfileTracker.anl(gd2.ProfileID);
+											ActivityTracker.RecordSentMessage(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, true);
+											ProfileTracker.ExcludeProfile(gd2.ProfileID);
 											if (AppController.EmbedProcessingForm != null)
 											{
 												AppController.ShowCountdownSeconds(delay, AppController.EmbedProcessingForm.lblStatus);
@@ -640,14 +640,14 @@ internal sealed partial class AutoFollowupWorker
 										}
 									}
 									// The send uses the AutoFollowups kind and the template
-									// message. On success, auz receives !sent, which is false, and
+									// message. On success, RecordSentMessage receives !sent, which is false, and
 									// returns a record id.
 									bool sent = ConnectionAutomation.SendMessageToProfile(context.Template.Template.Message, context.Profile.ClientName, context.Profile.ProfileID, context.Profile.ProfileURL, context.Profile.JobType, context.Template.Template.PersonalMessageTemplateID, Convert.ToInt32(AppController.FollowupKind.AutoFollowups), webElement2);
 									if (sent)
 									{
-										int num8 = ActivityTracker.auz(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, !sent);
+										int num8 = ActivityTracker.RecordSentMessage(context.Profile.ClientProfileID, context.Template.Template.PersonalMessageTemplateID, !sent);
 										// A sheet row is appended only when a credential exists
-										// and auz returned a positive id.
+										// and RecordSentMessage returned a positive id.
 										if (SheetsWriter.TemplateCredential != null && num8 > 0)
 										{
 											SheetsWriter.AppendTemplateLogRow(num8, gd2, context.Profile, context.Template.Template, text2, StringTable.Lookup( -61938552));
@@ -666,7 +666,7 @@ internal sealed partial class AutoFollowupWorker
 											((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Last());
 											if (((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url.Contains(StringTable.Lookup( -61939305)))
 											{
-												ProfileTracker.anl(context.Profile.ClientProfileID);
+												ProfileTracker.ExcludeProfile(context.Profile.ClientProfileID);
 											}
 											((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Close();
 											((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.First());

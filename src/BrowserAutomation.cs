@@ -48,6 +48,12 @@ internal sealed class BrowserAutomation
 	public static ChromeDriver ChromeBrowser;
 
 	/// <summary>
+	/// Counts the contact-detail fetches of this run; ConnectionAutomation.fetchContactinformation
+	/// raises it and returns an empty result once it reaches 9.
+	/// </summary>
+	public static int ProcessLimit;
+
+	/// <summary>
 	/// Prepares settings and storage, then launches Firefox with a temporary profile and remembers
 	/// the processes it spawned. The port argument is replaced before use, by 2828 or by the value
 	/// in the port file. dataFolder picks the base folder for files and the profile argument,

@@ -241,10 +241,10 @@ internal sealed partial class ConnectionAutomation
 
                                     ActivityLog.LogStatus(StringTable.Lookup(-61938809) + profile.Name);
                                     AppController.WaitWhileRunning(1);
-                                    // `TrackFollowUp` with `true` records the profile as handled
+                                    // `RecordSentMessage` with `true` records the profile as handled
                                     // without sending a message. This is the same flag value used
                                     // for the Submitted skip below.
-                                    ActivityTracker.TrackFollowUp(proposal.ClientProfileID, pt.PersonalMessageTemplateID, true);
+                                    ActivityTracker.RecordSentMessage(proposal.ClientProfileID, pt.PersonalMessageTemplateID, true);
 
                                     // The countdown appears only when an embedded processing form
                                     // exists. Without one, the loop moves on to the next row with
@@ -262,7 +262,7 @@ internal sealed partial class ConnectionAutomation
                                         style_value = StringTable.Lookup(-61938776);
                                         ActivityLog.LogStatus(StringTable.Lookup(-61938879) + profile.Name);
                                         AppController.WaitWhileRunning(1);
-                                        ActivityTracker.TrackFollowUp(proposal.ClientProfileID, pt.PersonalMessageTemplateID, true);
+                                        ActivityTracker.RecordSentMessage(proposal.ClientProfileID, pt.PersonalMessageTemplateID, true);
 
                                         if (AppController.EmbedProcessingForm != null)
                                         {
@@ -320,7 +320,7 @@ internal sealed partial class ConnectionAutomation
                                         // message is therefore tracked with `false`, while the
                                         // skips above pass `true`. The returned lead id must be
                                         // positive before a sheet row is written.
-                                        int nNewLeadID = ActivityTracker.TrackFollowUp(proposal.ClientProfileID, pt.PersonalMessageTemplateID, !success);
+                                        int nNewLeadID = ActivityTracker.RecordSentMessage(proposal.ClientProfileID, pt.PersonalMessageTemplateID, !success);
 
                                         // A row is appended to the template log only when
                                         // `TemplateCredential` is set and tracking produced a lead
@@ -1163,7 +1163,7 @@ internal sealed partial class ConnectionAutomation
                                                             // client name, the location, and the profile link
                                                             // rebuilt from its prefix. `UploadValues` posts them
                                                             // as URL-encoded form data.
-                                                            json_string.Add(StringTable.Lookup(-61947780), CryptoHelper.Encode(AppController.ReadStoredKey()));
+                                                            json_string.Add(StringTable.Lookup(-61947780), CryptoHelper.Encrypt(AppController.ReadStoredKey()));
                                                             json_string.Add(StringTable.Lookup(-61956739), fp.Title);
                                                             json_string.Add(StringTable.Lookup(-61956767), fp.ProposalURL);
                                                             json_string.Add(StringTable.Lookup(-61958824), fp.JobType);
@@ -2564,7 +2564,7 @@ internal sealed partial class ConnectionAutomation
                                                                 wc.Encoding = Encoding.UTF8;
                                                                 string pjs = JsonConvert.SerializeObject(proposalData);
                                                                 NameValueCollection json_string = new NameValueCollection();
-                                                                json_string.Add(StringTable.Lookup(-61947780), CryptoHelper.Encode(api_key));
+                                                                json_string.Add(StringTable.Lookup(-61947780), CryptoHelper.Encrypt(api_key));
                                                                 json_string.Add(StringTable.Lookup(-61953902), pjs);
                                                                 // The notification target is the configured
                                                                 // notification setting. When that is empty, the

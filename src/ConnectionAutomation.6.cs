@@ -188,13 +188,13 @@ internal sealed partial class ConnectionAutomation
         {
             return;
         }
-        // With the first marker, the record is marked with -1 and ProfileTracker.anl also gets the
+        // With the first marker, the record is marked with -1 and ProfileTracker.ExcludeProfile also gets the
         // client profile ID. With the second marker, only the -1 mark is written.
         if (webElement3.GetAttribute(StringTable.Lookup(-61938691))
             .Contains(StringTable.Lookup(-61938707)))
         {
             MarkMessageSent(finalProposal.ProfileID, -1);
-            ProfileTracker.anl(finalProposal.ClientProfileID);
+            ProfileTracker.ExcludeProfile(finalProposal.ClientProfileID);
             return;
         }
         if (webElement3.GetAttribute(StringTable.Lookup(-61938691))

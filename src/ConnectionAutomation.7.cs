@@ -17,7 +17,7 @@ internal sealed partial class ConnectionAutomation
     public static LIContactInfo fetchContactinformation(Profile3 datagrid)
     {
         LIContactInfo contactInfo = null;
-        if (BrowserAutomation2.ProcessLimit >= 9)
+        if (BrowserAutomation.ProcessLimit >= 9)
         {
             contactInfo = new LIContactInfo();
             contactInfo.contacts = new List<Contact>();
@@ -25,9 +25,9 @@ internal sealed partial class ConnectionAutomation
         }
         try
         {
-            BrowserAutomation2.ProcessLimit++;
+            BrowserAutomation.ProcessLimit++;
 
-            GlobusHttpHelper httpHelper = new GlobusHttpHelper();
+            JalnotecHttpHelper httpHelper = new JalnotecHttpHelper();
             try
             {
                 if (String.IsNullOrEmpty(datagrid.Emails) || String.IsNullOrEmpty(datagrid.Phones))
@@ -109,7 +109,7 @@ internal sealed partial class ConnectionAutomation
                                     if (usernameinput == null)
                                     {
                                         AccountRecord2 profinderaccount = AccountData.GetAllAccounts()[0];
-                                        bool loginstatus = BrowserAutomation2.TryLogin(profinderaccount.UserName, profinderaccount.Password);
+                                        bool loginstatus = BrowserAutomation.TryLogin(profinderaccount.UserName, profinderaccount.Password);
                                         if (loginstatus)
                                         {
                                             BrowserAutomation.ChromeBrowser.Navigate().GoToUrl("https://www.profinder.com/professional/tools/tvw3jg/" + datagrid.ProfileID + "/");
@@ -153,12 +153,12 @@ internal sealed partial class ConnectionAutomation
 
                                 if (phonenumbersbutton != null)
                                 {
-                                    BrowserAutomation2.ClickPromptButtons();
+                                    BrowserAutomation.DismissPopups();
                                     string ssjs = string.Format("window.scrollTo({0},{1})", 0, (phonenumbersbutton.Location.Y - 150));
                                     BrowserAutomation.ChromeBrowser.ExecuteScript(ssjs);
 
                                     AppController.WaitWhileRunning(2);
-                                    BrowserAutomation2.ClickPromptButtons();
+                                    BrowserAutomation.DismissPopups();
 
                                     contactInfo = new LIContactInfo();
                                     contactInfo.contacts = new List<Contact>();
@@ -327,7 +327,7 @@ internal sealed partial class ConnectionAutomation
     {
         try
         {
-            MessageSender.RunSafely(AccountID);
+            OutreachWorkflow.SafeRun(AccountID);
             AppController.Settings = SettingsSerializer.Load();
 
             if (!String.IsNullOrEmpty(AppController.Settings.Notifications))
@@ -498,7 +498,7 @@ internal sealed partial class ConnectionAutomation
 
             String url = "https://www.profinder.com/professional/api/profile/";
 
-            GlobusHttpHelper httpHelper = new GlobusHttpHelper();
+            JalnotecHttpHelper httpHelper = new JalnotecHttpHelper();
             NameValueCollection nvc = SearchQueryBuilder.BuildRequestHeaders("http://www.google.com/", string.Empty, string.Empty, AppController.TimeZoneSuffix);
 
             htmlcode = httpHelper.getHtmlfromUrl(new Uri(url), nvc, BrowserAutomation.FirefoxBrowser != null ? BrowserAutomation.FirefoxBrowser.Url : BrowserAutomation.ChromeBrowser.Url.ToString(), "http://www.google.com/", "en-US;q=0.6");
@@ -535,7 +535,7 @@ internal sealed partial class ConnectionAutomation
     /// <param name="Profilenumber"></param>
     /// <param name="ProfileNumber2"></param>
     /// <returns></returns>
-    public static ClientMessagingRoot getClientReceiverDetails(GlobusHttpHelper httpHelper, string Profilenumber, string ProfileNumber2)
+    public static ClientMessagingRoot getClientReceiverDetails(JalnotecHttpHelper httpHelper, string Profilenumber, string ProfileNumber2)
     {
         ClientMessagingRoot returnObject = new ClientMessagingRoot();
 
@@ -600,7 +600,7 @@ internal sealed partial class ConnectionAutomation
     }
 
     #region Login Profinder Account
-    public static void LoginProfinder(GlobusHttpHelper httpHelper)
+    public static void LoginProfinder(JalnotecHttpHelper httpHelper)
     {
     }
 

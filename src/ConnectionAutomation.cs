@@ -185,9 +185,9 @@ internal sealed partial class ConnectionAutomation
                         WebClient myWebClient = new WebClient();
                         NameValueCollection myNameValueCollection = new NameValueCollection();
                         // The first form field carries the stored key passed through
-                        // CryptoHelper.bxn; the rest are the proposal's fields plus the client's
+                        // CryptoHelper.Encrypt; the rest are the proposal's fields plus the client's
                         // location.
-                        myNameValueCollection.Add(StringTable.Lookup(-61947780), CryptoHelper.bxn(AppController.ReadStoredKey()));
+                        myNameValueCollection.Add(StringTable.Lookup(-61947780), CryptoHelper.Encrypt(AppController.ReadStoredKey()));
                         myNameValueCollection.Add(StringTable.Lookup(-61956739), proposalMaster.Name);
                         myNameValueCollection.Add(StringTable.Lookup(-61956767), proposalMaster.ProfileURL);
                         myNameValueCollection.Add(StringTable.Lookup(-61958824), proposalMaster.JobType);

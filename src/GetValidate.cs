@@ -1,6 +1,6 @@
 /*
  * Exposes static entry points for the licence check, demo-key request, price lookup and friend
- * referral. Each one forwards its arguments unchanged to Common and returns Common's response
+ * referral. Each one forwards its arguments unchanged to LicenseService and returns its response
  * object as is, keeping no state of its own.
  */
 using KeyProcessor;
@@ -14,25 +14,25 @@ public class GetValidate
 
     public static string GetAPIServer()
     {
-        return Common.GetAPIServer();
+        return LicenseService.FetchRemoteText();
     }
 
 
     public static ValidationResponse IsValid(string dbActivatiionKey = "")
     {
-        return Common.IsValid(dbActivatiionKey);
+        return LicenseService.ValidateLicense(dbActivatiionKey);
     }
 
     public static DemoKeyResponse RequestDemo(string Name, string Email)
     {
-        return Common.RequestDemo(Name, Email);
+        return LicenseService.RequestDemoKey(Name, Email);
     }
     public static GetPriceResponse GetPrice(string dbActivatiionKey, int Duration, int DurationType, string PromoCode)
     {
-        return Common.GetPrice(dbActivatiionKey, Duration, DurationType, PromoCode);
+        return LicenseService.RequestPrice(dbActivatiionKey, Duration, DurationType, PromoCode);
     }
     public static ReferFriendResponse ReferFriend(string dbActivatiionKey, string FriendEmail, string Subject,string Message)
     {
-        return Common.ReferFriend(dbActivatiionKey, FriendEmail, Subject, Message);
+        return LicenseService.SubmitReferral(dbActivatiionKey, FriendEmail, Subject, Message);
     }
 }
