@@ -7,7 +7,7 @@
 using System.Linq;
 using DbLinq.Data.Linq;
 
-internal static partial class TemplateRepository
+internal sealed partial class TemplateRepository
 {
     /// <summary>
     /// A template id of zero or below inserts the template. A positive id copies the columns the
