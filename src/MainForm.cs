@@ -178,6 +178,7 @@ public class MainForm : Form
 	private static T Replace<T>(T old, T editor) where T : Control
 	{
 		editor.Dock = DockStyle.Fill;
+		editor.Name = old.Name;
 		old.Parent.Controls.Add(editor);
 		editor.BringToFront();
 		old.Dispose();

@@ -161,10 +161,18 @@ public sealed class EditorTests : IDisposable
                 {
                     dialog.Invoke(new Action(() =>
                     {
-                        dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                        dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        // The folder first, then the name in it: the dialog may start in a virtual folder.
+                        foreach (string entry in new[] { Path.GetDirectoryName(file), Path.GetFileName(file) })
+                        {
+                            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = entry;
+                            dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        }
                     }));
-                    return;
+                    Thread.Sleep(250);
+                    if (!Application.OpenForms.Cast<Form>().Contains(dialog))
+                    {
+                        return;
+                    }
                 }
             }
         }) { IsBackground = true }.Start();
