@@ -18,7 +18,7 @@ internal sealed partial class AutoFollowupWorker
 	{
 		/// <summary>
 		/// True for a message already sent to this row's client with this template, the pair that
-		/// ActivityTracker.auz records.
+		/// ActivityTracker.RecordSentMessage records.
 		/// </summary>
 		public bool MatchesSentMessage(SentMessage sentMessage)
 		{

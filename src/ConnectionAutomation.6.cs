@@ -222,7 +222,7 @@ internal sealed partial class ConnectionAutomation
             return;
         }
         BrowserAutomation.DismissPopups();
-        // The candidate templates come from xy using the prospect's JobType. An empty list leaves
+        // The candidate templates come from ProcessOtherProposal using the prospect's JobType. An empty list leaves
         // the account-level texts in place.
         List<ClientMessageInfo> proposals =
             ProcessOtherProposal(proposalsObject, abbProposalDataList, new FoundProposal
