@@ -51,11 +51,7 @@ internal static class ActivityLog
 	/// </summary>
 	public static void LogWarning(string text)
 	{
-		frmProcessingNew window = ActivityLog.Window();
-		if (window != null)
-		{
-			window.StatusText = text;
-		}
+		ActivityLog.AddStatus(text);
 	}
 
 	/// <summary>
