@@ -7,7 +7,9 @@
  * worker with its own processing window, which it assigns to AppController.EmbedProcessingForm
  * for the run; Stop clears the run flag through AppController.KillBrowserProcesses, which ends
  * every wait. frmValidate stays hidden as the Application.Run form, so closing this window ends
- * the program.
+ * the program. The Accounts tab adds, updates and deletes the stored accounts; the selected one is
+ * the current account. The Settings tab saves the settings the workflows read and the proposal
+ * pass's settings for the current account.
  */
 using System;
 using System.Collections.Generic;
@@ -44,6 +46,54 @@ public class MainForm : Form
 	private List<AutoFollowUpTemplate> followups;
 
 	private List<AttachmentFile> attachments;
+
+	private ListBox lstAccounts;
+
+	private List<AccountRecord2> accounts;
+
+	private TextBox txtAccountType;
+
+	private TextBox txtUserName;
+
+	private TextBox txtPassword;
+
+	private TextBox txtProxy;
+
+	private Button btnSaveAccount;
+
+	private Button btnDeleteAccount;
+
+	private NumericUpDown numBrowserType;
+
+	private CheckBox chkFetchProfileDetails;
+
+	private ComboBox cmbProfileDetailsFetchType;
+
+	private TextBox txtNotifications;
+
+	private NumericUpDown numBidsDelayFrom;
+
+	private NumericUpDown numBidsDelayTo;
+
+	private Button btnSaveSettings;
+
+	private TextBox txtTemplate;
+
+	private TextBox txtClientMessage;
+
+	private TextBox txtConnectionRequest;
+
+	private CheckBox chkConsultation;
+
+	private CheckBox chkDontInterested;
+
+	private NumericUpDown numMinBids;
+
+	private CheckBox chkSendMail;
+
+	private DateTimePicker dtpStartDate;
+
+	private Button btnSaveProposals;
 
 	private ComboBox cmbWorkflow;
 
@@ -136,6 +186,8 @@ public class MainForm : Form
 		this.RefreshResponses();
 		this.RefreshFollowups();
 		this.RefreshAttachments();
+		this.RefreshAccounts(AppController.Counter);
+		this.ShowSettings();
 	}
 
 	/// <summary>
@@ -168,6 +220,42 @@ public class MainForm : Form
 	{
 		this.attachments = UploadRecordRepository.GetRecordsByTemplate(0, Convert.ToInt32(AppController.FollowupKind.ClientMessaging));
 		ListRecords(this.lstAttachments, this.attachments, a => a.FileAbsolutePath);
+	}
+
+	/// <summary>
+	/// Lists the accounts and selects the one with the given id, or "New" when none has it.
+	/// GetAllAccounts gives null when it cannot read.
+	/// </summary>
+	private void RefreshAccounts(int accountId)
+	{
+		this.accounts = AccountData.GetAllAccounts() ?? new List<AccountRecord2>();
+		ListRecords(this.lstAccounts, this.accounts, a => a.UserName);
+		this.lstAccounts.SelectedIndex = this.accounts.FindIndex(a => a.AccountID == accountId) + 1;
+	}
+
+	private void ShowSettings()
+	{
+		ApplicationSettings settings = AppController.Settings;
+		this.numBrowserType.Value = settings.BrowserType;
+		this.chkFetchProfileDetails.Checked = settings.FetchProfileDetails;
+		this.cmbProfileDetailsFetchType.SelectedItem = (ProfileDetailsFetchTypes)settings.ProfileDetailsFetchType;
+		this.txtNotifications.Text = settings.Notifications;
+		this.numBidsDelayFrom.Value = settings.BidsDelayFrom;
+		this.numBidsDelayTo.Value = settings.BidsDelayTo;
+		ProposalsProcessing proposals = ConnectionAutomation.LoadProposalsProcessing();
+		this.txtTemplate.Text = proposals.Template;
+		this.txtClientMessage.Text = proposals.ClientMessage;
+		this.txtConnectionRequest.Text = proposals.ConnectionRequest;
+		this.chkConsultation.Checked = proposals.Consultation;
+		this.chkDontInterested.Checked = proposals.DontInterested;
+		this.numMinBids.Value = proposals.MinBids;
+		this.chkSendMail.Checked = proposals.SendMail;
+		// An unchecked date is the start date never set (DateTime.MinValue, before the picker's range).
+		this.dtpStartDate.Checked = proposals.StartDate >= this.dtpStartDate.MinDate;
+		if (this.dtpStartDate.Checked)
+		{
+			this.dtpStartDate.Value = proposals.StartDate;
+		}
 	}
 
 	/// <summary>
@@ -235,6 +323,88 @@ public class MainForm : Form
 		this.downloadPanel = Replace(this.downloadPanel, panel);
 	}
 
+	private void lstAccounts_SelectedIndexChanged(object sender, EventArgs e)
+	{
+		if (this.lstAccounts.SelectedIndex < 0)
+		{
+			return;
+		}
+		AccountRecord2 row = (this.lstAccounts.SelectedIndex > 0) ? this.accounts[this.lstAccounts.SelectedIndex - 1] : new AccountRecord2();
+		this.txtAccountType.Text = row.AccountType;
+		this.txtUserName.Text = row.UserName;
+		this.txtPassword.Text = row.Password;
+		this.txtProxy.Text = row.Proxy;
+		this.btnDeleteAccount.Enabled = this.lstAccounts.SelectedIndex > 0;
+		if (this.lstAccounts.SelectedIndex > 0)
+		{
+			AppController.Counter = row.AccountID;
+			this.RefreshFollowups();
+		}
+	}
+
+	private void btnSaveAccount_Click(object sender, EventArgs e)
+	{
+		int accountId;
+		if (this.lstAccounts.SelectedIndex > 0)
+		{
+			accountId = this.accounts[this.lstAccounts.SelectedIndex - 1].AccountID;
+			AccountData.UpdateAccount(accountId, this.txtAccountType.Text, this.txtUserName.Text, this.txtPassword.Text, this.txtProxy.Text);
+		}
+		else
+		{
+			// AddAccount gives no id back: the new account is the one the list did not hold.
+			List<int> known = this.accounts.ConvertAll(a => a.AccountID);
+			AccountData.AddAccount(this.txtAccountType.Text, this.txtUserName.Text, this.txtPassword.Text, this.txtProxy.Text);
+			AccountRecord2 added = (AccountData.GetAllAccounts() ?? new List<AccountRecord2>()).Find(a => !known.Contains(a.AccountID));
+			accountId = (added != null) ? added.AccountID : 0;
+		}
+		this.RefreshAccounts(accountId);
+	}
+
+	private void btnDeleteAccount_Click(object sender, EventArgs e)
+	{
+		AccountData.DeleteAccount(this.accounts[this.lstAccounts.SelectedIndex - 1].AccountID);
+		this.RefreshAccounts(AppController.Counter);
+	}
+
+	/// <summary>
+	/// Writes the shown fields into the loaded settings, so the others stay as they were, and
+	/// stores them; AppController.Settings is then what was saved.
+	/// </summary>
+	private void btnSaveSettings_Click(object sender, EventArgs e)
+	{
+		ApplicationSettings settings = AppController.Settings;
+		settings.BrowserType = Convert.ToInt32(this.numBrowserType.Value);
+		settings.FetchProfileDetails = this.chkFetchProfileDetails.Checked;
+		settings.ProfileDetailsFetchType = Convert.ToInt32(this.cmbProfileDetailsFetchType.SelectedItem);
+		settings.Notifications = this.txtNotifications.Text;
+		settings.BidsDelayFrom = Convert.ToInt32(this.numBidsDelayFrom.Value);
+		settings.BidsDelayTo = Convert.ToInt32(this.numBidsDelayTo.Value);
+		SettingsSerializer.Save(settings);
+	}
+
+	private void btnSaveProposals_Click(object sender, EventArgs e)
+	{
+		ConnectionAutomation.SaveProposalsProcessing(AppController.Counter, this.txtTemplate.Text, this.txtClientMessage.Text, this.txtConnectionRequest.Text, this.chkConsultation.Checked, this.chkDontInterested.Checked, Convert.ToInt32(this.numMinBids.Value), this.chkSendMail.Checked, this.dtpStartDate.Checked ? this.dtpStartDate.Value : DateTime.MinValue);
+	}
+
+	/// <summary>
+	/// Puts a caption and its box on a row of the Accounts or Settings tab and gives the top of the
+	/// next row.
+	/// </summary>
+	private static int AddField(Control parent, string caption, Control box, int top)
+	{
+		Label label = new Label();
+		label.AutoSize = true;
+		label.Location = new Point(8, top + 3);
+		label.Text = caption;
+		box.Location = new Point(130, top);
+		box.Width = 160;
+		parent.Controls.Add(label);
+		parent.Controls.Add(box);
+		return top + box.Height + 6;
+	}
+
 	private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
 	{
 		Application.Exit();
@@ -263,9 +433,37 @@ public class MainForm : Form
 		this.btnStart = new Button();
 		this.btnStop = new Button();
 		this.runWorker = new BackgroundWorker();
+		this.lstAccounts = new ListBox();
+		this.txtAccountType = new TextBox();
+		this.txtUserName = new TextBox();
+		this.txtPassword = new TextBox();
+		this.txtProxy = new TextBox();
+		this.btnSaveAccount = new Button();
+		this.btnDeleteAccount = new Button();
+		this.numBrowserType = new NumericUpDown();
+		this.chkFetchProfileDetails = new CheckBox();
+		this.cmbProfileDetailsFetchType = new ComboBox();
+		this.txtNotifications = new TextBox();
+		this.numBidsDelayFrom = new NumericUpDown();
+		this.numBidsDelayTo = new NumericUpDown();
+		this.btnSaveSettings = new Button();
+		this.txtTemplate = new TextBox();
+		this.txtClientMessage = new TextBox();
+		this.txtConnectionRequest = new TextBox();
+		this.chkConsultation = new CheckBox();
+		this.chkDontInterested = new CheckBox();
+		this.numMinBids = new NumericUpDown();
+		this.chkSendMail = new CheckBox();
+		this.dtpStartDate = new DateTimePicker();
+		this.btnSaveProposals = new Button();
 		TabPage responsePage = new TabPage("Keyword replies");
 		TabPage followupPage = new TabPage("Follow-up messages");
 		TabPage attachmentPage = new TabPage("Attachment");
+		TabPage accountPage = new TabPage("Accounts");
+		TabPage settingsPage = new TabPage("Settings");
+		Panel accountPanel = new Panel();
+		GroupBox applicationGroup = new GroupBox();
+		GroupBox proposalsGroup = new GroupBox();
 		this.SuspendLayout();
 		// New records: id 0 shows the insert caption and hides delete. The attachment panel is
 		// the default one (template 0) of client messaging, with no file stored yet.
@@ -299,6 +497,102 @@ public class MainForm : Form
 		attachmentPage.Name = "attachmentPage";
 		attachmentPage.Controls.Add(this.downloadPanel);
 		attachmentPage.Controls.Add(this.lstAttachments);
+		// The Accounts tab: the accounts after "New" on the left, the selected one's boxes beside them.
+		this.lstAccounts.Dock = DockStyle.Left;
+		this.lstAccounts.Name = "lstAccounts";
+		this.lstAccounts.SelectedIndexChanged += this.lstAccounts_SelectedIndexChanged;
+		this.txtAccountType.Name = "txtAccountType";
+		this.txtUserName.Name = "txtUserName";
+		this.txtPassword.Name = "txtPassword";
+		this.txtPassword.UseSystemPasswordChar = true;
+		this.txtProxy.Name = "txtProxy";
+		int top = AddField(accountPanel, "Account type", this.txtAccountType, 8);
+		top = AddField(accountPanel, "User name", this.txtUserName, top);
+		top = AddField(accountPanel, "Password", this.txtPassword, top);
+		top = AddField(accountPanel, "Proxy", this.txtProxy, top);
+		this.btnSaveAccount.Location = new Point(130, top);
+		this.btnSaveAccount.Name = "btnSaveAccount";
+		this.btnSaveAccount.Size = new Size(76, 26);
+		this.btnSaveAccount.Text = "Save";
+		this.btnSaveAccount.Click += this.btnSaveAccount_Click;
+		this.btnDeleteAccount.Location = new Point(214, top);
+		this.btnDeleteAccount.Name = "btnDeleteAccount";
+		this.btnDeleteAccount.Size = new Size(76, 26);
+		this.btnDeleteAccount.Text = "Delete";
+		this.btnDeleteAccount.Click += this.btnDeleteAccount_Click;
+		accountPanel.Controls.Add(this.btnSaveAccount);
+		accountPanel.Controls.Add(this.btnDeleteAccount);
+		accountPanel.Dock = DockStyle.Fill;
+		accountPage.Name = "accountPage";
+		accountPage.Controls.Add(accountPanel);
+		accountPage.Controls.Add(this.lstAccounts);
+		// The Settings tab: the settings the workflows read, and the proposal pass's settings.
+		this.numBrowserType.Maximum = int.MaxValue;
+		this.numBrowserType.Name = "numBrowserType";
+		this.chkFetchProfileDetails.Name = "chkFetchProfileDetails";
+		this.cmbProfileDetailsFetchType.DropDownStyle = ComboBoxStyle.DropDownList;
+		this.cmbProfileDetailsFetchType.Name = "cmbProfileDetailsFetchType";
+		foreach (ProfileDetailsFetchTypes type in Enum.GetValues(typeof(ProfileDetailsFetchTypes)))
+		{
+			this.cmbProfileDetailsFetchType.Items.Add(type);
+		}
+		this.txtNotifications.Name = "txtNotifications";
+		this.numBidsDelayFrom.Maximum = int.MaxValue;
+		this.numBidsDelayFrom.Name = "numBidsDelayFrom";
+		this.numBidsDelayTo.Maximum = int.MaxValue;
+		this.numBidsDelayTo.Name = "numBidsDelayTo";
+		top = AddField(applicationGroup, "Browser type", this.numBrowserType, 20);
+		top = AddField(applicationGroup, "Fetch profile details", this.chkFetchProfileDetails, top);
+		top = AddField(applicationGroup, "Details from", this.cmbProfileDetailsFetchType, top);
+		top = AddField(applicationGroup, "Notifications", this.txtNotifications, top);
+		top = AddField(applicationGroup, "Bids delay from", this.numBidsDelayFrom, top);
+		top = AddField(applicationGroup, "Bids delay to", this.numBidsDelayTo, top);
+		this.btnSaveSettings.Location = new Point(130, top);
+		this.btnSaveSettings.Name = "btnSaveSettings";
+		this.btnSaveSettings.Size = new Size(76, 26);
+		this.btnSaveSettings.Text = "Save";
+		this.btnSaveSettings.Click += this.btnSaveSettings_Click;
+		applicationGroup.Controls.Add(this.btnSaveSettings);
+		applicationGroup.Location = new Point(4, 4);
+		applicationGroup.Size = new Size(300, 440);
+		applicationGroup.Text = "Application";
+		this.txtTemplate.Multiline = true;
+		this.txtTemplate.Height = 60;
+		this.txtTemplate.Name = "txtTemplate";
+		this.txtClientMessage.Multiline = true;
+		this.txtClientMessage.Height = 60;
+		this.txtClientMessage.Name = "txtClientMessage";
+		this.txtConnectionRequest.Multiline = true;
+		this.txtConnectionRequest.Height = 60;
+		this.txtConnectionRequest.Name = "txtConnectionRequest";
+		this.chkConsultation.Name = "chkConsultation";
+		this.chkDontInterested.Name = "chkDontInterested";
+		this.numMinBids.Maximum = int.MaxValue;
+		this.numMinBids.Name = "numMinBids";
+		this.chkSendMail.Name = "chkSendMail";
+		this.dtpStartDate.Name = "dtpStartDate";
+		this.dtpStartDate.Format = DateTimePickerFormat.Short;
+		this.dtpStartDate.ShowCheckBox = true;
+		top = AddField(proposalsGroup, "Template", this.txtTemplate, 20);
+		top = AddField(proposalsGroup, "Client message", this.txtClientMessage, top);
+		top = AddField(proposalsGroup, "Connection request", this.txtConnectionRequest, top);
+		top = AddField(proposalsGroup, "Consultation", this.chkConsultation, top);
+		top = AddField(proposalsGroup, "Not interested", this.chkDontInterested, top);
+		top = AddField(proposalsGroup, "Min bids", this.numMinBids, top);
+		top = AddField(proposalsGroup, "Send mail", this.chkSendMail, top);
+		top = AddField(proposalsGroup, "Start date", this.dtpStartDate, top);
+		this.btnSaveProposals.Location = new Point(130, top);
+		this.btnSaveProposals.Name = "btnSaveProposals";
+		this.btnSaveProposals.Size = new Size(76, 26);
+		this.btnSaveProposals.Text = "Save";
+		this.btnSaveProposals.Click += this.btnSaveProposals_Click;
+		proposalsGroup.Controls.Add(this.btnSaveProposals);
+		proposalsGroup.Location = new Point(308, 4);
+		proposalsGroup.Size = new Size(300, 440);
+		proposalsGroup.Text = "Proposals";
+		settingsPage.Name = "settingsPage";
+		settingsPage.Controls.Add(applicationGroup);
+		settingsPage.Controls.Add(proposalsGroup);
 		this.tabEditors.Location = new Point(8, 8);
 		this.tabEditors.Name = "tabEditors";
 		this.tabEditors.Size = new Size(620, 480);
@@ -306,6 +600,8 @@ public class MainForm : Form
 		this.tabEditors.TabPages.Add(responsePage);
 		this.tabEditors.TabPages.Add(followupPage);
 		this.tabEditors.TabPages.Add(attachmentPage);
+		this.tabEditors.TabPages.Add(accountPage);
+		this.tabEditors.TabPages.Add(settingsPage);
 		this.cmbWorkflow.DropDownStyle = ComboBoxStyle.DropDownList;
 		this.cmbWorkflow.Location = new Point(8, 500);
 		this.cmbWorkflow.Name = "cmbWorkflow";

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,8 +37,13 @@ public class MainFormTests : IClassFixture<OwnDatabase>
         main.Dispose();
     }
 
+    private static T Find<T>(MainForm main, string name) where T : Control
+    {
+        return main.Controls.Find(name, true).OfType<T>().Single();
+    }
+
     [Fact]
-    public void MainFormOpensWithTheThreeEditorsAndTheFirstAccount()
+    public void MainFormOpensWithTheThreeEditorsTheAccountsAndSettingsTabsAndTheFirstAccount()
     {
         using (var dialogs = new Dialogs())
         {
@@ -48,6 +54,8 @@ public class MainFormTests : IClassFixture<OwnDatabase>
                 tabs.Controls.Find("multiResponse", true).OfType<MultiResponse>().Single(),
                 tabs.Controls.Find("multiProposalMessageFollowups", true).OfType<MultiProposalMessageFollowups>().Single(),
                 tabs.Controls.Find("downloadPanel", true).OfType<DownloadPanel>().Single(),
+                Find<ListBox>(main, "lstAccounts"),
+                Find<Button>(main, "btnSaveSettings").Parent,
             };
             foreach (Control editor in editors)
             {
@@ -84,6 +92,111 @@ public class MainFormTests : IClassFixture<OwnDatabase>
             Assert.True(window.Visible);
             Assert.False(AppController.IsRunning);
             Assert.True(main.Controls["btnStart"].Enabled);
+            Discard(main);
+        }
+    }
+
+    /// <summary>
+    /// An account added through the tab becomes the current one; another selected takes its place;
+    /// an update and a delete reach the stored row.
+    /// </summary>
+    [Fact]
+    public void AccountsAreAddedUpdatedAndDeletedThroughTheTabAndTheSelectedOneIsCurrent()
+    {
+        using (var dialogs = new Dialogs())
+        {
+            MainForm main = Open();
+            ListBox list = Find<ListBox>(main, "lstAccounts");
+            int first = AccountData.GetFirstAccount().AccountID;
+            Assert.Equal(first, AppController.Counter);
+            list.SelectedIndex = 0;
+            Find<TextBox>(main, "txtAccountType").Text = "Standard";
+            Find<TextBox>(main, "txtUserName").Text = "bob@example.org";
+            Find<TextBox>(main, "txtPassword").Text = "one";
+            Find<TextBox>(main, "txtProxy").Text = "proxy.example.org:8080";
+            Handler.Click(main, "btnSaveAccount_Click");
+            AccountRecord2 added = AccountData.FindAccountByUserAndType("bob@example.org", "Standard");
+            Assert.Equal(added.AccountID, AppController.Counter);
+            Assert.Equal("bob@example.org", list.SelectedItem);
+
+            Find<TextBox>(main, "txtPassword").Text = "two";
+            Handler.Click(main, "btnSaveAccount_Click");
+            Assert.Equal("two", AccountData.FindAccountById(added.AccountID).Password);
+            Assert.Equal("proxy.example.org:8080", AccountData.FindAccountById(added.AccountID).Proxy);
+
+            list.SelectedIndex = 1 + AccountData.GetAllAccounts().FindIndex(a => a.AccountID == first);
+            Assert.Equal(first, AppController.Counter);
+            list.SelectedIndex = list.Items.IndexOf("bob@example.org");
+            Handler.Click(main, "btnDeleteAccount_Click");
+            Assert.Null(AccountData.FindAccountById(added.AccountID));
+            Assert.DoesNotContain("bob@example.org", list.Items.Cast<string>());
+            Assert.Equal("New", list.SelectedItem);
+            Assert.False(Find<Button>(main, "btnDeleteAccount").Enabled);
+            Assert.Empty(dialogs.Seen);
+            Discard(main);
+        }
+    }
+
+    /// <summary>
+    /// Both parts of the Settings tab are read back by the code that the workflows call.
+    /// </summary>
+    [Fact]
+    public void SettingsSavedThroughTheTabAreReadBack()
+    {
+        using (new Dialogs())
+        {
+            MainForm main = Open();
+            Find<NumericUpDown>(main, "numBrowserType").Value = 3;
+            Find<CheckBox>(main, "chkFetchProfileDetails").Checked = true;
+            Find<ComboBox>(main, "cmbProfileDetailsFetchType").SelectedItem = ProfileDetailsFetchTypes.GetProspects;
+            Find<TextBox>(main, "txtNotifications").Text = "ann@example.org";
+            Find<NumericUpDown>(main, "numBidsDelayFrom").Value = 7;
+            Find<NumericUpDown>(main, "numBidsDelayTo").Value = 40;
+            Handler.Click(main, "btnSaveSettings_Click");
+            ApplicationSettings settings = SettingsManager.GetApplicationSettings();
+            Assert.Equal(new object[] { 3, true, 2, "ann@example.org", 7, 40, 1000 },
+                new object[] { settings.BrowserType, settings.FetchProfileDetails, settings.ProfileDetailsFetchType, settings.Notifications, settings.BidsDelayFrom, settings.BidsDelayTo, settings.BidsLimit });
+            Assert.Equal("ann@example.org", AppController.Settings.Notifications);
+
+            var start = new DateTime(2026, 3, 1);
+            Find<TextBox>(main, "txtTemplate").Text = "Hello";
+            Find<TextBox>(main, "txtClientMessage").Text = "Thanks";
+            Find<TextBox>(main, "txtConnectionRequest").Text = "Connect";
+            Find<CheckBox>(main, "chkConsultation").Checked = true;
+            Find<CheckBox>(main, "chkDontInterested").Checked = true;
+            Find<NumericUpDown>(main, "numMinBids").Value = 4;
+            Find<CheckBox>(main, "chkSendMail").Checked = true;
+            var date = Find<DateTimePicker>(main, "dtpStartDate");
+            date.Checked = true;
+            date.Value = start;
+            Handler.Click(main, "btnSaveProposals_Click");
+            ProposalsProcessing proposals = ConnectionAutomation.LoadProposalsProcessing();
+            Assert.Equal(new object[] { AppController.Counter, "Hello", "Thanks", "Connect", true, true, 4, true, start },
+                new object[] { proposals.AccountID, proposals.Template, proposals.ClientMessage, proposals.ConnectionRequest, proposals.Consultation, proposals.DontInterested, proposals.MinBids, proposals.SendMail, proposals.StartDate });
+
+            date.Checked = false;
+            Handler.Click(main, "btnSaveProposals_Click");
+            Assert.Equal(DateTime.MinValue, ConnectionAutomation.LoadProposalsProcessing().StartDate);
+            Discard(main);
+        }
+    }
+
+    /// <summary>
+    /// With the account and the proposal settings saved through the tabs, the proposal pass finds
+    /// its account and takes that account's branch, which resolves the page start index.
+    /// </summary>
+    [Fact]
+    public void ProposalsRunForASavedAccountGetsPastTheAccountLookup()
+    {
+        using (new Dialogs())
+        {
+            MainForm main = Open();
+            Handler.Click(main, "btnSaveProposals_Click");
+            FieldInfo pageStartIndex = typeof(ConnectionAutomation).GetField("PageStartIndex", BindingFlags.NonPublic | BindingFlags.Static);
+            pageStartIndex.SetValue(null, -1);
+            Start(main, "Proposals");
+            Assert.True(Dialogs.WaitFor(() => main.ProcessingWindow.EndText != null, 30));
+            Assert.Equal(0, pageStartIndex.GetValue(null));
             Discard(main);
         }
     }
