@@ -186,7 +186,7 @@ public class MainForm : Form
 		this.RefreshResponses();
 		this.RefreshFollowups();
 		this.RefreshAttachments();
-		this.RefreshAccounts(AppController.Counter);
+		this.RefreshAccounts(a => a.AccountID == AppController.Counter);
 		this.ShowSettings();
 	}
 
@@ -223,14 +223,14 @@ public class MainForm : Form
 	}
 
 	/// <summary>
-	/// Lists the accounts and selects the one with the given id, or "New" when none has it.
+	/// Lists the accounts and selects the first that fits, or "New" when none does.
 	/// GetAllAccounts gives null when it cannot read.
 	/// </summary>
-	private void RefreshAccounts(int accountId)
+	private void RefreshAccounts(Predicate<AccountRecord2> select)
 	{
 		this.accounts = AccountData.GetAllAccounts() ?? new List<AccountRecord2>();
 		ListRecords(this.lstAccounts, this.accounts, a => a.UserName);
-		this.lstAccounts.SelectedIndex = this.accounts.FindIndex(a => a.AccountID == accountId) + 1;
+		this.lstAccounts.SelectedIndex = this.accounts.FindIndex(select) + 1;
 	}
 
 	private void ShowSettings()
@@ -344,27 +344,25 @@ public class MainForm : Form
 
 	private void btnSaveAccount_Click(object sender, EventArgs e)
 	{
-		int accountId;
 		if (this.lstAccounts.SelectedIndex > 0)
 		{
-			accountId = this.accounts[this.lstAccounts.SelectedIndex - 1].AccountID;
+			int accountId = this.accounts[this.lstAccounts.SelectedIndex - 1].AccountID;
 			AccountData.UpdateAccount(accountId, this.txtAccountType.Text, this.txtUserName.Text, this.txtPassword.Text, this.txtProxy.Text);
+			this.RefreshAccounts(a => a.AccountID == accountId);
 		}
 		else
 		{
 			// AddAccount gives no id back: the new account is the one the list did not hold.
 			List<int> known = this.accounts.ConvertAll(a => a.AccountID);
 			AccountData.AddAccount(this.txtAccountType.Text, this.txtUserName.Text, this.txtPassword.Text, this.txtProxy.Text);
-			AccountRecord2 added = (AccountData.GetAllAccounts() ?? new List<AccountRecord2>()).Find(a => !known.Contains(a.AccountID));
-			accountId = (added != null) ? added.AccountID : 0;
+			this.RefreshAccounts(a => !known.Contains(a.AccountID));
 		}
-		this.RefreshAccounts(accountId);
 	}
 
 	private void btnDeleteAccount_Click(object sender, EventArgs e)
 	{
 		AccountData.DeleteAccount(this.accounts[this.lstAccounts.SelectedIndex - 1].AccountID);
-		this.RefreshAccounts(AppController.Counter);
+		this.RefreshAccounts(a => a.AccountID == AppController.Counter);
 	}
 
 	/// <summary>
