@@ -1108,13 +1108,12 @@ internal sealed partial class AppController
             bool flag = tag != null;
             if (flag)
             {
-                // The value is put back between two table-defined delimiters to rebuild the token
-                // text, and every copy of that token is replaced at once.
-                msgInput = msgInput.Replace(StringTable.Lookup(-61946429) + match.Groups[1].Value + StringTable.Lookup(-61946429), tag.Value);
+                // Every copy of the matched token text is replaced at once.
+                msgInput = msgInput.Replace(match.Value, tag.Value);
             }
             else
             {
-                msgInput = msgInput.Replace(StringTable.Lookup(-61946429) + match.Groups[1].Value + StringTable.Lookup(-61946429), string.Empty);
+                msgInput = msgInput.Replace(match.Value, string.Empty);
             }
         }
         return msgInput;
@@ -1285,6 +1284,8 @@ internal sealed partial class AppController
             while (AppController.IsBrowserBusy())
             {
                 AppController.WaitWhileRunning(3.0);
+                Application.DoEvents();
+                Thread.Sleep(10);
             }
         }
         AppController.UpdateRunState();
@@ -1431,6 +1432,8 @@ internal sealed partial class AppController
             while (AppController.IsBrowserBusy())
             {
                 AppController.WaitWhileRunning(1.0);
+                Application.DoEvents();
+                Thread.Sleep(10);
             }
         }
     }
