@@ -616,9 +616,10 @@ internal sealed class BrowserAutomation
 				{
 					webElement7.Click();
 					AppController.WaitWhileRunning(10.0);
-					webElement7 = FindElementByClass(StringTable.Lookup(-61941078), null);
-					if (webElement7 != null)
+					IWebElement retrySubmit = FindElementByClass(StringTable.Lookup(-61941078), null);
+					if (retrySubmit != null)
 					{
+						webElement7 = retrySubmit;
 						webElement7.Click();
 						AppController.WaitWhileRunning(10.0);
 					}
@@ -1604,7 +1605,7 @@ internal sealed class BrowserAutomation
 							{
 								if (webElement2.Text.Contains(StringTable.Lookup(-61940965)) || webElement2.Text.Contains(StringTable.Lookup(-61972809)))
 								{
-									ClickElement(webElement);
+									ClickElement(webElement2);
 									AppController.WaitWhileRunning(2.0);
 								}
 							}
