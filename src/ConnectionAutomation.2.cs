@@ -473,7 +473,7 @@ internal sealed partial class ConnectionAutomation
 				try
 				{
 					dataAdapter = new SQLiteDataAdapter(
-						"UPDATE Profile SET ClientMessage = '' WHERE ClientMessage = NULL;", KeywordRepository.Connection);
+						"UPDATE Profile SET ClientMessage = '' WHERE ClientMessage is NULL;", KeywordRepository.Connection);
 					dataAdapter.Fill(dt);
 				}
 				catch
@@ -501,11 +501,11 @@ internal sealed partial class ConnectionAutomation
 			}
 			using (AppDataContext db = new AppDataContext(KeywordRepository.Connection))
 			{
-				// This issues the same ALTER as RunSchemaUpdateSeven. If ClientMessage already
-				// exists the statement throws and the ConsultationConnects backfill below is
+				// This adds the ConsultationConnects column. If it already exists the statement
+				// throws and the ConsultationConnects backfill below is
 				// skipped.
 				var dataAdapter = new SQLiteDataAdapter(
-					"ALTER TABLE Profile ADD ClientMessage nVarChar(2000) DEFAULT NULL;", KeywordRepository.Connection);
+					"ALTER TABLE Profile ADD ConsultationConnects integer DEFAULT NULL;", KeywordRepository.Connection);
 
 				var dt = new DataTable();
 				dataAdapter.Fill(dt);
@@ -513,7 +513,7 @@ internal sealed partial class ConnectionAutomation
 				{
 					// If the first UPDATE throws, the catch reruns it with IS NULL.
 					dataAdapter = new SQLiteDataAdapter(
-						"UPDATE Profile SET ConsultationConnects = 0 WHERE ConsultationConnects = NULL;", KeywordRepository.Connection);
+						"UPDATE Profile SET ConsultationConnects = 0 WHERE ConsultationConnects is NULL;", KeywordRepository.Connection);
 					dataAdapter.Fill(dt);
 				}
 				catch
@@ -577,8 +577,8 @@ internal sealed partial class ConnectionAutomation
 				}
 				// The result only says that no exception occurred. A ProfileID with no row still
 				// returns true, and SubmitChanges then has nothing to write.
-				chech = true;
 				db.SubmitChanges();
+				chech = true;
 			}
 		}
 		catch (Exception ex)
@@ -614,8 +614,8 @@ internal sealed partial class ConnectionAutomation
 				{
 					Update.IsUploadedtoServer = true;
 				}
-				chech = true;
 				db.SubmitChanges();
+				chech = true;
 			}
 		}
 		catch (Exception ex)
@@ -650,8 +650,8 @@ internal sealed partial class ConnectionAutomation
 				{
 					Update.IsReplied = true;
 				}
-				chech = true;
 				db.SubmitChanges();
+				chech = true;
 			}
 		}
 		catch (Exception ex)
