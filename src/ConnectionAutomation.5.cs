@@ -31,8 +31,8 @@ internal sealed partial class ConnectionAutomation
     /// <summary>
     /// Reads spreadsheet IDs from a local file, authorises once, then fetches one looked-up range
     /// per ID. It keeps rows whose third cell is non-empty, writing three joined fields per line.
-    /// Every sheet writes to the same local file, so when several sheets yield rows the last one's
-    /// output is what remains. Any failure is logged and ends the whole run.
+    /// Every sheet writes to the same local file, so rows from all sheets of one run are kept
+    /// together. Any failure is logged and ends the whole run.
     /// </summary>
     public static void SyncSheetsToFiles()
     {
@@ -63,6 +63,7 @@ internal sealed partial class ConnectionAutomation
                 {
                     return;
                 }
+                bool written = false;
                 foreach (var item in rID)
                 {
                     if (string.IsNullOrEmpty(item))
@@ -91,7 +92,7 @@ internal sealed partial class ConnectionAutomation
                         StringBuilder d = new StringBuilder();
                         // Rows are read in sheet order, and the order of the output lines follows
                         // it.
-                        for (int i = 0; i < values.Count; i++)
+                        for (int i = 0; values != null && i < values.Count; i++)
                         {
                             try
                             {
@@ -113,10 +114,19 @@ internal sealed partial class ConnectionAutomation
                             }
                         }
                         // The file is written only when something was collected, so a sheet with
-                        // no qualifying rows leaves the existing file contents in place.
+                        // no qualifying rows leaves the existing file contents in place. The first
+                        // sheet with rows replaces the file and later sheets append to it.
                         if (!string.IsNullOrEmpty(d.ToString()))
                         {
-                            File.WriteAllText(AppDirectory + StringTable.Lookup(-61941432), d.ToString());
+                            if (written)
+                            {
+                                File.AppendAllText(AppDirectory + StringTable.Lookup(-61941432), d.ToString());
+                            }
+                            else
+                            {
+                                File.WriteAllText(AppDirectory + StringTable.Lookup(-61941432), d.ToString());
+                            }
+                            written = true;
                         }
                     }
                 }
