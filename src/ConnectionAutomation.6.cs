@@ -289,11 +289,11 @@ internal sealed partial class ConnectionAutomation
                 }
                 else
                 {
-                    // When zero exists, the candidate in hand is taken if the untrimmed prospect
-                    // seniority equals zero's; otherwise the scan continues. In every branch, flag
+                    // When zero exists, the candidate in hand is taken if its trimmed seniority
+                    // equals zero's; otherwise the scan continues. In every branch, flag
                     // ends the search even when the candidate's ClientMessage is empty and so
                     // replaces nothing.
-                    if (!finalProposal.Seniority.Equals(zero.Seniority))
+                    if (!proposal.Seniority.Trim().Equals(zero.Seniority.Trim()))
                     {
                         continue;
                     }
@@ -551,7 +551,7 @@ internal sealed partial class ConnectionAutomation
                 }
                 else
                 {
-                    if (!proposal.Seniority.Equals(zero.Seniority))
+                    if (!proposalsX.Seniority.Equals(zero.Seniority))
                     {
                         continue;
                     }
