@@ -57,9 +57,9 @@ internal sealed partial class ConnectionAutomation
                 }
             }
 
-            // The text after the brace keeps any closing brace, so "Web{PHP}" is compared as
-            // "PHP}".
-            proposalKeywordWithoutBraces = proposalKeyword.Substring(proposalKeyword.IndexOf("{") + 1).Trim();
+            // The text after the brace drops any closing brace, so "Web{PHP}" is compared as
+            // "PHP".
+            proposalKeywordWithoutBraces = proposalKeyword.Substring(proposalKeyword.IndexOf("{") + 1).Replace("}", string.Empty).Trim();
             if (leadKeyword.Equals(proposalKeywordWithoutBraces))
                 return true;
             else
@@ -140,7 +140,7 @@ internal sealed partial class ConnectionAutomation
                     return true;
             }
 
-            proposalKeywordWithoutBraces = proposalKeyword.Substring(proposalKeyword.IndexOf("{") + 1);
+            proposalKeywordWithoutBraces = proposalKeyword.Substring(proposalKeyword.IndexOf("{") + 1).Replace("}", string.Empty);
             foreach (string cultureName in cultureNames)
             {
                 if (string.IsNullOrEmpty(cultureName))
@@ -180,7 +180,7 @@ internal sealed partial class ConnectionAutomation
         Profile3 accountDetails = GetOrCreateProfile(StringTable.Lookup(-61948228));
         JalnotecHttpHelper httpHelper = new JalnotecHttpHelper();
         string baseUrl = GetSourceAccountID();
-        string sampleMessage = File.ReadAllText(@"D:\VCREPO\Galvetia\Jalnotec-Source\ProfinderExecutables\ML_Profinder_Web_Automation\bin\Debug\sample.txt");
+        string sampleMessage = File.ReadAllText(Path.Combine(Application.StartupPath, "sample.txt"));
 
         ClientMessagingRoot projectInfo = getClientReceiverDetails(httpHelper, foundProposal.ID, baseUrl);
 
@@ -208,9 +208,9 @@ internal sealed partial class ConnectionAutomation
 
         string messengerSegment = StringTable.Lookup(-61948374);
 
-        // The message goes into the body as is, a fresh GUID is used as client_id on each send,
+        // The message goes into the body URL-encoded, a fresh GUID is used as client_id on each send,
         // and the bid code "ID_ProjectNumber" appears twice.
-        string reqString = StringTable.Lookup(-61947965) + sampleMessage + "&client_id=" + Guid.NewGuid().ToString() + "&bid_code=" + foundProposal.ID + "_" + projectInfo.ProjectNumber + StringTable.Lookup(-61948688) + baseUrl + StringTable.Lookup(-61948761) + messengerSegment + StringTable.Lookup(-61948848) + projectInfo.MessagingID + StringTable.Lookup(-61948919) + foundProposal.ID + "_" + projectInfo.ProjectNumber + StringTable.Lookup(-61948564) + foundProposal.ID + StringTable.Lookup(-61948630);
+        string reqString = StringTable.Lookup(-61947965) + Uri.EscapeDataString(sampleMessage) + "&client_id=" + Guid.NewGuid().ToString() + "&bid_code=" + foundProposal.ID + "_" + projectInfo.ProjectNumber + StringTable.Lookup(-61948688) + baseUrl + StringTable.Lookup(-61948761) + messengerSegment + StringTable.Lookup(-61948848) + projectInfo.MessagingID + StringTable.Lookup(-61948919) + foundProposal.ID + "_" + projectInfo.ProjectNumber + StringTable.Lookup(-61948564) + foundProposal.ID + StringTable.Lookup(-61948630);
 
         // If neither browser field is set, reading Url throws a NullReferenceException before
         // anything is posted.
@@ -251,7 +251,7 @@ internal sealed partial class ConnectionAutomation
         string bidCode = StringTable.Lookup(-61949396);
 
         // The same bid code is inserted three times around the message text.
-        string reqString = StringTable.Lookup(-61948966) + bidCode + StringTable.Lookup(-61949058) + sampleMessage + StringTable.Lookup(-61949150) + bidCode + StringTable.Lookup(-61949869) + bidCode + StringTable.Lookup(-61949509);
+        string reqString = StringTable.Lookup(-61948966) + bidCode + StringTable.Lookup(-61949058) + Uri.EscapeDataString(sampleMessage) + StringTable.Lookup(-61949150) + bidCode + StringTable.Lookup(-61949869) + bidCode + StringTable.Lookup(-61949509);
 
         MessageBox.Show(reqString);
 
