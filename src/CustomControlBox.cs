@@ -4,8 +4,7 @@
  * position and a MouseState, then call Invalidate, and OnPaint reads both to decide which button
  * gets the hover gradient. OnMouseUp tests the same x ranges as OnPaint, so the button that is
  * highlighted is always the one a click acts on. EnableMaximize decides whether the middle button
- * is drawn and clickable, and OnResize holds the control at the fixed size that goes with that
- * setting.
+ * is drawn and clickable, and OnResize holds the control at its fixed size.
  */
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -53,8 +52,8 @@ public class CustomControlBox : Control
 
     #region "Public Properties"
     /// <summary>
-    /// Setting this resizes the control to 64 x 22 with three buttons, or to 44 x 22 without the
-    /// middle one, then repaints; while it is false, releases in the 23 to 40 range do nothing.
+    /// Setting this keeps the control at 64 x 22, with or without the middle button, so the close
+    /// button stays whole, then repaints; while it is false, releases in the 23 to 40 range do nothing.
     /// </summary>
     public bool EnableMaximize
     {
@@ -69,7 +68,7 @@ public class CustomControlBox : Control
 
             else
             {
-                Size = new Size(44, 22);
+                Size = new Size(64, 22);
             }
 
             Invalidate();
@@ -184,7 +183,7 @@ public class CustomControlBox : Control
 
         else
         {
-            Size = new Size(44, 22);
+            Size = new Size(64, 22);
         }
     }
 
