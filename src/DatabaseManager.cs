@@ -131,9 +131,8 @@ internal sealed class AccountData
             }
             using (AppDataContext cnn = new AppDataContext(Connection))
             {
-                // The row comes from FindAccountById, which reads it through its own context on
-                // the same connection.
-                AccountRecord2 account = FindAccountById(AccountId);
+                // The row is read through this context, so the context tracks it for the delete.
+                AccountRecord2 account = cnn.GetAccounts().Where(x => x.AccountID == AccountId).FirstOrDefault();
                 cnn.GetAccounts().DeleteOnSubmit(account);
                 cnn.SubmitChanges();
                 using (SQLiteCommand cmd = Connection.CreateCommand())
@@ -283,8 +282,8 @@ internal sealed class AccountData
             using (AppDataContext cnn = new AppDataContext(Connection))
             {
                 // For example, strTableName "tblX where A=1" gives "Select * From tblX where A=1
-                // and isnull(Status,'')<>'Completed'".
-                SQLiteDataAdapter adapter = new SQLiteDataAdapter("Select * From " + strTableName + " and isnull(Status,'')<>'Completed'", Connection);
+                // and ifnull(Status,'')<>'Completed'".
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter("Select * From " + strTableName + " and ifnull(Status,'')<>'Completed'", Connection);
                 DataTable dt = new DataTable();
                 DataTable dt1 = new DataTable();
                 adapter.Fill(dt);
