@@ -56,7 +56,7 @@ sealed class InvitationRepository
                 db.SubmitChanges();
             }
         }
-        catch (Exception ed) { }
+        catch (Exception ed) { result = -1; }
         // This runs after the catch as well, so the shared connection is closed whether or not the
         // save succeeded.
         AppController.Database.Close();
