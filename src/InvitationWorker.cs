@@ -283,7 +283,7 @@ internal sealed class InvitationWorker
                 }
                 using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
                 {
-                    return dataContext.SheetProfileRecords().Take(count).OrderByDescending(p => p.ProfileID).ToList();
+                    return dataContext.SheetProfileRecords().OrderByDescending(p => p.ProfileID).Take(count).ToList();
                 }
             }
             catch (Exception exception1)
@@ -884,7 +884,7 @@ internal sealed class InvitationWorker
                     {
                         for (int i = 0; i < 2; i++)
                         {
-                            for (int j = 0; j < values[0].Count; j++)
+                            for (int j = 0; j < values[i].Count; j++)
                             {
                                 if (values[i][j].ToString().Contains(StringTable.Lookup(-61937937)))
                                 {
@@ -1043,7 +1043,7 @@ internal sealed class InvitationWorker
                                         htmlDocument = new HtmlDocument();
                                         htmlDocument.LoadHtml(htmlNodeCollections[0].OuterHtml);
                                         HtmlNodeCollection htmlNodeCollections1 = htmlDocument.DocumentNode.SelectNodes(StringTable.Lookup(-61933931));
-                                        if (htmlNodeCollections1.Count > 0)
+                                        if (htmlNodeCollections1 != null && htmlNodeCollections1.Count > 0)
                                         {
                                             location = htmlNodeCollections1[0].InnerText.Trim();
                                         }
@@ -1310,7 +1310,7 @@ internal sealed class InvitationWorker
                     List<SheetProfileRecord> queue = GetProfilesToUpload();
                     foreach (SheetProfileRecord profile in queue)
                     {
-                        if (sheetRows.Where(sheetRow => sheetRow[sheetProposalColumn].ToString() == profile.ProfileURL).FirstOrDefault() == null)
+                        if (sheetRows.Where(sheetRow => sheetRow.Count > sheetProposalColumn && sheetRow[sheetProposalColumn].ToString() == profile.ProfileURL).FirstOrDefault() == null)
                         {
                             if (profile.IsProcessed && profile.ProposalID <= 0 && profile.InvitationStatusID == Convert.ToInt16(AppController.SendStatus.Success))
                             {
@@ -1332,10 +1332,9 @@ internal sealed class InvitationWorker
                     }
                     try
                     {
-                        // Keeps only rows whose date column equals today's text. If any row is
-                        // shorter than that column, the exception is swallowed and sheetRows stays
-                        // unfiltered, so every sheet row counts as sent today.
-                        sheetRows = sheetRows.Where(sheetRow => sheetRow[sheetDateColumn].ToString() == DateTime.Now.ToString(StringTable.Lookup(-61942811))).ToList();
+                        // Keeps only rows whose date column equals today's text. Rows shorter
+                        // than that column are left out.
+                        sheetRows = sheetRows.Where(sheetRow => sheetRow.Count > sheetDateColumn && sheetRow[sheetDateColumn].ToString() == DateTime.Now.ToString(StringTable.Lookup(-61942811))).ToList();
                     }
                     catch (Exception)
                     {
@@ -1690,7 +1689,7 @@ internal sealed class InvitationWorker
                                 }
                             }
                         }
-                        element = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934894), element);
+                        element = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934894), topCard);
                         BrowserAutomation.ClickElement(element);
                         AppController.WaitWhileRunning(5d);
                     }
@@ -1761,7 +1760,7 @@ internal sealed class InvitationWorker
                     return false;
                 }
                 // With a note, the flow adds it in the modal before sending. Without one, it
-                // clicks a single looked-up button and returns false even after that click.
+                // clicks a single looked-up button and returns true after that click.
                 if (!string.IsNullOrEmpty(note))
                 {
                     buttons = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), modal);
@@ -1840,12 +1839,12 @@ internal sealed class InvitationWorker
                                 BrowserAutomation.ClickElement(button);
                                 AppController.WaitWhileRunning(5d);
                                 ConnectionAutomation.MarkConnected(profile.ProfileID);
-                                break;
+                                return true;
                             }
                         }
                     }
                 }
-                // Reached when no send button matched, or after the no-note path.
+                // Reached when no send button matched on either path.
                 return false;
             }
             ActivityLog.AddStatus(StringTable.Lookup(-61934616) + profile.Name);
@@ -2280,8 +2279,8 @@ internal sealed class InvitationWorker
                             try
                             {
                                 // The counter is checked before it is incremented, so with Limit
-                                // 5, rows are still processed while the counter is 0 through 5.
-                                if (num4 > template.Limit)
+                                // 5, rows are still processed while the counter is 0 through 4.
+                                if (num4 >= template.Limit)
                                 {
                                     break;
                                 }
