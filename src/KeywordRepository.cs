@@ -26,7 +26,7 @@ internal sealed class KeywordRepository
 
     /// <summary>
     /// Inserts when keywordId is zero or negative and otherwise updates the row with that id. Any
-    /// exception is caught and dropped, and the method returns the initial 0 on every path.
+    /// exception is caught and logged, and -1 is returned; otherwise the method returns 0.
     /// </summary>
     public static int SaveKeyword(int keywordId, string keywords, string message, bool exactMatch, string seniority, string clientMessage, string connectionRequest, bool replaceTemplateBreak, bool replaceMessageBreak, bool consultation, bool declineExcluded)
     {
@@ -91,6 +91,8 @@ internal sealed class KeywordRepository
         }
         catch (Exception ex)
         {
+            ErrorLogger errorLogger = new ErrorLogger(ex, string.Empty);
+            result = -1;
         }
         finally
         {
@@ -247,8 +249,8 @@ internal sealed class KeywordRepository
 
     /// <summary>
     /// Adds Account.NumberValidation and then KeywordsMessage.ExportKeywords. The second ALTER runs
-    /// only if the first succeeds, because a throw from the first jumps straight to the outer
-    /// catch.
+    /// even if the first fails, because a throw from the first is caught and written to the
+    /// console.
     /// </summary>
     public static void LoadLegacyTable()
     {
@@ -261,11 +263,18 @@ internal sealed class KeywordRepository
             }
             using (AppDataContext context = new AppDataContext(Connection))
             {
-                // SQLite rejects adding a column that already exists, and that error lands in the
-                // outer catch, which writes the message to the console.
+                // SQLite rejects adding a column that already exists; that error is caught here
+                // and the message is written to the console.
                 SQLiteDataAdapter sqliteDataAdapter = new SQLiteDataAdapter("ALTER TABLE Account ADD COLUMN NumberValidation INT", Connection);
                 System.Data.DataTable dataTable = new System.Data.DataTable();
-                sqliteDataAdapter.Fill(dataTable);
+                try
+                {
+                    sqliteDataAdapter.Fill(dataTable);
+                }
+                catch (Exception ex)
+                {
+                    Console.Write(ex.Message);
+                }
                 try
                 {
                     sqliteDataAdapter = new SQLiteDataAdapter("ALTER TABLE KeywordsMessage ADD COLUMN ExportKeywords TEXT", Connection);
@@ -301,7 +310,14 @@ internal sealed class KeywordRepository
             {
                 SQLiteDataAdapter sqliteDataAdapter = new SQLiteDataAdapter("ALTER TABLE Account ADD COLUMN NumberValidation INT", Connection);
                 System.Data.DataTable dataTable = new System.Data.DataTable();
-                sqliteDataAdapter.Fill(dataTable);
+                try
+                {
+                    sqliteDataAdapter.Fill(dataTable);
+                }
+                catch (Exception ex)
+                {
+                    Console.Write(ex.Message);
+                }
                 try
                 {
                     sqliteDataAdapter = new SQLiteDataAdapter("ALTER TABLE KeywordsMessage ADD COLUMN MessageGeneral TEXT", Connection);
@@ -337,7 +353,14 @@ internal sealed class KeywordRepository
             {
                 SQLiteDataAdapter sqliteDataAdapter = new SQLiteDataAdapter("ALTER TABLE Account ADD COLUMN NumberValidation INT", Connection);
                 System.Data.DataTable dataTable = new System.Data.DataTable();
-                sqliteDataAdapter.Fill(dataTable);
+                try
+                {
+                    sqliteDataAdapter.Fill(dataTable);
+                }
+                catch (Exception ex)
+                {
+                    Console.Write(ex.Message);
+                }
                 try
                 {
                     sqliteDataAdapter = new SQLiteDataAdapter("ALTER TABLE KeywordsMessage ADD COLUMN IsVideo BOOL", Connection);
