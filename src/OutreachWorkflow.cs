@@ -602,7 +602,7 @@ internal sealed class OutreachWorkflow
 									}
 								}
 							}
-							webElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934894), webElement);
+							webElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934894), BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null));
 							webElement.Click();
 							AppController.WaitWhileRunning(5.0);
 						}
@@ -1005,7 +1005,7 @@ internal sealed class OutreachWorkflow
 									}
 									else
 									{
-										bool flag30 = webElement10.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016));
+										bool flag30 = webElement10.GetAttribute(StringTable.Lookup(-61938691)) != null && webElement10.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016));
 										if (flag30)
 										{
 											bool flag31 = !webElement10.Text.Contains(StringTable.Lookup(-61934751));
@@ -1362,7 +1362,7 @@ internal sealed class OutreachWorkflow
 										// Items that fail the text test are checked by attribute.
 										// Here the exclusion test also reads the attribute, where
 										// ClickConnectButton tests the item's text.
-										bool flag33 = webElement11.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016));
+										bool flag33 = webElement11.GetAttribute(StringTable.Lookup(-61938691)) != null && webElement11.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016));
 										if (flag33)
 										{
 											bool flag34 = !webElement11.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61934751));
