@@ -316,9 +316,9 @@ sealed class ProfileAutomation
 
     /// <summary>
     /// Scrolls the last found item into view, waits, and clicks a load-more button when the list is
-    /// still short, until the container holds more than minimumCount items. Example: with
-    /// minimumCount 70 the loop goes on while 70 or fewer items are found, so at least 71 are
-    /// needed to return.
+    /// still short, until the container holds more than minimumCount items or a pass adds none.
+    /// Example: with minimumCount 70 the loop goes on while 70 or fewer items are found, so at
+    /// least 71 are needed to return unless the list stops growing.
     /// </summary>
     public static void ScrollUntilCount(IWebElement container, int minimumCount)
     {
@@ -329,9 +329,13 @@ sealed class ProfileAutomation
             List<IWebElement> items = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61939461), container).ToList();
             // The condition tests the list from the previous read, so each pass reads the items
             // again before scrolling.
+            int lastCount = -1;
             while (items.Count <= minimumCount)
             {
                 items = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61939461), container).ToList();
+                if (items.Count == lastCount)
+                    break;
+                lastCount = items.Count;
                 ((IJavaScriptExecutor)BrowserAutomation.FirefoxBrowser).ExecuteScript(StringTable.Lookup(-61936977), items[items.Count - 1]);
                 // The ten-second wait gives the page time to append items after the scroll before
                 // they are counted again.
@@ -527,6 +531,10 @@ sealed class ProfileAutomation
                             AppController.WaitWhileRunning(5d);
                             closeButton = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61936773), page);
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
                     // The send is recorded under the profileId argument, not the display name.
                     ProfileRepository3.MarkMessageSent(profileId);
@@ -595,9 +603,9 @@ sealed class ProfileAutomation
                         ((IJavaScriptExecutor)BrowserAutomation.FirefoxBrowser).ExecuteScript(StringTable.Lookup(-61936977), items[0]);
                         AppController.WaitWhileRunning(2d);
 
-                        // The same snapshot of items is walked over and over. count rises by the
-                        // number of items with a name element in each walk, and the list is
-                        // finished once count reaches 70. Example: 80 named items pass 70 in one
+                        // The snapshot of items is walked once, since a repeated walk would find
+                        // no new profiles. count rises by the number of items with a name element
+                        // in the walk. Example: 80 named items pass 70 in one
                         // walk, and that walk completes before the list ends.
                         bool isCollecting = true;
                         int count = 0;
@@ -633,6 +641,7 @@ sealed class ProfileAutomation
                                         count++;
                                     }
                                 }
+                                isCollecting = false;
                             }
                             else
                             {
@@ -845,7 +854,7 @@ sealed class ProfileAutomation
                                         string profileId = link.GetAttribute(StringTable.Lookup(-61939648)).Replace(StringTable.Lookup(-61947714), string.Empty).Replace(StringTable.Lookup(-61947788), string.Empty);
                                         // Only connections whose ID equals a proposal's
                                         // ClientProfileID are saved. count still rises for every
-                                        // named item, so the 70 limit counts connections read, not
+                                        // named item, so it counts connections read, not
                                         // matches.
                                         if (proposals.Where(x => x.ClientProfileID == profileId).FirstOrDefault() != null)
                                         {
@@ -862,6 +871,7 @@ sealed class ProfileAutomation
                                         count++;
                                     }
                                 }
+                                isCollecting = false;
                             }
                             else
                             {
