@@ -169,11 +169,10 @@ internal sealed class ProfileRepository
                     {
                         mProfile.IsEndrosed = true;
                     }
-                    // The result becomes true once the lookup has run, whether or not a profile
-                    // matched. It stays true even if SubmitChanges then throws, so only an
-                    // exception before this point returns false.
-                    mResult = true;
+                    // The result becomes true only when a profile matched and SubmitChanges
+                    // completed; any exception or a missing profile returns false.
                     _dataContext.SubmitChanges();
+                    mResult = mProfile != null;
                 }
             }
             catch (Exception ex)
@@ -208,8 +207,8 @@ internal sealed class ProfileRepository
                         // as uploaded.
                         mProfile.IsUploaded = true;
                     }
-                    mResult = true;
                     _dataContext.SubmitChanges();
+                    mResult = mProfile != null;
                 }
             }
             catch (Exception ex)
