@@ -51,9 +51,13 @@ sealed class QuestionRepository
                 db.SubmitChanges();
             }
         }
-        catch (Exception ex) { }
-        // This is reached after the catch as well, so the connection is closed on success and on
-        // failure alike.
+        catch (Exception ex)
+        {
+            AppController.Database.Close();
+            throw;
+        }
+        // The catch closes the connection before rethrowing, so the connection is closed on
+        // success and on failure alike.
         AppController.Database.Close();
         return off;
     }
@@ -89,7 +93,11 @@ sealed class QuestionRepository
                 db.SubmitChanges();
             }
         }
-        catch (Exception ex) { }
+        catch (Exception ex)
+        {
+            AppController.Database.Close();
+            throw;
+        }
         AppController.Database.Close();
     }
     public static List<ProjectDetailFilter> GetQuestionsByTemplate(int templateId)
