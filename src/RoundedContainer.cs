@@ -60,7 +60,7 @@ internal sealed class RoundedContainer : ContainerControl
         graphics.FillPath(Brushes.White, this.outlinePath);
         graphics.DrawPath(new Pen(Color.FromArgb(180, 180, 180)), this.outlinePath);
         graphics.Dispose();
-        e.Graphics.DrawImage((Image)bitmap.Clone(), 0, 0);
+        e.Graphics.DrawImage(bitmap, 0, 0);
         bitmap.Dispose();
     }
 }
