@@ -56,8 +56,7 @@ internal sealed class SalesNavAutomation
         // Counts rows that had both a member id and a non-empty headline; only this count feeds
         // the per-run cap used when limitPerRun is set.
         int processedCount = 0;
-        // Set only on the stop path after the row loop; otherwise it stays 0 when the stored total
-        // is computed at the end.
+        // Set to the running total only on the stop path after the row loop.
         int savedCount = 0;
         // Cleared by either stop condition inside the row loop, and read after the loop to decide
         // whether to move to the next page.
@@ -321,9 +320,9 @@ internal sealed class SalesNavAutomation
                         VariableStore.UpsertVariable(StringTable.Lookup(-61979605), string.Empty);
                     }
                 }
-                // The total is built from alreadyCollected and savedCount, then stored as a string
-                // through SearchRepository.Reserved against searchId and accountId.
-                int total = alreadyCollected + savedCount;
+                // The total is the running count, which already includes alreadyCollected, then
+                // stored as a string through SearchRepository.Reserved against searchId and accountId.
+                int total = collectedCount;
                 SearchRepository.Reserved(searchId, accountId, total.ToString());
             }
         }
@@ -445,10 +444,13 @@ internal sealed class SalesNavAutomation
         }
         catch
         {
-            // Any failure after the browser start lands here. The status shows the contact name,
-            // the same random countdown runs and the failure value is returned, so failed contacts
-            // are paced like sent ones.
-            AppController.EmbedProcessingForm.StatusText = StringTable.Lookup(-61979907) + contactName;
+            // Any failure after the browser start lands here. The status shows the contact name
+            // when the embedded form exists, the same random countdown runs and the failure value
+            // is returned, so failed contacts are paced like sent ones.
+            if (AppController.EmbedProcessingForm != null)
+            {
+                AppController.EmbedProcessingForm.StatusText = StringTable.Lookup(-61979907) + contactName;
+            }
             AppController.ShowCountdownSeconds(delay, AppController.EmbedProcessingForm != null ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
             result = StringTable.Lookup(-61980009);
         }
@@ -672,7 +674,7 @@ internal sealed class SalesNavAutomation
                                 }
                                 else
                                 {
-                                    if (entry.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016)))
+                                    if (entry.GetAttribute(StringTable.Lookup(-61938691)) != null && entry.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016)))
                                     {
                                         if (!entry.Text.Contains(StringTable.Lookup(-61934751)))
                                         {
@@ -926,15 +928,20 @@ internal sealed class SalesNavAutomation
                     IWebElement dialog = BrowserAutomation.FindElementById2(StringTable.Lookup(-61979722), null);
                     IWebElement dialogReady = BrowserAutomation.FindElementById2(StringTable.Lookup(-61979743), null);
                     // Polls for the dialog element, waiting 5 seconds between lookups, and
-                    // continues only once the element is found.
-                    while (dialogReady == null)
+                    // continues only once the element is found; a stop request returns the
+                    // initial status.
+                    while (dialogReady == null && AppController.IsRunning)
                     {
                         dialogReady = BrowserAutomation.FindElementById2(StringTable.Lookup(-61979743), null);
                         AppController.WaitWhileRunning(5d);
                     }
+                    if (dialogReady == null)
+                    {
+                        return result;
+                    }
                     if (BrowserAutomation.FindElementById2(StringTable.Lookup(-61979266), null) == null)
                     {
-                        BrowserAutomation.FindElementById2(StringTable.Lookup(-61979266), null).SendKeys(note);
+                        BrowserAutomation.FindElementById2(StringTable.Lookup(-61979372), null).SendKeys(note);
                         BrowserAutomation.FindElementByClass(StringTable.Lookup(-61979820), dialog).Click();
                         AppController.EmbedProcessingForm.StatusText = StringTable.Lookup(-61979948);
                         BrowserAutomation.FindElementByClass(StringTable.Lookup(-61979840), dialog).Click();
@@ -1403,7 +1410,7 @@ internal sealed class SalesNavAutomation
                 HtmlAgilityPack.HtmlDocument industryDocument = new HtmlAgilityPack.HtmlDocument();
                 // The second node's outer HTML is parsed again into its own document, so the next
                 // XPath is rooted at that node.
-                industryDocument.LoadHtml(nodes[1].OuterHtml);
+                industryDocument.LoadHtml(nodes.Count >= 2 ? nodes[1].OuterHtml : string.Empty);
                 HtmlNode industryNode = industryDocument.DocumentNode.SelectSingleNode(StringTable.Lookup(-61980219));
                 if (industryNode != null)
                 {
@@ -1429,10 +1436,10 @@ internal sealed class SalesNavAutomation
                     }
                 }
                 // A fixed substring is removed from the assembled industry; the final cleanup
-                // removes it again.
-                item.Industry = item.Industry.Replace(StringTable.Lookup(-61933241), string.Empty);
+                // removes it again. With no industry part the industry is empty.
+                item.Industry = (item.Industry ?? string.Empty).Replace(StringTable.Lookup(-61933241), string.Empty);
             }
-            if (nodes.Count >= 3)
+            if (nodes.Count >= 4)
             {
                 // The location is the node at index 3, trimmed and normalized with
                 // AppController.NormalizeForSearch.
