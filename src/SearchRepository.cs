@@ -168,7 +168,7 @@ string country, string location, string keyword, string dateTime)
             using (var context = new AppDataContext(SharedConnection))
             {
                 var table = context.GetSalesNavigatorSearches();
-                IQueryable<SalesNavigatorSearch> matches = table.Where(x => x.SalesNavigatorSearchID == searchId || x.AccountId == accountId);
+                IQueryable<SalesNavigatorSearch> matches = table.Where(x => x.SalesNavigatorSearchID == searchId && x.AccountId == accountId);
                 context.GetSalesNavigatorSearches().DeleteAllOnSubmit(matches);
                 context.SubmitChanges();
             }
