@@ -98,10 +98,10 @@ internal sealed partial class SheetProfileRecord : INotifyPropertyChanging, INot
     }
     
     /// <summary>
-    /// The database assigns this key on insert (IsDbGenerated), and AutoSync.Never tells LINQ to
-    /// SQL not to read the assigned value back into the property after SubmitChanges.
+    /// The database assigns this key on insert (IsDbGenerated), and AutoSync.OnInsert tells LINQ to
+    /// SQL to read the assigned value back into the property after SubmitChanges.
     /// </summary>
-    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_profileID", Name="ProfileID", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.Never, CanBeNull=false)]
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_profileID", Name="ProfileID", DbType="INTEGER", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, CanBeNull=false)]
     [global::System.Diagnostics.DebuggerNonUserCode()]
     public int ProfileID
     {
