@@ -254,7 +254,7 @@ internal sealed class SheetsWriter
 
                 // Picks the first line whose number is greater than the stored one. For example,
                 // with records 1, 2 and 3 and a stored "2", record 3 is chosen. With a stored "3",
-                // which equals the line count, it wraps to "2". If no line qualifies, the stored
+                // which equals the line count, it wraps to "1". If no line qualifies, the stored
                 // index is kept.
                 foreach (var jobLine in jobLines)
                 {
@@ -291,9 +291,8 @@ internal sealed class SheetsWriter
                             }
                             else
                             {
-                                // Wrapping returns to record 2, not 1. Record 1 is chosen only
-                                // when nothing has been stored yet.
-                                recordIndex = "2";
+                                // Wrapping returns to record 1.
+                                recordIndex = "1";
                                 break;
                             }
                         }
@@ -489,7 +488,7 @@ internal sealed class SheetsWriter
                             }
                             else
                             {
-                                recordIndex = "2";
+                                recordIndex = "1";
                                 break;
                             }
                         }
@@ -585,7 +584,7 @@ internal sealed class SheetsWriter
                     profileId = profileId.Replace("#ACompanyProfile", string.Empty);
                     profileId = profileId.Replace("https://www.linkedin.com/mynetwork/invite-connect/connections/", string.Empty);
 
-                    if (profile.ProfileID.Equals(profileId))
+                    if (profile != null && profile.ProfileID.Equals(profileId))
                     {
                         var updates = new List<UpdateGoogleSheet>();
 
