@@ -179,15 +179,15 @@ internal sealed class TagRepository
                     SheetsWriter.CurrentSheetInfo.SheetID = sheetID;
                     var service = new Google.Apis.Sheets.v4.SheetsService(new Google.Apis.Services.BaseClientService.Initializer() { HttpClientInitializer = SheetsWriter.ContactCredential });
                     var rangeList = new List<string>();
-                    // The range starts at sheet row 2 and the loop starts at index 1, so sheet row
-                    // 2 itself is not imported.
+                    // The range starts at sheet row 2 and the loop starts at index 0, so every
+                    // returned row is imported.
                     rangeList.Add("A2:C");
                     foreach (var range in rangeList)
                     {
                         var request = service.Spreadsheets.Values.Get(SheetsWriter.CurrentSheetInfo.SheetID, range);
                         var ExecuteRequest = request.Execute();
                         var data = ExecuteRequest.Values;
-                        for (var row = 1; row < data.Count; row++)
+                        for (var row = 0; row < data.Count; row++)
                         {
                             try
                             {
