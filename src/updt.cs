@@ -133,6 +133,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
             else
             {
                 btnInsert.Text = "&UPDATE";
+                btnDelete.Visible = true;
             }
         }
     }
