@@ -35,8 +35,8 @@ internal sealed partial class ConnectionAutomation
 				{
 					profile.IsNotified = true;
 				}
-				result = true;
 				appDataContext.SubmitChanges();
+				result = true;
 			}
 		}
 		catch (Exception ex)
@@ -70,8 +70,8 @@ internal sealed partial class ConnectionAutomation
 				{
 					profile.IsMessageSent = true;
 					profile.ProposalDate = DateTime.Now.ToString(ConnectionAutomation.DateFormat);
-					result = true;
 					appDataContext.SubmitChanges();
+					result = true;
 				}
 			}
 			// Runs whether or not the row was updated; a negative sortingOrder skips it.
@@ -356,8 +356,8 @@ internal sealed partial class ConnectionAutomation
 				{
 					crawledEmail.IsMessagingProcessed = true;
 				}
-				result = true;
 				appDataContext.SubmitChanges();
+				result = true;
 			}
 		}
 		catch (Exception ex)
@@ -395,8 +395,8 @@ internal sealed partial class ConnectionAutomation
 				{
 					profile.IsConnected = true;
 				}
-				result = true;
 				appDataContext.SubmitChanges();
+				result = true;
 			}
 		}
 		catch (Exception ex)

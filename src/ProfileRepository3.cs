@@ -154,8 +154,8 @@ internal sealed class ProfileRepository3
                 {
                     profile.IsMessageSent = true;
                 }
-                result = true;
                 context.SubmitChanges();
+                result = true;
             }
         }
         catch (Exception ex)
