@@ -143,4 +143,15 @@ public sealed class DataTests : IClassFixture<DataTests.Folder>, IDisposable
         Assert.Equal("Retail", SearchRepository.GetSearchesByAccount(42).Single(s => s.SalesNavigatorSearchID == second).Industry);
         Assert.Empty(dialogs.Seen);
     }
+
+    [Fact]
+    public void DeletingASearchLeavesTheAccountsOtherSearches()
+    {
+        int first = SearchRepository.InsertSearch(7, "Software", "2nd", "11-50", "", "Engineering", "Senior", "", "", "Germany", "Berlin", "rust", "01/05/2024 10:00");
+        int second = SearchRepository.InsertSearch(7, "Retail", "3rd", "51-200", "", "Sales", "Entry", "", "", "France", "Paris", "shop", "02/05/2024 10:00");
+
+        SearchRepository.DeleteSearch(first, 7);
+
+        Assert.Equal(new[] { second }, SearchRepository.GetSearchesByAccount(7).Select(s => s.SalesNavigatorSearchID));
+    }
 }
