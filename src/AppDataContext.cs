@@ -64,15 +64,15 @@ internal sealed class AppDataContext : DataContext
 
     public Table<VariableRecord> Variables() { return GetTable<VariableRecord>(); }
 
-    public Table<ProposalRecord> ftl() { return GetTable<ProposalRecord>(); }
+    public Table<ProposalRecord> ProposalRecords() { return GetTable<ProposalRecord>(); }
 
-    public Table<ProfileTemplate> ftm() { return GetTable<ProfileTemplate>(); }
+    public Table<ProfileTemplate> ProfileTemplates() { return GetTable<ProfileTemplate>(); }
 
-    public Table<ClientMessageInfo> ftn() { return GetTable<ClientMessageInfo>(); }
+    public Table<ClientMessageInfo> ClientMessages() { return GetTable<ClientMessageInfo>(); }
 
-    public Table<Profile> fty() { return GetTable<Profile>(); }
+    public Table<Profile> Contacts() { return GetTable<Profile>(); }
 
-    public Table<ProfileRecord> ftz() { return GetTable<ProfileRecord>(); }
+    public Table<ProfileRecord> SalesNavigatorProfiles() { return GetTable<ProfileRecord>(); }
 
     public Table<Profile2> Profiles() { return GetTable<Profile2>(); }
 

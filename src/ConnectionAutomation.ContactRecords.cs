@@ -30,7 +30,7 @@ internal sealed partial class ConnectionAutomation
 			}
 			using (AppDataContext appDataContext = new AppDataContext(AppController.Database))
 			{
-				ProposalRecord profile = appDataContext.ftl().FirstOrDefault((ProposalRecord x) => x.ProfileID == profileID);
+				ProposalRecord profile = appDataContext.ProposalRecords().FirstOrDefault((ProposalRecord x) => x.ProfileID == profileID);
 				if (profile != null)
 				{
 					profile.IsNotified = true;
@@ -65,7 +65,7 @@ internal sealed partial class ConnectionAutomation
 			}
 			using (AppDataContext appDataContext = new AppDataContext(AppController.Database))
 			{
-				ProposalRecord profile = appDataContext.ftl().FirstOrDefault((ProposalRecord x) => x.ProfileID == profileID);
+				ProposalRecord profile = appDataContext.ProposalRecords().FirstOrDefault((ProposalRecord x) => x.ProfileID == profileID);
 				if (profile != null && !profile.IsMessageSent)
 				{
 					profile.IsMessageSent = true;

@@ -33,7 +33,7 @@ internal sealed partial class ConnectionAutomation
 				// ToList runs the query while the context is still alive; returning the
 				// unmaterialized query would leave it to run after the context is disposed.
 				// Results are in ascending ProfileID order.
-				var ProfileDetailsPersist = db.ftl().Where(x => x.IsSubmitted == true && x.IsUploaded == false).OrderBy(x=>x.ProfileID).ToList();
+				var ProfileDetailsPersist = db.ProposalRecords().Where(x => x.IsSubmitted == true && x.IsUploaded == false).OrderBy(x=>x.ProfileID).ToList();
 
 				return ProfileDetailsPersist;
 			}
@@ -60,7 +60,7 @@ internal sealed partial class ConnectionAutomation
 			{
 				// IsUploadedtoServer is a separate flag from IsUploaded; its column is the one
 				// added by RunSchemaUpdateNine and it is set by MarkUploadedToServer.
-				var ProfileDetailsPersist = db.ftl().Where(x =>  x.IsUploadedtoServer == false).OrderBy(x=>x.ProfileID).ToList();
+				var ProfileDetailsPersist = db.ProposalRecords().Where(x =>  x.IsUploadedtoServer == false).OrderBy(x=>x.ProfileID).ToList();
 
 				return ProfileDetailsPersist;
 			}
@@ -86,7 +86,7 @@ internal sealed partial class ConnectionAutomation
 				// The parameter goes to Take, so it limits the row count. For example, 3 returns
 				// the three submitted, unmessaged records with the highest ProfileIDs, and 0
 				// returns an empty list.
-				var ProfileDetailsPersist = db.ftl().Where(x => x.IsMessageSent == false && x.IsSubmitted==true).OrderByDescending(x => x.ProfileID).Take(AcountId).ToList();
+				var ProfileDetailsPersist = db.ProposalRecords().Where(x => x.IsMessageSent == false && x.IsSubmitted==true).OrderByDescending(x => x.ProfileID).Take(AcountId).ToList();
 
 				return ProfileDetailsPersist;
 			}
@@ -110,7 +110,7 @@ internal sealed partial class ConnectionAutomation
 			using (AppDataContext db = new AppDataContext(AccountData.Connection))
 			{
 				// A failure returns 0, which callers cannot tell apart from a real count of zero.
-				var ProfileDetailsPersist = db.ftl().Where(x=>x.IsSubmitted==true && x.IsMessageSent==true).Count();
+				var ProfileDetailsPersist = db.ProposalRecords().Where(x=>x.IsSubmitted==true && x.IsMessageSent==true).Count();
 				return ProfileDetailsPersist;
 			}
 		}
@@ -132,7 +132,7 @@ internal sealed partial class ConnectionAutomation
 			using (AppDataContext db = new AppDataContext(AccountData.Connection))
 			{
 				// A record leaves this count once MarkReplied sets its IsReplied flag.
-				var ProfileDetailsPersist = db.ftl().Where(x =>
+				var ProfileDetailsPersist = db.ProposalRecords().Where(x =>
 					x.IsSubmitted == true && x.IsReplied == false).Count();
 				return ProfileDetailsPersist;
 			}
@@ -155,7 +155,7 @@ internal sealed partial class ConnectionAutomation
 			{
 				// With check true this counts submitted rows, and with false it counts unsubmitted
 				// ones, so the two calls add up to every row in the set.
-				var ProfileDetailsPersist = db.ftl().Where(x => x.IsSubmitted == check).Count();
+				var ProfileDetailsPersist = db.ProposalRecords().Where(x => x.IsSubmitted == check).Count();
 				return ProfileDetailsPersist;
 			}
 		}
@@ -177,9 +177,9 @@ internal sealed partial class ConnectionAutomation
 			}
 			using (AppDataContext db = new AppDataContext(AccountData.Connection))
 			{
-				// This reads the ftm() set, not ftl(), filtered by AccountID and ordered with the
+				// This reads the ProfileTemplates() set, not ProposalRecords(), filtered by AccountID and ordered with the
 				// highest ProfileID first.
-				var Employee4Contractor = db.ftm().Where(x => x.AccountID == ApplicationID).OrderByDescending(x=>x.ProfileID).ToList();
+				var Employee4Contractor = db.ProfileTemplates().Where(x => x.AccountID == ApplicationID).OrderByDescending(x=>x.ProfileID).ToList();
 				return Employee4Contractor;
 			}
 		}
@@ -570,7 +570,7 @@ internal sealed partial class ConnectionAutomation
 
 				// Account is matched against ProfileID, and FirstOrDefault takes the first
 				// matching record or null.
-				var Update = db.ftl().Where(x => x.ProfileID == Account).FirstOrDefault();
+				var Update = db.ProposalRecords().Where(x => x.ProfileID == Account).FirstOrDefault();
 				if (Update != null)
 				{
 					Update.IsUploaded = true;
@@ -609,7 +609,7 @@ internal sealed partial class ConnectionAutomation
 
 				// This mirrors MarkUploaded but sets IsUploadedtoServer, which removes the record
 				// from GetNotUploadedToServer results.
-				var Update = db.ftl().Where(x => x.ProfileID == Account).FirstOrDefault();
+				var Update = db.ProposalRecords().Where(x => x.ProfileID == Account).FirstOrDefault();
 				if (Update != null)
 				{
 					Update.IsUploadedtoServer = true;
@@ -645,7 +645,7 @@ internal sealed partial class ConnectionAutomation
 
 				// This mirrors MarkUploaded but sets IsReplied, which drops the record from
 				// CountUnreplied.
-				var Update = db.ftl().Where(x => x.ProfileID == Account).FirstOrDefault();
+				var Update = db.ProposalRecords().Where(x => x.ProfileID == Account).FirstOrDefault();
 				if (Update != null)
 				{
 					Update.IsReplied = true;

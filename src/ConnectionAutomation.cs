@@ -110,13 +110,13 @@ internal sealed partial class ConnectionAutomation
                     Seniority = searchItem != null && !string.IsNullOrEmpty(searchItem.Seniority) ? searchItem.Seniority : seniority,
                     ClientName = searchItem != null && !string.IsNullOrEmpty(searchItem.Name) ? searchItem.Name : string.Empty
                 };
-                dbContext.ftl().InsertOnSubmit(proposal);
+                dbContext.ProposalRecords().InsertOnSubmit(proposal);
                 dbContext.SubmitChanges();
 
                 // The row is read back to learn the ProfileID the database assigned. If the
                 // account already had a row with the same URL, whichever matching row the query
                 // yields first is the one uploaded and returned.
-                proposal = dbContext.ftl().Where(item => item.AccountID == accountId && item.ProfileURL == profileUrl).FirstOrDefault();
+                proposal = dbContext.ProposalRecords().Where(item => item.AccountID == accountId && item.ProfileURL == profileUrl).FirstOrDefault();
 
                 if (proposal != null)
                 {
@@ -279,7 +279,7 @@ internal sealed partial class ConnectionAutomation
             {
                 // FirstOrDefault runs the query before the finally block disposes the context, so
                 // the returned object is already loaded.
-                return dbContext.ftl().Where(item => item.ProfileURL == profileUrl).FirstOrDefault();
+                return dbContext.ProposalRecords().Where(item => item.ProfileURL == profileUrl).FirstOrDefault();
             }
             finally
             {
@@ -310,7 +310,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                return dbContext.ftl().Where(item => item.ProfileID == proposalId).FirstOrDefault();
+                return dbContext.ProposalRecords().Where(item => item.ProfileID == proposalId).FirstOrDefault();
             }
             finally
             {
@@ -342,7 +342,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                ProposalRecord nextFoodItem = dbContext.ftl().Where(item => item.AccountID == accountId).OrderByDescending(item => item.ProfileID).FirstOrDefault();
+                ProposalRecord nextFoodItem = dbContext.ProposalRecords().Where(item => item.AccountID == accountId).OrderByDescending(item => item.ProfileID).FirstOrDefault();
 
                 if (nextFoodItem != null)
                 {
@@ -378,7 +378,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                return dbContext.ftl().Where(item => item.ClientProfileID == clientProfileId).FirstOrDefault();
+                return dbContext.ProposalRecords().Where(item => item.ClientProfileID == clientProfileId).FirstOrDefault();
             }
             finally
             {
@@ -410,7 +410,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                return dbContext.ftl()
+                return dbContext.ProposalRecords()
                .Where(item => item.AccountID == accountId && item.IsSubmitted == true).OrderByDescending(item => item.ProfileID)
                .ToList<ProposalRecord>();
             }
@@ -445,7 +445,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                return dbContext.ftl()
+                return dbContext.ProposalRecords()
                .Where(item => item.AccountID == accountId && item.IsSubmitted == true && item.ProfileID > lastProposalId).OrderBy(item => item.ProfileID)
                .ToList<ProposalRecord>();
             }
@@ -479,7 +479,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                return dbContext.ftl()
+                return dbContext.ProposalRecords()
                .Where(item => item.IsSubmitted == true).OrderByDescending(item => item.ProfileID)
                .Take(count)
                .ToList<ProposalRecord>();
@@ -513,7 +513,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                return dbContext.ftl()
+                return dbContext.ProposalRecords()
                     .Where(item => item.IsSubmitted == true && item.IsNotified == false).OrderByDescending(item => item.ProfileID)
                .ToList<ProposalRecord>();
             }
@@ -546,7 +546,7 @@ internal sealed partial class ConnectionAutomation
 
             try
             {
-                return dbContext.ftl()
+                return dbContext.ProposalRecords()
                .Where(item => item.IsSubmitted == false && item.IsUploaded == false).OrderByDescending(item => item.ProfileID)
                .ToList<ProposalRecord>();
             }

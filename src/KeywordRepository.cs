@@ -62,11 +62,11 @@ internal sealed class KeywordRepository
                     };
                     // The new entity is only queued here; it reaches the table when SubmitChanges
                     // runs below.
-                    context.ftn().InsertOnSubmit(entity);
+                    context.ClientMessages().InsertOnSubmit(entity);
                 }
                 else
                 {
-                    ClientMessageInfo keyword = context.ftn().Where((ClientMessageInfo k) => k.KeywordID == keywordId).FirstOrDefault<ClientMessageInfo>();
+                    ClientMessageInfo keyword = context.ClientMessages().Where((ClientMessageInfo k) => k.KeywordID == keywordId).FirstOrDefault<ClientMessageInfo>();
                     bool flag3 = keyword != null;
                     if (flag3)
                     {
@@ -119,7 +119,7 @@ internal sealed class KeywordRepository
             {
                 // When several rows share the same keywords and seniority, which row is returned
                 // depends on the database's row order.
-                result = context.ftn().Where((ClientMessageInfo k) => k.Keywords == keywords && k.Seniority == seniority).FirstOrDefault<ClientMessageInfo>();
+                result = context.ClientMessages().Where((ClientMessageInfo k) => k.Keywords == keywords && k.Seniority == seniority).FirstOrDefault<ClientMessageInfo>();
             }
         }
         catch (Exception ex)
@@ -150,7 +150,7 @@ internal sealed class KeywordRepository
             {
                 // The query is handed to DeleteAllOnSubmit, which marks each matching entity for
                 // deletion; nothing is deleted until SubmitChanges.
-                context.ftn().DeleteAllOnSubmit<ClientMessageInfo>(from k in context.ftn()
+                context.ClientMessages().DeleteAllOnSubmit<ClientMessageInfo>(from k in context.ClientMessages()
                                                where k.KeywordID == keywordId
                                                select k);
                 context.SubmitChanges();
@@ -183,7 +183,7 @@ internal sealed class KeywordRepository
             {
                 // ToList runs the query while the context and connection are still live, before
                 // the using block disposes the context and finally closes the connection.
-                return context.ftn().OrderBy(n => n.Keywords).ToList();
+                return context.ClientMessages().OrderBy(n => n.Keywords).ToList();
             }
         }
         catch (Exception ex)
@@ -211,7 +211,7 @@ internal sealed class KeywordRepository
 
         using (AppDataContext context = new AppDataContext(AppController.Database))
         {
-            return context.ftn().Where((ClientMessageInfo k) => k.KeywordID == keywordId).FirstOrDefault<ClientMessageInfo>();
+            return context.ClientMessages().Where((ClientMessageInfo k) => k.KeywordID == keywordId).FirstOrDefault<ClientMessageInfo>();
         }
     }
 

@@ -66,7 +66,7 @@ sealed class ProfileRepository2
                 nA.SalesNavigatorSearchID = salesNavigatorSearchId;
                 nA.SearchURLID = searchUrlId;
 
-                dataContext.ftz().InsertOnSubmit(nA);
+                dataContext.SalesNavigatorProfiles().InsertOnSubmit(nA);
                 dataContext.SubmitChanges();
                 id = nA.SalesNavigatorProfileID;
             }
@@ -96,7 +96,7 @@ sealed class ProfileRepository2
                 System.Data.DataTable dataTable = new System.Data.DataTable();
                 sQLiteDataAdapter2.Fill(dataTable);
 
-                list = (from m in dataContext.ftz()
+                list = (from m in dataContext.SalesNavigatorProfiles()
                         where m.AccountId == accountId
                         orderby m.SalesNavigatorProfileID
                         select m).ToList();
@@ -124,7 +124,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                list = (from m in dataContext.ftz()
+                list = (from m in dataContext.SalesNavigatorProfiles()
                         where m.AccountId == accountId && m.SalesNavigatorProfileID > profileId
                         orderby m.SalesNavigatorProfileID
                         select m).ToList();
@@ -152,7 +152,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                list = (from m in dataContext.ftz()
+                list = (from m in dataContext.SalesNavigatorProfiles()
                         where m.AccountId == accountId && m.ConnectionRequestStatus == status
                         select m).ToList();
 
@@ -179,7 +179,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                list = (from m in dataContext.ftz()
+                list = (from m in dataContext.SalesNavigatorProfiles()
                         where m.AccountId == accountId && m.MessageDate != null && m.ConnectionRequestStatus == StringTable.Lookup(-61979957)
                         select m).ToList();
 
@@ -206,7 +206,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                list = (from m in dataContext.ftz().ToList() where m.AccountId == accountId && m.ConnectionRequestStatus.Equals(status) select m).ToList();
+                list = (from m in dataContext.SalesNavigatorProfiles().ToList() where m.AccountId == accountId && m.ConnectionRequestStatus.Equals(status) select m).ToList();
 
             }
         }
@@ -231,7 +231,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                num = dataContext.ftz().Where(m => m.AccountId == accountId && m.MemberID == memberId).FirstOrDefault().SalesNavigatorProfileID;
+                num = dataContext.SalesNavigatorProfiles().Where(m => m.AccountId == accountId && m.MemberID == memberId).FirstOrDefault().SalesNavigatorProfileID;
 
             }
         }
@@ -255,7 +255,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                list = ((from m in dataContext.ftz().ToList() where (profileId != 0 && m.SalesNavigatorProfileID == profileId) || profileId == 0 where (accountId != 0 && m.AccountId == accountId) || accountId == 0 where (!string.IsNullOrEmpty(memberId) && m.MemberID == memberId) || string.IsNullOrEmpty(memberId) select m).OrderByDescending(m => m.SalesNavigatorProfileID).ToList<ProfileRecord>());
+                list = ((from m in dataContext.SalesNavigatorProfiles().ToList() where (profileId != 0 && m.SalesNavigatorProfileID == profileId) || profileId == 0 where (accountId != 0 && m.AccountId == accountId) || accountId == 0 where (!string.IsNullOrEmpty(memberId) && m.MemberID == memberId) || string.IsNullOrEmpty(memberId) select m).OrderByDescending(m => m.SalesNavigatorProfileID).ToList<ProfileRecord>());
 
             }
         }
@@ -274,7 +274,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                dataContext.ftz().DeleteAllOnSubmit(dataContext.ftz().Where(m => m.AccountId == accountId).ToList<ProfileRecord>());
+                dataContext.SalesNavigatorProfiles().DeleteAllOnSubmit(dataContext.SalesNavigatorProfiles().Where(m => m.AccountId == accountId).ToList<ProfileRecord>());
                 dataContext.SubmitChanges();
             }
         }
@@ -296,7 +296,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                dataContext.ftz().DeleteAllOnSubmit(dataContext.ftz().Where(m => m.SalesNavigatorProfileID == profileId).ToList<ProfileRecord>());
+                dataContext.SalesNavigatorProfiles().DeleteAllOnSubmit(dataContext.SalesNavigatorProfiles().Where(m => m.SalesNavigatorProfileID == profileId).ToList<ProfileRecord>());
                 dataContext.SubmitChanges();
             }
         }
@@ -335,7 +335,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(ProfileRepository2.Connection))
             {
-                dataContext.ftz().DeleteAllOnSubmit(dataContext.ftz().Where(m => m.AccountId == accountId).ToList<ProfileRecord>());
+                dataContext.SalesNavigatorProfiles().DeleteAllOnSubmit(dataContext.SalesNavigatorProfiles().Where(m => m.AccountId == accountId).ToList<ProfileRecord>());
                 dataContext.SubmitChanges();
             }
         }
@@ -358,7 +358,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(Connection))
             {
-                ProfileRecord profile = dataContext.ftz().Where(m => m.SalesNavigatorProfileID == profileId).FirstOrDefault();
+                ProfileRecord profile = dataContext.SalesNavigatorProfiles().Where(m => m.SalesNavigatorProfileID == profileId).FirstOrDefault();
                 if (profile != null)
                 {
                     profile.ConnectionRequestStatus = status;
@@ -385,7 +385,7 @@ sealed class ProfileRepository2
             }
             using (AppDataContext dataContext = new AppDataContext(AccountData.Connection))
             {
-                ProfileRecord profile = dataContext.ftz().Where(m => m.SalesNavigatorProfileID == profileId).FirstOrDefault();
+                ProfileRecord profile = dataContext.SalesNavigatorProfiles().Where(m => m.SalesNavigatorProfileID == profileId).FirstOrDefault();
                 if (profile != null)
                 {
                     profile.ProfileURL = profileUrl;

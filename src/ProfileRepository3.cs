@@ -38,7 +38,7 @@ internal sealed class ProfileRepository3
             using (AppDataContext context = new AppDataContext(connection))
             {
                 // Matches on the string ProfileID; if several rows match, only the first is used.
-                Profile profile = context.fty().Where(x => x.ProfileID == profileId).FirstOrDefault<Profile>();
+                Profile profile = context.Contacts().Where(x => x.ProfileID == profileId).FirstOrDefault<Profile>();
                 bool flag2 = profile == null;
                 if (flag2)
                 {
@@ -55,7 +55,7 @@ internal sealed class ProfileRepository3
                         IsCompleted = false,
                         IsMessageSent = false
                     };
-                    context.fty().InsertOnSubmit(profile);
+                    context.Contacts().InsertOnSubmit(profile);
                     context.SubmitChanges();
                 }
                 else
@@ -93,7 +93,7 @@ internal sealed class ProfileRepository3
             {
 				// Returns every row of the profile table as a list; on any exception the empty
 				// list created above is returned instead.
-				result2 = context.fty().ToList<Profile>();
+				result2 = context.Contacts().ToList<Profile>();
 				return result2;
 			}
 		}
@@ -118,7 +118,7 @@ internal sealed class ProfileRepository3
             {
                 // Only rows with IsMessageSent false are returned, such as profiles added by
                 // AddOrUpdateProfile that MarkMessageSent has not yet flagged.
-                result2 = (from x in context.fty()
+                result2 = (from x in context.Contacts()
 					where x.IsMessageSent == false
 					select x).ToList<Profile>();
 				return result2;
@@ -148,7 +148,7 @@ internal sealed class ProfileRepository3
             using (AppDataContext context = new AppDataContext(connection))
             {
                 // If no row matches, nothing is changed but the method still reports true.
-                Profile profile = context.fty().FirstOrDefault(x => x.ProfileID == profileId);
+                Profile profile = context.Contacts().FirstOrDefault(x => x.ProfileID == profileId);
                 bool flag2 = profile != null;
                 if (flag2)
                 {
