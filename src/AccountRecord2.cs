@@ -142,8 +142,7 @@ internal sealed class AccountRecord2 : INotifyPropertyChanging, INotifyPropertyC
         // Copying the delegate to a local before testing it means a handler removed on another
         // thread cannot leave a null to invoke.
         PropertyChangingEventHandler propertyChanging = this.PropertyChanging;
-        bool flag = propertyChanging != null;
-        if (flag)
+        if (propertyChanging != null)
         {
             propertyChanging(this, emptyChangingEventArgs);
         }
@@ -154,8 +153,7 @@ internal sealed class AccountRecord2 : INotifyPropertyChanging, INotifyPropertyC
         // A new args object is made for each call because it carries the name of the property that
         // changed.
         PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
-        bool flag = propertyChanged != null;
-        if (flag)
+        if (propertyChanged != null)
         {
             propertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }

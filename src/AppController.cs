@@ -342,8 +342,7 @@ internal sealed partial class AppController
             for (int i = 0; i < count; i++)
             {
                 streamWriter.Write("\"" + dt.Columns[i]?.ToString() + "\"");
-                bool flag = i < count - 1;
-                if (flag)
+                if (i < count - 1)
                 {
                     streamWriter.Write(",");
                 }
@@ -355,11 +354,9 @@ internal sealed partial class AppController
                 {
                     // A DBNull cell writes nothing, so the comma that follows still keeps the
                     // column count.
-                    bool flag2 = !Convert.IsDBNull(dataRow[i]);
-                    if (flag2)
+                    if (!Convert.IsDBNull(dataRow[i]))
                     {
-                        bool flag3 = dataRow[i].GetType() == typeof(string);
-                        if (flag3)
+                        if (dataRow[i].GetType() == typeof(string))
                         {
                             // Markup and bracketed text are removed first, then a table-defined
                             // string and line breaks. Inner double quotes become single quotes, so
@@ -375,8 +372,7 @@ internal sealed partial class AppController
                             streamWriter.Write(Convert.ToString(dataRow[i]));
                         }
                     }
-                    bool flag4 = i < count - 1;
-                    if (flag4)
+                    if (i < count - 1)
                     {
                         streamWriter.Write(",");
                     }
@@ -411,8 +407,7 @@ internal sealed partial class AppController
             for (int i = 0; i < count; i++)
             {
                 streamWriter.Write("\"" + dataGridView1.Columns[i].HeaderText.Replace(StringTable.Lookup(-61942061), string.Empty) + "\"");
-                bool flag = i < count - 1;
-                if (flag)
+                if (i < count - 1)
                 {
                     streamWriter.Write(",");
                 }
@@ -422,13 +417,11 @@ internal sealed partial class AppController
             {
                 for (int i = 0; i < count; i++)
                 {
-                    bool flag2 = !Convert.IsDBNull(dataGridViewRow.Cells[i].Value);
-                    if (flag2)
+                    if (!Convert.IsDBNull(dataGridViewRow.Cells[i].Value))
                     {
                         // A null Value counts as a string, so it is written as "" instead of an
                         // empty unquoted field.
-                        bool flag3 = dataGridViewRow.Cells[i].Value == null || dataGridViewRow.Cells[i].Value.GetType() == typeof(string);
-                        if (flag3)
+                        if (dataGridViewRow.Cells[i].Value == null || dataGridViewRow.Cells[i].Value.GetType() == typeof(string))
                         {
                             string text = Convert.ToString(dataGridViewRow.Cells[i].Value);
                             text = text.Replace("~/~", string.Empty);
@@ -441,8 +434,7 @@ internal sealed partial class AppController
                             streamWriter.Write(text2);
                         }
                     }
-                    bool flag4 = i < count - 1;
-                    if (flag4)
+                    if (i < count - 1)
                     {
                         streamWriter.Write(",");
                     }
@@ -469,8 +461,7 @@ internal sealed partial class AppController
         {
             // default(T) is non-null only for value types, which is how value types and reference
             // types are told apart here.
-            bool flag2 = default(T) != null;
-            if (flag2)
+            if (default(T) != null)
             {
                 result = default(T);
             }
@@ -556,8 +547,7 @@ internal sealed partial class AppController
         foreach (IPAddress ipaddress in addressList)
         {
             IPAddress ipaddress2 = ipaddress;
-            bool flag = ipaddress2.AddressFamily == AddressFamily.InterNetwork;
-            if (flag)
+            if (ipaddress2.AddressFamily == AddressFamily.InterNetwork)
             {
                 result = ipaddress2.ToString();
             }
@@ -589,19 +579,16 @@ internal sealed partial class AppController
                 PropertyDescriptor propertyDescriptor2 = (PropertyDescriptor)obj2;
                 // A null property value becomes an empty string, not DBNull.
                 string text = Convert.ToString(propertyDescriptor2.GetValue(t));
-                bool flag = !string.IsNullOrEmpty(text);
-                if (flag)
+                if (!string.IsNullOrEmpty(text))
                 {
-                    bool flag2 = propertyDescriptor2.Name.Equals("ExtraInfo");
-                    if (flag2)
+                    if (propertyDescriptor2.Name.Equals("ExtraInfo"))
                     {
                         // ExtraInfo values lose every "~/~" marker.
                         text = text.Replace("~/~", string.Empty);
                     }
                     else
                     {
-                        bool flag3 = propertyDescriptor2.Name.Equals("Description");
-                        if (flag3)
+                        if (propertyDescriptor2.Name.Equals("Description"))
                         {
                             // Description values gain the marker once. "Hello" becomes "~/~Hello",
                             // while text that already contains "~/~" anywhere is left alone.
@@ -631,8 +618,7 @@ internal sealed partial class AppController
             for (int i = 0; i < count; i++)
             {
                 streamWriter.Write("\"" + dataTable.Columns[i]?.ToString() + "\"");
-                bool flag = i < count - 1;
-                if (flag)
+                if (i < count - 1)
                 {
                     streamWriter.Write(",");
                 }
@@ -643,13 +629,11 @@ internal sealed partial class AppController
                 DataRow dataRow = (DataRow)obj;
                 for (int i = 0; i < count; i++)
                 {
-                    bool flag2 = !Convert.IsDBNull(dataRow[i]);
-                    if (flag2)
+                    if (!Convert.IsDBNull(dataRow[i]))
                     {
                         // All columns are strings, so this branch is always taken and every cell
                         // is quoted.
-                        bool flag3 = dataRow[i].GetType() == typeof(string);
-                        if (flag3)
+                        if (dataRow[i].GetType() == typeof(string))
                         {
                             streamWriter.Write("\"" + Convert.ToString(dataRow[i]) + "\"");
                         }
@@ -658,8 +642,7 @@ internal sealed partial class AppController
                             streamWriter.Write(Convert.ToString(dataRow[i]));
                         }
                     }
-                    bool flag4 = i < count - 1;
-                    if (flag4)
+                    if (i < count - 1)
                     {
                         streamWriter.Write(",");
                     }
@@ -685,8 +668,7 @@ internal sealed partial class AppController
             {
                 // The second column, index 1, gets a different header-cell opening from the
                 // others.
-                bool flag = i == 1;
-                if (flag)
+                if (i == 1)
                 {
                     streamWriter.Write(StringTable.Lookup(-61942186) + dataTable.Columns[i]?.ToString() + StringTable.Lookup(-61942159));
                 }
@@ -702,8 +684,7 @@ internal sealed partial class AppController
                 streamWriter.Write(StringTable.Lookup(-61942220));
                 for (int i = 0; i < count; i++)
                 {
-                    bool flag2 = !Convert.IsDBNull(dataRow[i]);
-                    if (flag2)
+                    if (!Convert.IsDBNull(dataRow[i]))
                     {
                         // Line breaks inside a value are replaced with a table-defined string, so
                         // multi-line text stays inside its cell.
@@ -724,13 +705,11 @@ internal sealed partial class AppController
     {
         string connectionString = string.Empty;
         // ".xlsx" does not end with ".xls", so the two extension checks never both match.
-        bool flag = path.ToLower().EndsWith(".xlsx");
-        if (flag)
+        if (path.ToLower().EndsWith(".xlsx"))
         {
             connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR={1}\"";
         }
-        bool flag2 = path.ToLower().EndsWith(".xls");
-        if (flag2)
+        if (path.ToLower().EndsWith(".xls"))
         {
             connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR={1}\"";
         }
@@ -809,17 +788,14 @@ internal sealed partial class AppController
     public static string ExtractValueAfterKey(string body, string key)
     {
         string result = string.Empty;
-        bool flag = body.Contains(key + "\":");
-        if (flag)
+        if (body.Contains(key + "\":"))
         {
             result = body.Substring(body.IndexOf(key + "\":") + (key + "\":").Length);
-            bool flag2 = result.Contains("\",\"");
-            if (flag2)
+            if (result.Contains("\",\""))
             {
                 result = result.Substring(0, result.IndexOf("\",\""));
             }
-            bool flag3 = result.Contains("\":");
-            if (flag3)
+            if (result.Contains("\":"))
             {
                 result = result.Substring(0, result.IndexOf("\":"));
             }
@@ -911,8 +887,7 @@ internal sealed partial class AppController
         StringBuilder stringBuilder = new StringBuilder();
         foreach (char c in source)
         {
-            bool flag = ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == ',' || c == '_' || c == ' ' || c == '.' || c == '\'' || c == '&' || c == '\\' || c == '/');
-            if (flag)
+            if (((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == ',' || c == '_' || c == ' ' || c == '.' || c == '\'' || c == '&' || c == '\\' || c == '/'))
             {
                 stringBuilder.Append(c);
             }
@@ -957,8 +932,7 @@ internal sealed partial class AppController
         string result = string.Empty;
         foreach (char c in txt)
         {
-            bool flag = char.IsDigit(c);
-            if (flag)
+            if (char.IsDigit(c))
             {
                 result += c.ToString();
             }
@@ -984,8 +958,7 @@ internal sealed partial class AppController
             StringBuilder stringBuilder = new StringBuilder();
             foreach (char c in value)
             {
-                bool flag2 = text.IndexOf(c) == -1;
-                if (flag2)
+                if (text.IndexOf(c) == -1)
                 {
                     stringBuilder.Append(c);
                 }
@@ -1008,8 +981,7 @@ internal sealed partial class AppController
         StringBuilder stringBuilder = new StringBuilder();
         foreach (char c in source)
         {
-            bool flag = ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '\'' || c == 'é' || c == 'è' || c == 'ê' || c == 'ë' || c == 'ç' || c == 'ñ' || c == 'ø' || c == 'ð' || c == 'å' || c == 'æ' || c == 'œ' || c == 'ē' || c == 'č' || c == 'ŭ');
-            if (flag)
+            if (((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '.' || c == '_' || c == ' ' || c == '\'' || c == 'é' || c == 'è' || c == 'ê' || c == 'ë' || c == 'ç' || c == 'ñ' || c == 'ø' || c == 'ð' || c == 'å' || c == 'æ' || c == 'œ' || c == 'ē' || c == 'č' || c == 'ŭ'))
             {
                 stringBuilder.Append(c);
             }
@@ -1024,35 +996,30 @@ internal sealed partial class AppController
     /// </summary>
     public static void SplitFullName(string fln, ref string fname, ref string lname)
     {
-        bool flag = !string.IsNullOrEmpty(fln);
-        if (flag)
+        if (!string.IsNullOrEmpty(fln))
         {
             fln = fln.Trim();
             // Only when the name holds a table-defined token and more than two words are any "el"
             // words dropped. The name is then rebuilt with single spaces and a trailing space.
-            bool flag2 = fln.Contains(StringTable.Lookup(-61942316)) && fln.Contains(StringTable.Lookup(-61942316));
-            if (flag2)
+            if (fln.Contains(StringTable.Lookup(-61942316)) && fln.Contains(StringTable.Lookup(-61942316)))
             {
                 string[] array = fln.Split(new char[]
                 {
                     ' '
                 });
-                bool flag3 = array.Length > 2;
-                if (flag3)
+                if (array.Length > 2)
                 {
                     fln = string.Empty;
                     for (int i = 0; i < array.Length; i++)
                     {
-                        bool flag4 = !array[i].Trim().ToLower().Equals("el");
-                        if (flag4)
+                        if (!array[i].Trim().ToLower().Equals("el"))
                         {
                             fln = fln + array[i].Trim() + " ";
                         }
                     }
                 }
             }
-            bool flag5 = fln.Contains(" ");
-            if (flag5)
+            if (fln.Contains(" "))
             {
                 fname = fln.Substring(0, fln.IndexOf(" "));
             }
@@ -1060,8 +1027,7 @@ internal sealed partial class AppController
             {
                 fname = fln;
             }
-            bool flag6 = fln.Contains(" ");
-            if (flag6)
+            if (fln.Contains(" "))
             {
                 // Index 1 is always the second word. "Maria de la Cruz" gives lname "de", and a
                 // double space as in "Ann  Lee" gives an empty lname.
@@ -1105,8 +1071,7 @@ internal sealed partial class AppController
         {
             Match match = (Match)obj;
             Tag tag = TagRepository.FindTag(match.Groups[1].Value);
-            bool flag = tag != null;
-            if (flag)
+            if (tag != null)
             {
                 // Every copy of the matched token text is replaced at once.
                 msgInput = msgInput.Replace(match.Value, tag.Value);
@@ -1174,11 +1139,9 @@ internal sealed partial class AppController
     {
         try
         {
-            bool flag = !string.IsNullOrEmpty(path);
-            if (flag)
+            if (!string.IsNullOrEmpty(path))
             {
-                bool flag2 = File.Exists(path);
-                if (flag2)
+                if (File.Exists(path))
                 {
                     File.Delete(path);
                 }
@@ -1367,8 +1330,7 @@ internal sealed partial class AppController
                 {
                     AppController.ChildControlContext childContext = new AppController.ChildControlContext();
                     childContext.ChildControl = control;
-                    bool flag2 = childContext.ChildControl.Name.Equals(StringTable.Lookup(-61943140));
-                    if (flag2)
+                    if (childContext.ChildControl.Name.Equals(StringTable.Lookup(-61943140)))
                     {
                         childContext.ChildControl.BeginInvoke(new MethodInvoker(childContext.Apply));
                     }
@@ -1401,8 +1363,7 @@ internal sealed partial class AppController
         {
             foreach (Control control in parent.Controls)
             {
-                bool flag = control.Name.Equals(StringTable.Lookup(-61943154));
-                if (flag)
+                if (control.Name.Equals(StringTable.Lookup(-61943154)))
                 {
                     control.Dispose();
                     parent.Controls.Remove(control);
@@ -1465,20 +1426,17 @@ internal sealed partial class AppController
         try
         {
             AppController.ServiceUrl = LicenseFacade.GetToken();
-            bool flag = AppController.Notification != null;
-            if (flag)
+            if (AppController.Notification != null)
             {
                 // A stored payload with no submitted proposals is thrown away so that counts are
                 // gathered again below.
-                bool flag2 = AppController.Notification.SubmittedProposalsCount == 0;
-                if (flag2)
+                if (AppController.Notification.SubmittedProposalsCount == 0)
                 {
                     AppController.Notification = null;
                 }
             }
             string profileUrl = VariableStore.GetVariableByName(StringTable.Lookup(-61943110)).Value;
-            bool flag3 = AppController.Notification == null;
-            if (flag3)
+            if (AppController.Notification == null)
             {
                 AppController.Notification = new NotificationData();
                 AppController.Notification.SubmittedProposalsCount = ConnectionAutomation.CountSubmittedByFlag(0, true);
@@ -1515,11 +1473,9 @@ internal sealed partial class AppController
                 {
                     DataContractJsonSerializer dataContractJsonSerializer = new DataContractJsonSerializer(typeof(ValidationResponse));
                     ValidationResponse validationResponse = (ValidationResponse)dataContractJsonSerializer.ReadObject(memoryStream);
-                    bool flag4 = validationResponse.Heading != null;
-                    if (flag4)
+                    if (validationResponse.Heading != null)
                     {
-                        bool flag5 = validationResponse.Heading.Equals("0");
-                        if (flag5)
+                        if (validationResponse.Heading.Equals("0"))
                         {
                             // Killing the processes also clears IsRunning, so a Heading of "0"
                             // stops the whole run and not just the browser.
@@ -1527,8 +1483,7 @@ internal sealed partial class AppController
                         }
                     }
                 }
-                bool flag6 = File.Exists(ConnectionAutomation.AppDirectory + "\\NewTaksList.txt");
-                if (flag6)
+                if (File.Exists(ConnectionAutomation.AppDirectory + "\\NewTaksList.txt"))
                 {
                     List<string> list = File.ReadAllText(ConnectionAutomation.AppDirectory + "\\NewTaksList.txt").Replace("\r", string.Empty).Split(new char[]
                     {
@@ -1569,8 +1524,7 @@ internal sealed partial class AppController
                                     try
                                     {
                                         IList<object> row = values2[i];
-                                        bool flag8 = row[2].Equals(profileUrl) || row[2].Equals(profileUrl + StringTable.Lookup(-61947788));
-                                        if (flag8)
+                                        if (row[2].Equals(profileUrl) || row[2].Equals(profileUrl + StringTable.Lookup(-61947788)))
                                         {
                                             string a = "Updates!C";
                                             // The sheet's row numbers start at 1 while the list
@@ -1582,11 +1536,9 @@ internal sealed partial class AppController
                                             // When a table-defined file exists in the start-up
                                             // folder and no proposals were submitted, the skipped
                                             // count is written instead.
-                                            bool flag9 = File.Exists(Application.StartupPath + StringTable.Lookup(-61942829));
-                                            if (flag9)
+                                            if (File.Exists(Application.StartupPath + StringTable.Lookup(-61942829)))
                                             {
-                                                bool flag10 = AppController.Notification.SubmittedProposalsCount <= 0;
-                                                if (flag10)
+                                                if (AppController.Notification.SubmittedProposalsCount <= 0)
                                                 {
                                                     AppController.Notification.SubmittedProposalsCount = AppController.Notification.SkippedProposalsCount;
                                                 }
@@ -1712,13 +1664,11 @@ internal sealed partial class AppController
         {
             string fileName = StringTable.Lookup(-61942893);
             string text = ConnectionAutomation.AppDirectory + StringTable.Lookup(-61942901) + fileName.Replace(".exe", "_Log.txt");
-            bool flag = !File.Exists(text);
-            if (flag)
+            if (!File.Exists(text))
             {
                 text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringTable.Lookup(-61942901) + fileName.Replace(".exe", "_Log.txt");
             }
-            bool flag2 = File.Exists(text);
-            if (flag2)
+            if (File.Exists(text))
             {
                 StreamReader streamReader = new StreamReader(text);
                 return streamReader.ReadLine();
@@ -1766,8 +1716,7 @@ internal sealed partial class AppController
                     continue;
             }
             int code = c;
-            bool flag = code < 32 || code > 127;
-            if (flag)
+            if (code < 32 || code > 127)
             {
                 stringBuilder.AppendFormat(StringTable.Lookup(-61942919), code);
             }
@@ -1788,15 +1737,13 @@ internal sealed partial class AppController
     public static int ComputeEditDistance(string source, string target)
     {
         int result;
-        bool flag = string.IsNullOrEmpty(source);
-        if (flag)
+        if (string.IsNullOrEmpty(source))
         {
             result = string.IsNullOrEmpty(target) ? 0 : target.Length;
         }
         else
         {
-            bool flag2 = string.IsNullOrEmpty(target);
-            if (flag2)
+            if (string.IsNullOrEmpty(target))
             {
                 result = source.Length;
             }

@@ -22,8 +22,7 @@ internal sealed class GradientToggleButton : Control
         // The flag flips before the handlers run, so a handler that calls GetChecked already sees
         // the new state.
         this.isChecked = !this.isChecked;
-        bool flag = this.checkedChanged != null;
-        if (flag)
+        if (this.checkedChanged != null)
         {
             this.checkedChanged(this);
         }
@@ -41,8 +40,7 @@ internal sealed class GradientToggleButton : Control
     protected override void OnResize(EventArgs e)
     {
         // A zero width or height skips the rebuild and keeps the previous path and brush.
-        bool flag = this.Width > 0 && this.Height > 0;
-        if (flag)
+        if (this.Width > 0 && this.Height > 0)
         {
             this.buttonPath = new GraphicsPath();
             this.textBounds = new Rectangle(17, 0, base.Width, base.Height + 1);
@@ -141,8 +139,7 @@ internal sealed class GradientToggleButton : Control
         this.isChecked = value;
         // Unlike a click, this raises the handlers even when the value is unchanged, and it does
         // not move focus.
-        bool flag = this.checkedChanged != null;
-        if (flag)
+        if (this.checkedChanged != null)
         {
             this.checkedChanged(this);
         }

@@ -35,8 +35,7 @@ internal sealed class KeywordRepository
         {
             // Only a Closed connection is opened; one already Open is reused, yet the finally
             // block still closes it.
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }
@@ -44,8 +43,7 @@ internal sealed class KeywordRepository
             {
                 // For example, keywordId 0 or -1 inserts a new row, while 12 updates row 12. If no
                 // row 12 exists, nothing is changed and SubmitChanges has no work to send.
-                bool flag2 = keywordId <= 0;
-                if (flag2)
+                if (keywordId <= 0)
                 {
                     ClientMessageInfo entity = new ClientMessageInfo
                     {
@@ -67,8 +65,7 @@ internal sealed class KeywordRepository
                 else
                 {
                     ClientMessageInfo keyword = context.ClientMessages().Where((ClientMessageInfo k) => k.KeywordID == keywordId).FirstOrDefault<ClientMessageInfo>();
-                    bool flag3 = keyword != null;
-                    if (flag3)
+                    if (keyword != null)
                     {
                         // The context tracks these property assignments on the fetched entity, and
                         // SubmitChanges turns them into one UPDATE.
@@ -110,8 +107,7 @@ internal sealed class KeywordRepository
         ClientMessageInfo result = null;
         try
         {
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }
@@ -141,8 +137,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }
@@ -173,8 +168,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }
@@ -203,8 +197,7 @@ internal sealed class KeywordRepository
     /// </summary>
     public static ClientMessageInfo GetKeywordById(int keywordId)
     {
-        bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-        if (flag)
+        if (AppController.Database.State == System.Data.ConnectionState.Closed)
         {
             AppController.Database.Open();
         }
@@ -256,8 +249,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = Connection.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (Connection.State == System.Data.ConnectionState.Closed)
             {
                 Connection.Open();
             }
@@ -301,8 +293,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = Connection.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (Connection.State == System.Data.ConnectionState.Closed)
             {
                 Connection.Open();
             }
@@ -344,8 +335,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = Connection.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (Connection.State == System.Data.ConnectionState.Closed)
             {
                 Connection.Open();
             }
@@ -387,8 +377,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }
@@ -432,8 +421,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }
@@ -458,8 +446,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }
@@ -486,8 +473,7 @@ internal sealed class KeywordRepository
     {
         try
         {
-            bool flag = AppController.Database.State == System.Data.ConnectionState.Closed;
-            if (flag)
+            if (AppController.Database.State == System.Data.ConnectionState.Closed)
             {
                 AppController.Database.Open();
             }

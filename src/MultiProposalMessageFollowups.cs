@@ -165,8 +165,7 @@ public class MultiProposalMessageFollowups : global::System.Windows.Forms.UserCo
     {
         // Only the designer container is disposed here, and base.Dispose releases the child
         // controls.
-        bool flag = disposing && this.components != null;
-        if (flag)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }

@@ -106,8 +106,7 @@ internal sealed class OutreachWorkflow
 			{
 				// Sending a message can leave a second window open, so it is closed again here
 				// before the invitation controls are searched for.
-				bool flag2 = BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1;
-				if (flag2)
+				if (BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1)
 				{
 					BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[1]);
 					BrowserAutomation.FirefoxBrowser.Close();
@@ -116,8 +115,7 @@ internal sealed class OutreachWorkflow
 				// After a sent message the page no longer shows the profile, so it is loaded again
 				// with the same address and given 10 seconds; when no message was sent the current
 				// page is reused as it is.
-				bool flag3 = p;
-				if (flag3)
+				if (p)
 				{
 					BrowserAutomation.NavigateTo(StringTable.Lookup(-61947714) + profile.ProfileID, 20, true);
 					AppController.WaitWhileRunning(10.0);
@@ -125,8 +123,7 @@ internal sealed class OutreachWorkflow
 				// An invitation is tried only when the template has a note and its SendInvitation
 				// option is on. A null proposal throws inside TrySendInvitation before its own
 				// try, and this catch logs it.
-				bool flag4 = !string.IsNullOrEmpty(invitation.InvitationNote) && invitation.SendInvitation;
-				if (flag4)
+				if (!string.IsNullOrEmpty(invitation.InvitationNote) && invitation.SendInvitation)
 				{
 					s = TrySendInvitation(profile, proposal, invitation, normalizeNoteBreaks);
 				}
@@ -138,8 +135,7 @@ internal sealed class OutreachWorkflow
 			}
 			// Either success is enough to mark the profile processed; with both false nothing is
 			// recorded for this ProfileID.
-			bool flag5 = p || s;
-			if (flag5)
+			if (p || s)
 			{
 				ConnectionAutomation.MarkMessagingProcessed(profile.ProfileID);
 			}
@@ -174,8 +170,7 @@ internal sealed class OutreachWorkflow
 			string text2 = AppController.ReplaceTemplateTokens(profile.Name, invitation.Message);
 			// With a proposal, one placeholder token is replaced by its ProfileURL in both texts;
 			// with a null proposal the placeholder stays in the text as written.
-			bool flag2 = proposal != null;
-			if (flag2)
+			if (proposal != null)
 			{
 				text = text.Replace(StringTable.Lookup(-61934407), proposal.ProfileURL);
 				text2 = text2.Replace(StringTable.Lookup(-61934407), proposal.ProfileURL);
@@ -183,8 +178,7 @@ internal sealed class OutreachWorkflow
 			// With normalization on, every carriage return in the body becomes a line feed, and
 			// then one string-table value is replaced by another. That second value is the same
 			// one stripped from each line just before typing.
-			bool flag3 = normalizeLineBreaks;
-			if (flag3)
+			if (normalizeLineBreaks)
 			{
 				text2 = text2.Replace('\r', '\n');
 				text2 = text2.Replace(StringTable.Lookup(-61934511), StringTable.Lookup(-61945501));
@@ -204,8 +198,7 @@ internal sealed class OutreachWorkflow
 					flag5 = BrowserAutomation.TryConfirmAction();
 					// The confirm step can open a window; it is closed so the later searches run
 					// in the main window.
-					bool flag6 = BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1;
-					if (flag6)
+					if (BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1)
 					{
 						BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[1]);
 						BrowserAutomation.FirefoxBrowser.Close();
@@ -216,23 +209,19 @@ internal sealed class OutreachWorkflow
 					// from 0 and the element's Y minus 150, so an element at Y = 900 is scrolled
 					// to 750 and sits below any fixed header. It is then clicked and given 20
 					// seconds.
-					bool flag7 = !flag5;
-					if (flag7)
+					if (!flag5)
 					{
 						List<IWebElement> list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61941032), null);
 						foreach (IWebElement webElement in list)
 						{
-							bool flag8 = !flag5;
-							if (flag8)
+							if (!flag5)
 							{
 								// The attribute is tested for null before Contains is called on
 								// it, so elements that lack the attribute are skipped rather than
 								// throwing.
-								bool flag9 = webElement.GetAttribute(StringTable.Lookup(-61938691)) != null;
-								if (flag9)
+								if (webElement.GetAttribute(StringTable.Lookup(-61938691)) != null)
 								{
-									bool flag10 = webElement.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61934504));
-									if (flag10)
+									if (webElement.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61934504)))
 									{
 										flag5 = true;
 										((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(string.Format(StringTable.Lookup(-61934465), 0, webElement.Location.Y - 150), Array.Empty<object>());
@@ -246,23 +235,19 @@ internal sealed class OutreachWorkflow
 							}
 						}
 					}
-					bool flag11 = flag5;
-					if (flag11)
+					if (flag5)
 					{
 						List<IWebElement> list2 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), null);
 						foreach (IWebElement webElement2 in list2)
 						{
-							bool flag12 = !flag5;
-							if (flag12)
+							if (!flag5)
 							{
-								bool flag13 = webElement2.GetAttribute(StringTable.Lookup(-61938691)) != null;
-								if (flag13)
+								if (webElement2.GetAttribute(StringTable.Lookup(-61938691)) != null)
 								{
 									// One string-table value is removed from the attribute before
 									// the Contains test, so the match ignores that part of the
 									// attribute.
-									bool flag14 = webElement2.GetAttribute(StringTable.Lookup(-61938691)).Replace(StringTable.Lookup(-61934561), string.Empty).Contains(StringTable.Lookup(-61938886));
-									if (flag14)
+									if (webElement2.GetAttribute(StringTable.Lookup(-61938691)).Replace(StringTable.Lookup(-61934561), string.Empty).Contains(StringTable.Lookup(-61938886)))
 									{
 										flag5 = true;
 										((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(string.Format(StringTable.Lookup(-61934465), 0, webElement2.Location.Y - 150), Array.Empty<object>());
@@ -278,8 +263,7 @@ internal sealed class OutreachWorkflow
 					}
 					// From here the composer is expected to be open; when neither step succeeded,
 					// control goes to the failure path after this block.
-					bool flag15 = flag5;
-					if (flag15)
+					if (flag5)
 					{
 						// Inside the first element of one tag, an element of one class is checked.
 						// When its text lacks a given string the message is treated as not
@@ -287,8 +271,7 @@ internal sealed class OutreachWorkflow
 						// skipped entirely.
 						IWebElement webElement3 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
 						IWebElement webElement4 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934591), webElement3);
-						bool flag16 = webElement4 != null;
-						if (flag16)
+						if (webElement4 != null)
 						{
 							flag = !webElement4.Text.Contains(StringTable.Lookup(-61934560));
 							if (flag)
@@ -306,22 +289,18 @@ internal sealed class OutreachWorkflow
 						// lower-cased, contains that same name string.
 						List<IWebElement> list3 = BrowserAutomation.FindElementsByName2(StringTable.Lookup(-61934139), null);
 						IWebElement webElement5 = null;
-						bool flag17 = list3.Count > 0;
-						if (flag17)
+						if (list3.Count > 0)
 						{
 							webElement5 = list3[0];
 						}
-						bool flag18 = webElement5 == null;
-						if (flag18)
+						if (webElement5 == null)
 						{
 							List<IWebElement> list4 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61934089), null);
 							foreach (IWebElement webElement6 in list4)
 							{
-								bool flag19 = webElement6.GetAttribute(StringTable.Lookup(-61934085)) != null;
-								if (flag19)
+								if (webElement6.GetAttribute(StringTable.Lookup(-61934085)) != null)
 								{
-									bool flag20 = webElement6.GetAttribute(StringTable.Lookup(-61934085)).ToLower().Contains(StringTable.Lookup(-61934139));
-									if (flag20)
+									if (webElement6.GetAttribute(StringTable.Lookup(-61934085)).ToLower().Contains(StringTable.Lookup(-61934139)))
 									{
 										webElement5 = webElement6;
 										break;
@@ -331,8 +310,7 @@ internal sealed class OutreachWorkflow
 						}
 						// Without a subject field the send is abandoned, even when the subject
 						// text is empty.
-						bool flag21 = webElement5 == null;
-						if (flag21)
+						if (webElement5 == null)
 						{
 							ActivityLog.AddStatus(StringTable.Lookup(-61934123) + profile.Name);
 							AppController.ShowCountdownSeconds(num, (AppController.EmbedProcessingForm != null) ? AppController.EmbedProcessingForm.lblStatus : AppController.ProcessingForm.lblStatus);
@@ -343,8 +321,7 @@ internal sealed class OutreachWorkflow
 						BrowserAutomation.FindElementByClass(StringTable.Lookup(-61936768), null);
 						// An empty subject is not typed; the field keeps whatever the page put in
 						// it.
-						bool flag22 = !string.IsNullOrEmpty(text);
-						if (flag22)
+						if (!string.IsNullOrEmpty(text))
 						{
 							webElement5.SendKeys(text);
 							AppController.WaitWhileRunning(1.0);
@@ -353,13 +330,11 @@ internal sealed class OutreachWorkflow
 						// clicked to take focus and cleared so that any draft text is removed
 						// before typing.
 						IWebElement webElement7 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61936672), null);
-						bool flag23 = webElement7 == null;
-						if (flag23)
+						if (webElement7 == null)
 						{
 							webElement7 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61934103), null);
 						}
-						bool flag24 = webElement7 != null;
-						if (flag24)
+						if (webElement7 != null)
 						{
 							webElement7.Click();
 							webElement7.Clear();
@@ -372,8 +347,7 @@ internal sealed class OutreachWorkflow
 							{
 								'\r'
 							});
-							bool flag25 = array.Length <= 1;
-							if (flag25)
+							if (array.Length <= 1)
 							{
 								array = text2.Split(new char[]
 								{
@@ -387,8 +361,7 @@ internal sealed class OutreachWorkflow
 							// takes roughly twenty seconds.
 							foreach (string text3 in array)
 							{
-								bool flag26 = !string.IsNullOrEmpty(text3);
-								if (flag26)
+								if (!string.IsNullOrEmpty(text3))
 								{
 									webElement7.SendKeys(text3.Replace(StringTable.Lookup(-61946391), string.Empty).Replace(StringTable.Lookup(-61945501), string.Empty));
 									AppController.WaitWhileRunning(1.0);
@@ -405,19 +378,16 @@ internal sealed class OutreachWorkflow
 							// class, then the first element of one tag whose attribute contains a
 							// given text. The first hit wins.
 							IWebElement webElement8 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61936768), null);
-							bool flag27 = webElement8 == null;
-							if (flag27)
+							if (webElement8 == null)
 							{
 								webElement8 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61936732), null);
 							}
-							bool flag28 = webElement8 == null;
-							if (flag28)
+							if (webElement8 == null)
 							{
 								List<IWebElement> list5 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), null);
 								foreach (IWebElement webElement9 in list5)
 								{
-									bool flag29 = webElement9.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61936805));
-									if (flag29)
+									if (webElement9.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61936805)))
 									{
 										webElement8 = webElement9;
 										break;
@@ -428,17 +398,14 @@ internal sealed class OutreachWorkflow
 							// lower-cased text equals a given string is clicked instead. That path
 							// logs success and returns true without the countdown. If nothing
 							// matches, control falls through to the failure countdown below.
-							bool flag30 = webElement8 == null;
-							if (flag30)
+							if (webElement8 == null)
 							{
 								List<IWebElement> source = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), null).ToList<IWebElement>();
-								bool flag31 = source != null;
-								if (flag31)
+								if (source != null)
 								{
 									foreach (IWebElement webElement10 in source)
 									{
-										bool flag32 = webElement10.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934163));
-										if (flag32)
+										if (webElement10.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934163)))
 										{
 											webElement10.Click();
 											AppController.WaitWhileRunning(10.0);
@@ -524,8 +491,7 @@ internal sealed class OutreachWorkflow
 		}
 		// Same normalization as in TrySendMessage: carriage returns become line feeds, then one
 		// string-table value is replaced by another.
-		bool flag2 = normalizeLineBreaks;
-		if (flag2)
+		if (normalizeLineBreaks)
 		{
 			text = text.Replace('\r', '\n');
 			text = text.Replace(StringTable.Lookup(-61934511), StringTable.Lookup(-61945501));
@@ -534,8 +500,7 @@ internal sealed class OutreachWorkflow
 		{
 			BrowserAutomation.DismissPopups();
 			new Random().Next(10, 30);
-			bool flag3 = AppController.IsRunning;
-			if (flag3)
+			if (AppController.IsRunning)
 			{
 				try
 				{
@@ -548,19 +513,15 @@ internal sealed class OutreachWorkflow
 					// handled. The method returns true there without sending anything.
 					IWebElement webElement = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
 					List<IWebElement> list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement);
-					bool flag5 = list != null;
-					if (flag5)
+					if (list != null)
 					{
 						foreach (IWebElement webElement2 in list)
 						{
-							bool flag6 = webElement2.GetAttribute(StringTable.Lookup(-61943001)) != null;
-							if (flag6)
+							if (webElement2.GetAttribute(StringTable.Lookup(-61943001)) != null)
 							{
-								bool flag7 = webElement2.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61934320)) || webElement2.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61934324));
-								if (flag7)
+								if (webElement2.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61934320)) || webElement2.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61934324)))
 								{
-									bool flag8 = webElement2.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934304));
-									if (flag8)
+									if (webElement2.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934304)))
 									{
 										return true;
 									}
@@ -572,8 +533,7 @@ internal sealed class OutreachWorkflow
 						// whose text contains either of two strings also ends the method with
 						// true; otherwise the same class is clicked again and 5 seconds allowed.
 						webElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934894), webElement);
-						bool flag9 = webElement != null;
-						if (flag9)
+						if (webElement != null)
 						{
 							webElement.Click();
 							AppController.WaitWhileRunning(10.0);
@@ -583,19 +543,15 @@ internal sealed class OutreachWorkflow
 							foreach (IWebElement webElement3 in list2)
 							{
 								IWebElement webElement4 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61934968), webElement3);
-								bool flag10 = webElement4 != null;
-								if (flag10)
+								if (webElement4 != null)
 								{
-									bool flag11 = webElement4.GetAttribute(StringTable.Lookup(-61943001)) != null;
-									if (flag11)
+									if (webElement4.GetAttribute(StringTable.Lookup(-61943001)) != null)
 									{
-										bool flag12 = webElement4.Text.Contains(StringTable.Lookup(-61934914));
-										if (flag12)
+										if (webElement4.Text.Contains(StringTable.Lookup(-61934914)))
 										{
 											return true;
 										}
-										bool flag13 = webElement4.Text.Contains(StringTable.Lookup(-61934944));
-										if (flag13)
+										if (webElement4.Text.Contains(StringTable.Lookup(-61934944)))
 										{
 											return true;
 										}
@@ -613,8 +569,7 @@ internal sealed class OutreachWorkflow
 						list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement5);
 						foreach (IWebElement webElement6 in list)
 						{
-							bool flag14 = webElement6.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935016));
-							if (flag14)
+							if (webElement6.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935016)))
 							{
 								BrowserAutomation.DismissPopups();
 								webElement6.Click();
@@ -627,8 +582,7 @@ internal sealed class OutreachWorkflow
 					// Without that direct click, ClickInviteOption walks its fallbacks from the
 					// main region. With it, a follow-up dialog has its option with one text
 					// clicked, then a further dialog has its target-text element clicked.
-					bool flag15 = !flag4;
-					if (flag15)
+					if (!flag4)
 					{
 						webElement = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
 						ClickInviteOption(webElement);
@@ -637,13 +591,11 @@ internal sealed class OutreachWorkflow
 					{
 						IWebElement webElement7 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61935030), null);
 						list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement7);
-						bool flag16 = list != null;
-						if (flag16)
+						if (list != null)
 						{
 							foreach (IWebElement webElement8 in list)
 							{
-								bool flag17 = webElement8.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002));
-								if (flag17)
+								if (webElement8.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002)))
 								{
 									webElement8.Click();
 									AppController.WaitWhileRunning(5.0);
@@ -652,17 +604,14 @@ internal sealed class OutreachWorkflow
 							}
 						}
 						IWebElement webElement9 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934998), null);
-						bool flag18 = webElement9 != null;
-						if (flag18)
+						if (webElement9 != null)
 						{
 							list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement9);
 							foreach (IWebElement webElement10 in list)
 							{
-								bool flag19 = webElement10.Text != null;
-								if (flag19)
+								if (webElement10.Text != null)
 								{
-									bool flag20 = webElement10.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-									if (flag20)
+									if (webElement10.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 									{
 										webElement10.Click();
 										AppController.WaitWhileRunning(10.0);
@@ -679,13 +628,11 @@ internal sealed class OutreachWorkflow
 					// In the dialog region, an element whose text equals a given string is clicked
 					// and given 5 seconds before the note field is filled.
 					list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement11);
-					bool flag21 = list != null;
-					if (flag21)
+					if (list != null)
 					{
 						foreach (IWebElement webElement12 in list)
 						{
-							bool flag22 = webElement12.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935093));
-							if (flag22)
+							if (webElement12.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935093)))
 							{
 								webElement12.Click();
 								AppController.WaitWhileRunning(5.0);
@@ -697,8 +644,7 @@ internal sealed class OutreachWorkflow
 					// The note is cut to its first 299 characters, so a 350-character note types
 					// characters 0 through 298. Nothing is typed when no element has the field id.
 					IWebElement webElement13 = BrowserAutomation.FindElementById2(StringTable.Lookup(-61935046), null);
-					bool flag23 = webElement13 != null;
-					if (flag23)
+					if (webElement13 != null)
 					{
 						webElement13.SendKeys((text.Length > 299) ? text.Substring(0, 299) : text);
 						AppController.WaitWhileRunning(2.0);
@@ -706,8 +652,7 @@ internal sealed class OutreachWorkflow
 					// If an element with this id is present after typing, the method returns false
 					// at once, without clicking a send control or writing the failure line.
 					IWebElement webElement14 = BrowserAutomation.FindElementById2(StringTable.Lookup(-61940777), null);
-					bool flag24 = webElement14 != null;
-					if (flag24)
+					if (webElement14 != null)
 					{
 						return false;
 					}
@@ -716,13 +661,11 @@ internal sealed class OutreachWorkflow
 					// same text TrySendMessage uses for its last-resort send, and success is
 					// logged with the prospect's name.
 					list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), null);
-					bool flag25 = list != null;
-					if (flag25)
+					if (list != null)
 					{
 						foreach (IWebElement webElement15 in list)
 						{
-							bool flag26 = webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934635)) || webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934641)) || webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934163));
-							if (flag26)
+							if (webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934635)) || webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934641)) || webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61934163)))
 							{
 								webElement15.Click();
 								AppController.WaitWhileRunning(10.0);
@@ -769,13 +712,11 @@ internal sealed class OutreachWorkflow
 		// all is the second tag searched, with exact equality on an attribute. If the first tag
 		// exists but none matches, the attribute search is skipped and stage two runs.
 		List<IWebElement> list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61934707), container);
-		bool flag2 = list.Count > 0;
-		if (flag2)
+		if (list.Count > 0)
 		{
 			foreach (IWebElement webElement2 in list)
 			{
-				bool flag3 = AppController.NormalizeForSearch(webElement2.Text).ToLower().Trim().Contains(StringTable.Lookup(-61935016));
-				if (flag3)
+				if (AppController.NormalizeForSearch(webElement2.Text).ToLower().Trim().Contains(StringTable.Lookup(-61935016)))
 				{
 					BrowserAutomation.ClickElement(webElement2);
 					AppController.WaitWhileRunning(10.0);
@@ -792,8 +733,7 @@ internal sealed class OutreachWorkflow
 				bool flag4 = webElement3.GetAttribute(StringTable.Lookup(-61934687)) != null;
 				if (flag4)
 				{
-					bool flag5 = webElement3.GetAttribute(StringTable.Lookup(-61934687)).ToLower().Equals(StringTable.Lookup(-61935016));
-					if (flag5)
+					if (webElement3.GetAttribute(StringTable.Lookup(-61934687)).ToLower().Equals(StringTable.Lookup(-61935016)))
 					{
 						BrowserAutomation.ClickElement(webElement3);
 						AppController.WaitWhileRunning(10.0);
@@ -805,21 +745,17 @@ internal sealed class OutreachWorkflow
 		}
 		// Stage two looks inside an element of one class for an element whose lower-cased, trimmed
 		// text equals the target text exactly.
-		bool flag6 = !flag;
-		if (flag6)
+		if (!flag)
 		{
 			IWebElement webElement4 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934759), container);
-			bool flag7 = webElement4 != null;
-			if (flag7)
+			if (webElement4 != null)
 			{
 				List<IWebElement> list2 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement4);
 				foreach (IWebElement webElement5 in list2)
 				{
-					bool flag8 = webElement5.Text != null;
-					if (flag8)
+					if (webElement5.Text != null)
 					{
-						bool flag9 = webElement5.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-						if (flag9)
+						if (webElement5.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 						{
 							BrowserAutomation.ClickElement(webElement5);
 							AppController.WaitWhileRunning(10.0);
@@ -834,13 +770,11 @@ internal sealed class OutreachWorkflow
 		// item whose inner element text contains one string and not another has the second inner
 		// element of that tag clicked. The [1] index needs at least two such elements, and with no
 		// break every matching item is clicked.
-		bool flag10 = !flag;
-		if (flag10)
+		if (!flag)
 		{
 			IWebElement webElement6 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
 			webElement6 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934894), webElement6);
-			bool flag11 = webElement6 != null;
-			if (flag11)
+			if (webElement6 != null)
 			{
 				BrowserAutomation.ClickElement(webElement6);
 				AppController.WaitWhileRunning(10.0);
@@ -850,17 +784,13 @@ internal sealed class OutreachWorkflow
 				foreach (IWebElement webElement7 in list3)
 				{
 					IWebElement webElement8 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61934968), webElement7);
-					bool flag12 = webElement8 != null;
-					if (flag12)
+					if (webElement8 != null)
 					{
-						bool flag13 = webElement8.GetAttribute(StringTable.Lookup(-61943001)) != null;
-						if (flag13)
+						if (webElement8.GetAttribute(StringTable.Lookup(-61943001)) != null)
 						{
-							bool flag14 = webElement8.Text.Contains(StringTable.Lookup(-61934721));
-							if (flag14)
+							if (webElement8.Text.Contains(StringTable.Lookup(-61934721)))
 							{
-								bool flag15 = !webElement8.Text.Contains(StringTable.Lookup(-61934751));
-								if (flag15)
+								if (!webElement8.Text.Contains(StringTable.Lookup(-61934751)))
 								{
 									webElement8 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61934968), webElement7)[1];
 									BrowserAutomation.ScrollToElement(webElement8);
@@ -881,8 +811,7 @@ internal sealed class OutreachWorkflow
 				IWebElement webElement9 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61937354), null);
 				webElement9 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934759), webElement9);
 				webElement9 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934828), webElement9);
-				bool flag16 = webElement9 != null;
-				if (flag16)
+				if (webElement9 != null)
 				{
 					try
 					{
@@ -904,8 +833,7 @@ internal sealed class OutreachWorkflow
 					webElement9 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61937354), null);
 					webElement9 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934759), webElement9);
 					webElement9 = webElement9.FindElement(By.ClassName(StringTable.Lookup(-61934803)));
-					bool flag17 = webElement9 != null;
-					if (flag17)
+					if (webElement9 != null)
 					{
 						// Items are checked until one is handled. Text that contains one string
 						// and lacks another marks the target item; otherwise the item's attribute,
@@ -913,35 +841,28 @@ internal sealed class OutreachWorkflow
 						// first inner element of the clickable tag, then through other tags, and
 						// last to the item itself.
 						List<IWebElement> list4 = webElement9.FindElements(By.TagName(StringTable.Lookup(-61939461))).ToList<IWebElement>();
-						bool flag18 = list4.Count > 0;
-						if (flag18)
+						if (list4.Count > 0)
 						{
 							foreach (IWebElement webElement10 in list4)
 							{
-								bool flag19 = !flag;
-								if (flag19)
+								if (!flag)
 								{
-									bool flag20 = webElement10.Text.Contains(StringTable.Lookup(-61934721));
-									if (flag20)
+									if (webElement10.Text.Contains(StringTable.Lookup(-61934721)))
 									{
-										bool flag21 = !webElement10.Text.Contains(StringTable.Lookup(-61934751));
-										if (flag21)
+										if (!webElement10.Text.Contains(StringTable.Lookup(-61934751)))
 										{
 											IWebElement webElement11 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61940747), webElement10);
-											bool flag22 = webElement11 != null;
-											if (flag22)
+											if (webElement11 != null)
 											{
 												BrowserAutomation.ClickElement(webElement11);
 											}
 											else
 											{
 												IWebElement webElement12 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61934968), webElement10);
-												bool flag23 = webElement12 != null;
-												if (flag23)
+												if (webElement12 != null)
 												{
 													webElement12 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61940747), webElement12);
-													bool flag24 = webElement12 != null;
-													if (flag24)
+													if (webElement12 != null)
 													{
 														BrowserAutomation.ClickElement(webElement12);
 													}
@@ -965,13 +886,11 @@ internal sealed class OutreachWorkflow
 											flag = true;
 											webElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61935030), null);
 											list4 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement);
-											bool flag25 = list4 != null;
-											if (flag25)
+											if (list4 != null)
 											{
 												foreach (IWebElement webElement13 in list4)
 												{
-													bool flag26 = webElement13.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002));
-													if (flag26)
+													if (webElement13.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002)))
 													{
 														BrowserAutomation.ClickElement(webElement13);
 														AppController.WaitWhileRunning(5.0);
@@ -981,17 +900,14 @@ internal sealed class OutreachWorkflow
 												}
 											}
 											IWebElement webElement14 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934998), null);
-											bool flag27 = webElement14 != null;
-											if (flag27)
+											if (webElement14 != null)
 											{
 												list4 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement14);
 												foreach (IWebElement webElement15 in list4)
 												{
-													bool flag28 = webElement15.Text != null;
-													if (flag28)
+													if (webElement15.Text != null)
 													{
-														bool flag29 = webElement15.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-														if (flag29)
+														if (webElement15.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 														{
 															BrowserAutomation.ClickElement(webElement15);
 															AppController.WaitWhileRunning(10.0);
@@ -1005,15 +921,12 @@ internal sealed class OutreachWorkflow
 									}
 									else
 									{
-										bool flag30 = webElement10.GetAttribute(StringTable.Lookup(-61938691)) != null && webElement10.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016));
-										if (flag30)
+										if (webElement10.GetAttribute(StringTable.Lookup(-61938691)) != null && webElement10.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016)))
 										{
-											bool flag31 = !webElement10.Text.Contains(StringTable.Lookup(-61934751));
-											if (flag31)
+											if (!webElement10.Text.Contains(StringTable.Lookup(-61934751)))
 											{
 												IWebElement webElement11 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61940747), webElement10);
-												bool flag32 = webElement11 != null;
-												if (flag32)
+												if (webElement11 != null)
 												{
 													BrowserAutomation.ClickElement(webElement11);
 												}
@@ -1025,13 +938,11 @@ internal sealed class OutreachWorkflow
 												flag = true;
 												webElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61935030), null);
 												list4 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement);
-												bool flag33 = list4 != null;
-												if (flag33)
+												if (list4 != null)
 												{
 													foreach (IWebElement webElement16 in list4)
 													{
-														bool flag34 = webElement16.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002));
-														if (flag34)
+														if (webElement16.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002)))
 														{
 															BrowserAutomation.ClickElement(webElement16);
 															AppController.WaitWhileRunning(5.0);
@@ -1041,17 +952,14 @@ internal sealed class OutreachWorkflow
 													}
 												}
 												IWebElement webElement17 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934998), null);
-												bool flag35 = webElement17 != null;
-												if (flag35)
+												if (webElement17 != null)
 												{
 													list4 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement17);
 													foreach (IWebElement webElement18 in list4)
 													{
-														bool flag36 = webElement18.Text != null;
-														if (flag36)
+														if (webElement18.Text != null)
 														{
-															bool flag37 = webElement18.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-															if (flag37)
+															if (webElement18.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 															{
 																BrowserAutomation.ClickElement(webElement18);
 																AppController.WaitWhileRunning(10.0);
@@ -1073,33 +981,27 @@ internal sealed class OutreachWorkflow
 							// are searched by text instead, using the same include and exclude
 							// strings.
 							List<IWebElement> list5 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement9);
-							bool flag38 = list5.Count > 0;
-							if (flag38)
+							if (list5.Count > 0)
 							{
 								foreach (IWebElement webElement10 in list5)
 								{
-									bool flag39 = webElement10.Text.Contains(StringTable.Lookup(-61934721));
-									if (flag39)
+									if (webElement10.Text.Contains(StringTable.Lookup(-61934721)))
 									{
-										bool flag40 = !webElement10.Text.Contains(StringTable.Lookup(-61934751));
-										if (flag40)
+										if (!webElement10.Text.Contains(StringTable.Lookup(-61934751)))
 										{
 											IWebElement webElement19 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61940747), webElement10);
 											BrowserAutomation.ClickElement(webElement19);
 											AppController.WaitWhileRunning(2.0);
 											flag = true;
 											IWebElement webElement20 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934998), null);
-											bool flag41 = webElement20 != null;
-											if (flag41)
+											if (webElement20 != null)
 											{
 												list5 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement20);
 												foreach (IWebElement webElement21 in list5)
 												{
-													bool flag42 = webElement21.Text != null;
-													if (flag42)
+													if (webElement21.Text != null)
 													{
-														bool flag43 = webElement21.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-														if (flag43)
+														if (webElement21.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 														{
 															BrowserAutomation.ClickElement(webElement21);
 															AppController.WaitWhileRunning(10.0);
@@ -1132,13 +1034,11 @@ internal sealed class OutreachWorkflow
 		// As in ClickConnectButton, the attribute search on the second tag runs only when the
 		// first tag has no elements under container at all.
 		List<IWebElement> list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61934707), container);
-		bool flag2 = list.Count > 0;
-		if (flag2)
+		if (list.Count > 0)
 		{
 			foreach (IWebElement webElement in list)
 			{
-				bool flag3 = AppController.NormalizeForSearch(webElement.Text).ToLower().Trim().Contains(StringTable.Lookup(-61935016));
-				if (flag3)
+				if (AppController.NormalizeForSearch(webElement.Text).ToLower().Trim().Contains(StringTable.Lookup(-61935016)))
 				{
 					BrowserAutomation.ClickElement(webElement);
 					AppController.WaitWhileRunning(10.0);
@@ -1152,11 +1052,9 @@ internal sealed class OutreachWorkflow
 			list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61934968), container);
 			foreach (IWebElement webElement2 in list)
 			{
-				bool flag4 = webElement2.GetAttribute(StringTable.Lookup(-61934687)) != null;
-				if (flag4)
+				if (webElement2.GetAttribute(StringTable.Lookup(-61934687)) != null)
 				{
-					bool flag5 = webElement2.GetAttribute(StringTable.Lookup(-61934687)).ToLower().Equals(StringTable.Lookup(-61935016));
-					if (flag5)
+					if (webElement2.GetAttribute(StringTable.Lookup(-61934687)).ToLower().Equals(StringTable.Lookup(-61935016)))
 					{
 						BrowserAutomation.ClickElement(webElement2);
 						AppController.WaitWhileRunning(10.0);
@@ -1166,21 +1064,17 @@ internal sealed class OutreachWorkflow
 				}
 			}
 		}
-		bool flag6 = !flag;
-		if (flag6)
+		if (!flag)
 		{
 			IWebElement webElement3 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934759), container);
-			bool flag7 = webElement3 != null;
-			if (flag7)
+			if (webElement3 != null)
 			{
 				List<IWebElement> list2 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement3);
 				foreach (IWebElement webElement4 in list2)
 				{
-					bool flag8 = webElement4.Text != null;
-					if (flag8)
+					if (webElement4.Text != null)
 					{
-						bool flag9 = webElement4.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-						if (flag9)
+						if (webElement4.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 						{
 							BrowserAutomation.ClickElement(webElement4);
 							AppController.WaitWhileRunning(10.0);
@@ -1191,13 +1085,11 @@ internal sealed class OutreachWorkflow
 				}
 			}
 		}
-		bool flag10 = !flag;
-		if (flag10)
+		if (!flag)
 		{
 			IWebElement webElement5 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
 			webElement5 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934894), webElement5);
-			bool flag11 = webElement5 != null;
-			if (flag11)
+			if (webElement5 != null)
 			{
 				BrowserAutomation.ClickElement(webElement5);
 				AppController.WaitWhileRunning(10.0);
@@ -1207,17 +1099,13 @@ internal sealed class OutreachWorkflow
 				foreach (IWebElement webElement6 in list3)
 				{
 					IWebElement webElement7 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61934968), webElement6);
-					bool flag12 = webElement7 != null;
-					if (flag12)
+					if (webElement7 != null)
 					{
-						bool flag13 = webElement7.GetAttribute(StringTable.Lookup(-61943001)) != null;
-						if (flag13)
+						if (webElement7.GetAttribute(StringTable.Lookup(-61943001)) != null)
 						{
-							bool flag14 = webElement7.Text.Contains(StringTable.Lookup(-61934721));
-							if (flag14)
+							if (webElement7.Text.Contains(StringTable.Lookup(-61934721)))
 							{
-								bool flag15 = !webElement7.Text.Contains(StringTable.Lookup(-61934751));
-								if (flag15)
+								if (!webElement7.Text.Contains(StringTable.Lookup(-61934751)))
 								{
 									// The second inner element of that tag is the one clicked, so
 									// each matching item needs at least two of them; break stops
@@ -1236,8 +1124,7 @@ internal sealed class OutreachWorkflow
 			else
 			{
 				IWebElement webElement8 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61937354), null);
-				bool flag16 = webElement8 != null;
-				if (flag16)
+				if (webElement8 != null)
 				{
 					// Exceptions while finding or clicking the opening control are swallowed so
 					// the list search below still runs.
@@ -1247,14 +1134,12 @@ internal sealed class OutreachWorkflow
 						bool flag17 = false;
 						foreach (IWebElement webElement9 in list4)
 						{
-							bool flag18 = !flag17;
-							if (flag18)
+							if (!flag17)
 							{
 								// The first element of the clickable tag whose attribute contains
 								// a given class string is clicked, and flag17 stops the loop from
 								// clicking another.
-								bool flag19 = webElement9.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61934828));
-								if (flag19)
+								if (webElement9.GetAttribute(StringTable.Lookup(-61943001)).Contains(StringTable.Lookup(-61934828)))
 								{
 									flag17 = true;
 									BrowserAutomation.ClickElement(webElement9);
@@ -1270,37 +1155,29 @@ internal sealed class OutreachWorkflow
 					// two further classes inside the region; the first hit is used.
 					IWebElement webElement10 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61937354), null);
 					webElement8 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934759), null);
-					bool flag20 = webElement8 == null;
-					if (flag20)
+					if (webElement8 == null)
 					{
 						webElement8 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61935376), webElement10);
 					}
-					bool flag21 = webElement8 == null;
-					if (flag21)
+					if (webElement8 == null)
 					{
 						webElement8 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61935466), webElement10);
 					}
-					bool flag22 = webElement8 != null;
-					if (flag22)
+					if (webElement8 != null)
 					{
 						List<IWebElement> list3 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61939461), webElement8);
-						bool flag23 = list3.Count > 0;
-						if (flag23)
+						if (list3.Count > 0)
 						{
 							foreach (IWebElement webElement11 in list3)
 							{
-								bool flag24 = !flag;
-								if (flag24)
+								if (!flag)
 								{
-									bool flag25 = webElement11.Text.Contains(StringTable.Lookup(-61934721));
-									if (flag25)
+									if (webElement11.Text.Contains(StringTable.Lookup(-61934721)))
 									{
-										bool flag26 = !webElement11.Text.Contains(StringTable.Lookup(-61934751));
-										if (flag26)
+										if (!webElement11.Text.Contains(StringTable.Lookup(-61934751)))
 										{
 											IWebElement webElement12 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61940747), webElement11);
-											bool flag27 = webElement12 != null;
-											if (flag27)
+											if (webElement12 != null)
 											{
 												BrowserAutomation.ClickElement(webElement12);
 											}
@@ -1319,13 +1196,11 @@ internal sealed class OutreachWorkflow
 											flag = true;
 											IWebElement webElement14 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61935030), null);
 											list3 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement14);
-											bool flag28 = list3 != null;
-											if (flag28)
+											if (list3 != null)
 											{
 												foreach (IWebElement webElement15 in list3)
 												{
-													bool flag29 = webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002));
-													if (flag29)
+													if (webElement15.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002)))
 													{
 														BrowserAutomation.ClickElement(webElement15);
 														AppController.WaitWhileRunning(5.0);
@@ -1335,17 +1210,14 @@ internal sealed class OutreachWorkflow
 												}
 											}
 											IWebElement webElement16 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934998), null);
-											bool flag30 = webElement16 != null;
-											if (flag30)
+											if (webElement16 != null)
 											{
 												list3 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement16);
 												foreach (IWebElement webElement17 in list3)
 												{
-													bool flag31 = webElement17.Text != null;
-													if (flag31)
+													if (webElement17.Text != null)
 													{
-														bool flag32 = webElement17.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-														if (flag32)
+														if (webElement17.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 														{
 															BrowserAutomation.ClickElement(webElement17);
 															AppController.WaitWhileRunning(10.0);
@@ -1362,15 +1234,12 @@ internal sealed class OutreachWorkflow
 										// Items that fail the text test are checked by attribute.
 										// Here the exclusion test also reads the attribute, where
 										// ClickConnectButton tests the item's text.
-										bool flag33 = webElement11.GetAttribute(StringTable.Lookup(-61938691)) != null && webElement11.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016));
-										if (flag33)
+										if (webElement11.GetAttribute(StringTable.Lookup(-61938691)) != null && webElement11.GetAttribute(StringTable.Lookup(-61938691)).ToLower().Contains(StringTable.Lookup(-61935016)))
 										{
-											bool flag34 = !webElement11.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61934751));
-											if (flag34)
+											if (!webElement11.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61934751)))
 											{
 												IWebElement webElement12 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61940747), webElement11);
-												bool flag35 = webElement12 != null;
-												if (flag35)
+												if (webElement12 != null)
 												{
 													BrowserAutomation.ClickElement(webElement12);
 												}
@@ -1386,13 +1255,11 @@ internal sealed class OutreachWorkflow
 												flag = true;
 												IWebElement webElement19 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61935030), null);
 												list3 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement19);
-												bool flag36 = list3.Count > 0;
-												if (flag36)
+												if (list3.Count > 0)
 												{
 													foreach (IWebElement webElement20 in list3)
 													{
-														bool flag37 = webElement20.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002));
-														if (flag37)
+														if (webElement20.Text.Trim().ToLower().Equals(StringTable.Lookup(-61935002)))
 														{
 															BrowserAutomation.ClickElement(webElement20);
 															AppController.WaitWhileRunning(5.0);
@@ -1402,17 +1269,14 @@ internal sealed class OutreachWorkflow
 													}
 												}
 												IWebElement webElement21 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934998), null);
-												bool flag38 = webElement21 != null;
-												if (flag38)
+												if (webElement21 != null)
 												{
 													list3 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement21);
 													foreach (IWebElement webElement22 in list3)
 													{
-														bool flag39 = webElement22.Text != null;
-														if (flag39)
+														if (webElement22.Text != null)
 														{
-															bool flag40 = webElement22.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-															if (flag40)
+															if (webElement22.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 															{
 																BrowserAutomation.ClickElement(webElement22);
 																AppController.WaitWhileRunning(5.0);
@@ -1433,33 +1297,27 @@ internal sealed class OutreachWorkflow
 							// When the container has no list items, its elements of the clickable
 							// tag are searched directly by their text.
 							List<IWebElement> list7 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement8);
-							bool flag41 = list7.Count > 0;
-							if (flag41)
+							if (list7.Count > 0)
 							{
 								foreach (IWebElement webElement23 in list7)
 								{
-									bool flag42 = webElement23.Text.Contains(StringTable.Lookup(-61934721));
-									if (flag42)
+									if (webElement23.Text.Contains(StringTable.Lookup(-61934721)))
 									{
-										bool flag43 = !webElement23.Text.Contains(StringTable.Lookup(-61934751));
-										if (flag43)
+										if (!webElement23.Text.Contains(StringTable.Lookup(-61934751)))
 										{
 											IWebElement webElement24 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61940747), webElement23);
 											BrowserAutomation.ClickElement(webElement24);
 											AppController.WaitWhileRunning(2.0);
 											flag = true;
 											IWebElement webElement25 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61934998), null);
-											bool flag44 = webElement25 != null;
-											if (flag44)
+											if (webElement25 != null)
 											{
 												list7 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61940747), webElement25);
 												foreach (IWebElement webElement26 in list7)
 												{
-													bool flag45 = webElement26.Text != null;
-													if (flag45)
+													if (webElement26.Text != null)
 													{
-														bool flag46 = webElement26.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016));
-														if (flag46)
+														if (webElement26.Text.ToLower().Trim().Equals(StringTable.Lookup(-61935016)))
 														{
 															BrowserAutomation.ClickElement(webElement26);
 															AppController.WaitWhileRunning(10.0);
@@ -1491,8 +1349,7 @@ internal sealed class OutreachWorkflow
 	{
 		foreach (InvitationRecord template in templates)
 		{
-			bool flag = proposal.JobType.ToLower().Trim().Replace(StringTable.Lookup(-61942334), string.Empty).Equals(template.Keywords.ToLower().Trim().Replace(StringTable.Lookup(-61942334), string.Empty));
-			if (flag)
+			if (proposal.JobType.ToLower().Trim().Replace(StringTable.Lookup(-61942334), string.Empty).Equals(template.Keywords.ToLower().Trim().Replace(StringTable.Lookup(-61942334), string.Empty)))
 			{
 				return template;
 			}

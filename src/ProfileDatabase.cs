@@ -30,16 +30,14 @@ internal sealed class ProfileDatabase
 		ProfileRecord2 profileRecord = null;
 		try
 		{
-			bool flag = AppController.Database.State == ConnectionState.Closed;
-			if (flag)
+			if (AppController.Database.State == ConnectionState.Closed)
 			{
 				AppController.Database.Open();
 			}
 			using (AppDataContext dataContext = new AppDataContext(AppController.Database))
 			{
 				profileRecord = dataContext.GetProjectDurations().Where((ProfileRecord2 record) => record.ProfileID == profileId).FirstOrDefault<ProfileRecord2>();
-				bool flag2 = profileRecord == null;
-				if (flag2)
+				if (profileRecord == null)
 				{
 					profileRecord = new ProfileRecord2();
 					profileRecord.Name = name;
@@ -78,16 +76,14 @@ internal sealed class ProfileDatabase
 		ProfileRecord2 profileRecord = null;
 		try
 		{
-			bool flag = AppController.Database.State == ConnectionState.Closed;
-			if (flag)
+			if (AppController.Database.State == ConnectionState.Closed)
 			{
 				AppController.Database.Open();
 			}
 			using (AppDataContext dataContext = new AppDataContext(AppController.Database))
 			{
 				profileRecord = dataContext.GetProjectDurations().Where((ProfileRecord2 record) => record.ProjectURL == projectUrl).FirstOrDefault<ProfileRecord2>();
-				bool flag2 = profileRecord != null;
-				if (flag2)
+				if (profileRecord != null)
 				{
 					profileRecord.Duration = duration;
 					profileRecord.DurationType = durationType;
@@ -115,8 +111,7 @@ internal sealed class ProfileDatabase
 		ProfileRecord2 profileRecord = null;
 		try
 		{
-			bool flag = AppController.Database.State == ConnectionState.Closed;
-			if (flag)
+			if (AppController.Database.State == ConnectionState.Closed)
 			{
 				AppController.Database.Open();
 			}
@@ -181,8 +176,7 @@ internal sealed class ProfileDatabase
 	{
 		try
 		{
-			bool flag = KeywordRepository.Connection.State == ConnectionState.Closed;
-			if (flag)
+			if (KeywordRepository.Connection.State == ConnectionState.Closed)
 			{
 				KeywordRepository.Connection.Open();
 			}
@@ -217,8 +211,7 @@ internal sealed class ProfileDatabase
 	{
 		try
 		{
-			bool flag = KeywordRepository.Connection.State == ConnectionState.Closed;
-			if (flag)
+			if (KeywordRepository.Connection.State == ConnectionState.Closed)
 			{
 				KeywordRepository.Connection.Open();
 			}

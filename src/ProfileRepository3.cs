@@ -30,8 +30,7 @@ internal sealed class ProfileRepository3
         Profile result;
         try
         {
-            bool flag = connection.State == ConnectionState.Closed;
-            if (flag)
+            if (connection.State == ConnectionState.Closed)
             {
                 connection.Open();
             }
@@ -39,8 +38,7 @@ internal sealed class ProfileRepository3
             {
                 // Matches on the string ProfileID; if several rows match, only the first is used.
                 Profile profile = context.Contacts().Where(x => x.ProfileID == profileId).FirstOrDefault<Profile>();
-                bool flag2 = profile == null;
-                if (flag2)
+                if (profile == null)
                 {
                     // A new profile starts enabled, not completed and not yet messaged, and is
                     // stamped with the current time in ConnectionAutomation.DateFormat.
@@ -140,8 +138,7 @@ internal sealed class ProfileRepository3
         bool result = false;
         try
         {
-            bool flag = connection.State == ConnectionState.Closed;
-            if (flag)
+            if (connection.State == ConnectionState.Closed)
             {
                 connection.Open();
             }
@@ -149,8 +146,7 @@ internal sealed class ProfileRepository3
             {
                 // If no row matches, nothing is changed but the method still reports true.
                 Profile profile = context.Contacts().FirstOrDefault(x => x.ProfileID == profileId);
-                bool flag2 = profile != null;
-                if (flag2)
+                if (profile != null)
                 {
                     profile.IsMessageSent = true;
                 }

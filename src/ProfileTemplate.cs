@@ -120,8 +120,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
         }
         set
         {
-            bool flag = _profileID != value;
-            if (flag)
+            if (_profileID != value)
             {
                 RaisePropertyChanging();
                 _profileID = value;
@@ -143,8 +142,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
         }
         set
         {
-            bool flag = _accountID != value;
-            if (flag)
+            if (_accountID != value)
             {
                 RaisePropertyChanging();
                 _accountID = value;
@@ -167,8 +165,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
         }
         set
         {
-            bool flag = _name != value;
-            if (flag)
+            if (_name != value)
             {
                 RaisePropertyChanging();
                 _name = value;
@@ -187,8 +184,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
         }
         set
         {
-            bool flag = _profileURL != value;
-            if (flag)
+            if (_profileURL != value)
             {
                 RaisePropertyChanging();
                 _profileURL = value;
@@ -210,8 +206,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
         }
         set
         {
-            bool flag = _proposalDate != value;
-            if (flag)
+            if (_proposalDate != value)
             {
                 RaisePropertyChanging();
                 _proposalDate = value;
@@ -230,8 +225,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
         }
         set
         {
-            bool flag = _template != value;
-            if (flag)
+            if (_template != value)
             {
                 RaisePropertyChanging();
                 _template = value;
@@ -254,8 +248,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
         }
         set
         {
-            bool flag = _consultation != value;
-            if (flag)
+            if (_consultation != value)
             {
                 RaisePropertyChanging();
                 _consultation = value;
@@ -271,8 +264,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     protected void RaisePropertyChanging()
     {
         PropertyChangingEventHandler propertyChangingEventHandler = propertyChangingHandler;
-        bool flag = propertyChangingEventHandler != null;
-        if (flag)
+        if (propertyChangingEventHandler != null)
         {
             propertyChangingEventHandler(this, emptyChangingEventArgs);
 		}
@@ -285,8 +277,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
 	protected void RaisePropertyChanged(string propertyName)
     {
 		PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
-		bool flag = propertyChangedEventHandler != null;
-		if (flag)
+		if (propertyChangedEventHandler != null)
 		{
 			propertyChangedEventHandler(this, new PropertyChangedEventArgs(propertyName));
 		}

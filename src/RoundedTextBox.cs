@@ -80,8 +80,7 @@ internal sealed class RoundedTextBox : Control
 		readOnly = value;
 		// InnerTextBox is a public field that can be reassigned, so the value is pushed on only
 		// when a box is present.
-		bool flag = InnerTextBox != null;
-		if (flag)
+		if (InnerTextBox != null)
 		{
 			InnerTextBox.ReadOnly = value;
 		}
@@ -97,8 +96,7 @@ internal sealed class RoundedTextBox : Control
 	public void SetWordWrap(bool value)
 	{
 		wordWrap = value;
-		bool flag = InnerTextBox != null;
-		if (flag)
+		if (InnerTextBox != null)
 		{
 			InnerTextBox.WordWrap = value;
 		}
@@ -114,8 +112,7 @@ internal sealed class RoundedTextBox : Control
 	public void SetAutoWordSelection(bool value)
 	{
 		autoWordSelection = value;
-		bool flag = InnerTextBox != null;
-		if (flag)
+		if (InnerTextBox != null)
 		{
 			InnerTextBox.AutoWordSelection = value;
 		}

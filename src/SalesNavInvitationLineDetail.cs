@@ -112,8 +112,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
         {
             // Equal values raise no events, so assigning the same ID leaves the object unmodified
             // as far as the tracker can tell.
-            bool flag = _recordid != value;
-            if (flag)
+            if (_recordid != value)
             {
                 RaisePropertyChanging();
                 _recordid = value;
@@ -136,8 +135,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
         }
         set
         {
-            bool flag = _accountid != value;
-            if (flag)
+            if (_accountid != value)
             {
                 RaisePropertyChanging();
                 _accountid = value;
@@ -158,8 +156,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
         {
             // String != compares contents, so assigning an equal string held in a different
             // reference does not count as a change.
-            bool flag = _contactID != value;
-            if (flag)
+            if (_contactID != value)
             {
                 RaisePropertyChanging();
                 _contactID = value;
@@ -173,8 +170,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
         // The handler is copied to a local first, so a handler removed on another thread between
         // the null check and the call cannot lead to invoking null.
         PropertyChangingEventHandler propertyChangingEventHandler = propertyChangingHandler;
-        bool flag = propertyChangingEventHandler != null;
-        if (flag)
+        if (propertyChangingEventHandler != null)
         {
             propertyChangingEventHandler(this, emptyChangingEventArgs);
 		}
@@ -185,8 +181,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
 		// Called after the field is stored, so listeners see the new value; the name passed in
 		// comes from StringTable for each property.
 		PropertyChangedEventHandler propertyChangedEventHandler = propertyChangedHandler;
-		bool flag = propertyChangedEventHandler != null;
-		if (flag)
+		if (propertyChangedEventHandler != null)
 		{
 			propertyChangedEventHandler(this, new PropertyChangedEventArgs(propertyName));
 		}

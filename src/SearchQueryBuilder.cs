@@ -41,30 +41,26 @@ internal sealed class SearchQueryBuilder
 		bool flag = !firstOption && !secondOption;
 		if (!flag)
 		{
-			bool flag2 = firstOption && secondOption;
-			if (flag2)
+			if (firstOption && secondOption)
 			{
 				stringBuilder.Append(StringTable.Lookup(-61933425));
 			}
 			else
 			{
-				bool flag3 = !firstOption && secondOption;
-				if (flag3)
+				if (!firstOption && secondOption)
 				{
 					stringBuilder.Append(StringTable.Lookup(-61933393));
 				}
 				else
 				{
-					bool flag4 = firstOption && !secondOption;
-					if (flag4)
+					if (firstOption && !secondOption)
 					{
 						stringBuilder.Append(StringTable.Lookup(-61933499));
 					}
 				}
 			}
 		}
-		bool flag5 = !string.IsNullOrEmpty(firstValues);
-		if (flag5)
+		if (!string.IsNullOrEmpty(firstValues))
 		{
 			// Splitting on commas keeps empty items, so "a,,b" yields three entries with an empty
 			// one in the middle. Each entry gets a leading double quote and the same trailing
@@ -89,8 +85,7 @@ internal sealed class SearchQueryBuilder
 			// the name.
 			stringBuilder.Append(StringTable.Lookup(-61933470) + text.Replace(StringTable.Lookup(-61936547), StringTable.Lookup(-61933541)).Replace(StringTable.Lookup(-61945477), StringTable.Lookup(-61933567)) + StringTable.Lookup(-61933513));
 		}
-		bool flag6 = !string.IsNullOrEmpty(secondValues);
-		if (flag6)
+		if (!string.IsNullOrEmpty(secondValues))
 		{
 			// Handled exactly like firstValues, differing only in the opening fragment, so a
 			// change to one block usually belongs in both.
@@ -112,18 +107,15 @@ internal sealed class SearchQueryBuilder
 		// These three single-value filters are appended in the order fourth, fifth, third. Each
 		// sits between its own opening fragment and the same closing fragment used after the
 		// keywords.
-		bool flag7 = !string.IsNullOrEmpty(fourthValue);
-		if (flag7)
+		if (!string.IsNullOrEmpty(fourthValue))
 		{
 			stringBuilder.Append(StringTable.Lookup(-61933528) + fourthValue + StringTable.Lookup(-61942679));
 		}
-		bool flag8 = !string.IsNullOrEmpty(fifthValue);
-		if (flag8)
+		if (!string.IsNullOrEmpty(fifthValue))
 		{
 			stringBuilder.Append(StringTable.Lookup(-61933113) + fifthValue + StringTable.Lookup(-61942679));
 		}
-		bool flag9 = !string.IsNullOrEmpty(thirdValue);
-		if (flag9)
+		if (!string.IsNullOrEmpty(thirdValue))
 		{
 			stringBuilder.Append(StringTable.Lookup(-61933065) + thirdValue + StringTable.Lookup(-61942679));
 		}
@@ -149,16 +141,14 @@ internal sealed class SearchQueryBuilder
 			// When imageUrl contains the marker, it is treated as serialized image data. After
 			// substitutions it is parsed as JSON into ProfileImage and replaced by rootUrl plus
 			// the path segment of the artifact whose width is exactly 100.
-			bool flag = imageUrl.Contains(StringTable.Lookup(-61933124));
-			if (flag)
+			if (imageUrl.Contains(StringTable.Lookup(-61933124)))
 			{
 				imageUrl = imageUrl.Replace(StringTable.Lookup(-61933124), StringTable.Lookup(-61945485)).Replace(StringTable.Lookup(-61933137), StringTable.Lookup(-61942679));
 				using (MemoryStream memoryStream = new MemoryStream(Encoding.Unicode.GetBytes(imageUrl)))
 				{
 					DataContractJsonSerializer dataContractJsonSerializer = new DataContractJsonSerializer(typeof(ProfileImage));
 					ProfileImage profileImage = (ProfileImage)dataContractJsonSerializer.ReadObject(memoryStream);
-					bool flag2 = profileImage != null;
-					if (flag2)
+					if (profileImage != null)
 					{
 						imageUrl = profileImage.rootUrl + profileImage.artifacts.Where((Artifact artifact) => artifact.width == 100).FirstOrDefault<Artifact>().fileIdentifyingUrlPathSegment;
 					}
@@ -197,8 +187,7 @@ internal sealed class SearchQueryBuilder
 			IWebElement webElement = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
 			IWebElement webElementX = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61940432), webElement);
 			// If this element is absent, no result is examined and the method returns null.
-			bool flag3 = webElementX != null;
-			if (flag3)
+			if (webElementX != null)
 			{
 				webElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962567), webElement);
 				List<IWebElement> listOfIWebElement = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61939461), webElement);
@@ -213,8 +202,7 @@ internal sealed class SearchQueryBuilder
 						try
 						{
 							IWebElement webElementX2 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962662), webElement);
-							bool flag5 = webElementX2 != null;
-							if (flag5)
+							if (webElementX2 != null)
 							{
 								webElementX2.Click();
 								AppController.WaitWhileRunning(5.0);
@@ -225,29 +213,24 @@ internal sealed class SearchQueryBuilder
 							// Results that contain the first checked class are passed over.
 							// Otherwise three class names are tried in turn to find the block
 							// holding the profile link.
-							bool flag6 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962627), current) == null;
-							if (flag6)
+							if (BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962627), current) == null)
 							{
 								IWebElement iwebElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962644), current);
-								bool flag7 = iwebElement == null;
-								if (flag7)
+								if (iwebElement == null)
 								{
 									iwebElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962728), current);
 								}
-								bool flag8 = iwebElement == null;
-								if (flag8)
+								if (iwebElement == null)
 								{
 									iwebElement = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962700), current);
 								}
-								bool flag9 = iwebElement != null;
-								if (flag9)
+								if (iwebElement != null)
 								{
 									string text3 = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61941032), iwebElement).GetAttribute(StringTable.Lookup(-61939648));
 									// The attribute value is trimmed by one of two removal pairs,
 									// chosen by where a marker occurs. IndexOf <= 0 covers both a
 									// missing marker (-1) and a marker at the very start (0).
-									bool flag10 = text3.IndexOf(StringTable.Lookup(-61947813)) <= 0;
-									if (flag10)
+									if (text3.IndexOf(StringTable.Lookup(-61947813)) <= 0)
 									{
 										text3 = text3.Replace(StringTable.Lookup(-61937937), string.Empty);
 										text3 = text3.Replace(StringTable.Lookup(-61947788), string.Empty);
@@ -271,35 +254,29 @@ internal sealed class SearchQueryBuilder
 									// Indexing [1] needs at least two matching elements. With
 									// fewer, the exception goes to the per-result handler and the
 									// result is skipped.
-									bool flag12 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61941032), iwebElement)[1].Text != null;
-									if (flag12)
+									if (BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61941032), iwebElement)[1].Text != null)
 									{
 										// The name is read from the block's HTML first. When that
 										// node is missing, the code falls back to a nested element
 										// two levels down, which is used only when each level has
 										// more than one match.
 										HtmlNode htmlNode = htmlDocument.DocumentNode.SelectSingleNode(StringTable.Lookup(-61962720));
-										bool flag13 = htmlNode == null;
-										if (flag13)
+										if (htmlNode == null)
 										{
 											IWebElement webElementX3 = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61962295), current);
-											bool flag14 = webElementX3 != null;
-											if (flag14)
+											if (webElementX3 != null)
 											{
 												List<IWebElement> listOfIWebElement2 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61933766), webElementX3);
-												bool flag15 = listOfIWebElement2.Count > 1;
-												if (flag15)
+												if (listOfIWebElement2.Count > 1)
 												{
 													webElementX3 = listOfIWebElement2[0];
 													listOfIWebElement2 = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61933766), webElementX3);
-													bool flag16 = listOfIWebElement2.Count > 1;
-													if (flag16)
+													if (listOfIWebElement2.Count > 1)
 													{
 														webElementX3 = listOfIWebElement2[0];
 														htmlDocument.LoadHtml(webElementX3.GetAttribute(StringTable.Lookup(-61938691)));
 														htmlNode = htmlDocument.DocumentNode.SelectSingleNode(StringTable.Lookup(-61962263));
-														bool flag17 = htmlNode != null;
-														if (flag17)
+														if (htmlNode != null)
 														{
 															text2 = htmlNode.InnerText.Trim();
 															text2 = text2.Replace(StringTable.Lookup(-61934561), string.Empty);
@@ -314,15 +291,12 @@ internal sealed class SearchQueryBuilder
 										}
 										// Only results with a non-empty name reach the photo
 										// comparison.
-										bool flag18 = !string.IsNullOrEmpty(text2);
-										if (flag18)
+										if (!string.IsNullOrEmpty(text2))
 										{
 											IWebElement iwebElementX = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61962313), iwebElement);
-											bool flag19 = iwebElementX != null;
-											if (flag19)
+											if (iwebElementX != null)
 											{
-												bool flag20 = iwebElementX.GetAttribute(StringTable.Lookup(-61962307)) != null;
-												if (flag20)
+												if (iwebElementX.GetAttribute(StringTable.Lookup(-61962307)) != null)
 												{
 													// Both addresses are compared case-insensitively up
 													// to the first occurrence of the same marker, so any
@@ -331,8 +305,7 @@ internal sealed class SearchQueryBuilder
 													// and the per-result handler catches it.
 													string a = imageUrl.Substring(0, imageUrl.IndexOf(StringTable.Lookup(-61962333)));
 													string b = iwebElementX.GetAttribute(StringTable.Lookup(-61962307)).Substring(0, iwebElementX.GetAttribute(StringTable.Lookup(-61962307)).IndexOf(StringTable.Lookup(-61962333)));
-													bool flag21 = a.ToLower().Trim().Equals(b.ToLower().Trim());
-													if (flag21)
+													if (a.ToLower().Trim().Equals(b.ToLower().Trim()))
 													{
 														SalesNavSearchItem salesNavSearchItem = new SalesNavSearchItem();
 														salesNavSearchItem.ProfileID = text;
@@ -360,8 +333,7 @@ internal sealed class SearchQueryBuilder
 			// and details joined by one separator. Only an error whose lower-cased message
 			// contains a specific lookup text is rethrown; all others lead to null.
 			new ErrorLogger(ex, source + StringTable.Lookup(-61936547) + name + StringTable.Lookup(-61936547) + imageUrl + StringTable.Lookup(-61936547) + details);
-			bool flag22 = ex.Message.ToLower().Contains(StringTable.Lookup(-61962325));
-			if (flag22)
+			if (ex.Message.ToLower().Contains(StringTable.Lookup(-61962325)))
 			{
 				throw ex;
 			}

@@ -105,15 +105,13 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     {
         // A minimum at or above the maximum is replaced by _max - 10, which keeps min below max;
         // e.g. with max 10, SetMinimum(12) gives min 0.
-        bool flag = value >= _max;
-        if (flag)
+        if (value >= _max)
         {
             value = _max - 10;
         }
         // Pulls the value up so it stays in the new range; this change does not raise
         // ValueChanged.
-        bool flag2 = _sliderPosition < value;
-        if (flag2)
+        if (_sliderPosition < value)
         {
             _sliderPosition = value;
         }
@@ -127,15 +125,13 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public void SetMaximum(int value)
     {
-        bool flag = value <= _min;
-        if (flag)
+        if (value <= _min)
         {
             // Mirror of SetMinimum: with min 0, SetMaximum(0) gives max 10, and a value above the
             // new max is pulled down without raising the event.
             value = _min + 10;
         }
-        bool flag2 = _sliderPosition > value;
-        if (flag2)
+        if (_sliderPosition > value)
         {
             _sliderPosition = value;
         }
@@ -151,18 +147,15 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     {
         // The comparison uses the raw argument, so an out-of-range value that clamps to the
         // current position still repaints and raises the event.
-        bool flag = this._sliderPosition != value;
-        if (flag)
+        if (this._sliderPosition != value)
         {
-            bool flag2 = value < _min;
-            if (flag2)
+            if (value < _min)
             {
                 this._sliderPosition = _min;
             }
             else
             {
-                bool flag3 = value > _max;
-                if (flag3)
+                if (value > _max)
                 {
                     this._sliderPosition = _max;
                 }
@@ -174,8 +167,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
             this.Invalidate();
             // Handlers run synchronously on the caller's thread, after the repaint has been
             // requested.
-            bool flag4 = _valueChanged != null;
-            if (flag4)
+            if (_valueChanged != null)
             {
                 _valueChanged();
             }
@@ -232,8 +224,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
         // Height 40 leaves room for the value text drawn at y 25 in OnPaint; collapsed controls
         // are 22 pixels tall.
         _flag = value;
-        bool flag = this._flag;
-        if (flag)
+        if (this._flag)
         {
             this.Height = 40;
         }
@@ -257,8 +248,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
         base.OnMouseMove(e);
         // Only tracks while a drag began on the thumb and the pointer is between x 0 and Width
         // inclusive.
-        bool flag = _mouseDown && e.X > -1 && e.X < this.Width + 1;
-        if (flag)
+        if (_mouseDown && e.X > -1 && e.X < this.Width + 1)
         {
             // Maps x linearly onto the range; e.g. min 0, max 10, Width 80, x 40 gives 0 +
             // round(10 * 0.5) = 5.
@@ -268,8 +258,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     protected override void OnMouseDown(global::System.Windows.Forms.MouseEventArgs e)
     {
         base.OnMouseDown(e);
-        bool flag = e.Button == global::System.Windows.Forms.MouseButtons.Left;
-        if (flag)
+        if (e.Button == global::System.Windows.Forms.MouseButtons.Left)
         {
             // Rebuilds the thumb rectangle at the current value so the hit test matches what was
             // last drawn; Width - 11 keeps a thumb at the maximum inside the control.
@@ -277,8 +266,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
             this._sliderRect = new global::System.Drawing.Rectangle(this._offset, 0, 10, 20);
             // A drag starts only if the press lands on the thumb.
             this._mouseDown = this._sliderRect.Contains(e.Location);
-            bool flag2 = _showTooltip;
-            if (flag2)
+            if (_showTooltip)
             {
                 // With jump-on-click, any left press moves the value to the clicked x, using the
                 // same mapping as OnMouseMove.
@@ -296,8 +284,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
         base.OnResize(e);
         // Forces the height back to the expanded or collapsed size, so only the width can really
         // be changed.
-        bool flag = _flag;
-        if (flag)
+        if (_flag)
         {
             this.Height = 40;
         }
@@ -333,8 +320,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
         _trackRect = new global::System.Drawing.Rectangle(1, 7, checked(this._sliderRect.X + this._sliderRect.Width - 2), 7);
         _trackBrush = new global::System.Drawing.Drawing2D.LinearGradientBrush(_trackRect, _trackColor, _trackColor, 90f);
         g.FillRectangle(_trackBrush, _trackRect);
-        bool flag = _useGradient;
-        if (flag)
+        if (_useGradient)
         {
             // A faint black diagonal hatch laid over the filled part only.
             g.FillRectangle(hatchBrush, _trackRect);
@@ -347,8 +333,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
         _sliderBrush = new global::System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, global::System.Drawing.SystemColors.Control, global::System.Drawing.SystemColors.Control, 90f);
         g.FillPath(_sliderBrush, _innerPath);
         g.DrawPath(new global::System.Drawing.Pen(global::System.Drawing.Color.FromArgb(180, 180, 180)), _innerPath);
-        bool flag2 = _flag;
-        if (flag2)
+        if (_flag)
         {
             // Shows the scaled fraction under the track when expanded.
             g.DrawString(global::System.Convert.ToString(GetFraction()), Font, global::System.Drawing.Brushes.Gray, 0f, 25f);

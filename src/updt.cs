@@ -102,8 +102,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
         {
             // This guard keeps keywords[0] from throwing on an empty list. With no keywords the
             // box stays blank and the user has to type one.
-            bool flag = keywords.Count > 0;
-            if (flag)
+            if (keywords.Count > 0)
             {
                 cmbContinue.Text = keywords[0];
             }
@@ -124,8 +123,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
         set
         {
             _KeywordID = value;
-            bool flag = _KeywordID <= 0;
-            if (flag)
+            if (_KeywordID <= 0)
             {
                 btnInsert.Text = "&INSERT";
                 btnDelete.Visible = false;
@@ -176,15 +174,13 @@ public class MultiResponse : System.Windows.Forms.UserControl
     {
         try
         {
-            bool flag = string.IsNullOrEmpty(cmbContinue.Text);
-            if (flag)
+            if (string.IsNullOrEmpty(cmbContinue.Text))
             {
                 MessageBox.Show("Please enter Keyword.");
             }
             else
             {
-                bool flag2 = string.IsNullOrEmpty(txtCaseContent.Text);
-                if (flag2)
+                if (string.IsNullOrEmpty(txtCaseContent.Text))
                 {
                     MessageBox.Show("Please enter Message.");
                 }
@@ -211,8 +207,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
                     // here changes KeywordID after saving.
                     KeywordMessageStore.UpsertMessage(KeywordID, cmbContinue.Text, txtCaseContent.Text);
                     MessageBox.Show("Keyword completed.");
-                    bool flag5 = AddUpdateCompletedEvent != null;
-                    if (flag5)
+                    if (AddUpdateCompletedEvent != null)
                     {
                         AddUpdateCompletedEvent(KeywordID);
                     }
@@ -232,13 +227,11 @@ public class MultiResponse : System.Windows.Forms.UserControl
     {
         try
         {
-            bool flag = MessageBox.Show("Are you sure want to delete ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-            if (flag)
+            if (MessageBox.Show("Are you sure want to delete ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 KeywordMessageStore.DeleteByKeywordId(KeywordID);
                 MessageBox.Show("Keyword successfully deleted");
-                bool flag2 = AddUpdateCompletedEvent != null;
-                if (flag2)
+                if (AddUpdateCompletedEvent != null)
                 {
                     AddUpdateCompletedEvent(0);
                 }
@@ -256,8 +249,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
     /// </summary>
     protected override void Dispose(bool disposing)
     {
-        bool flag = disposing && components != null;
-        if (flag)
+        if (disposing && components != null)
         {
             components.Dispose();
         }
