@@ -110,8 +110,7 @@ internal sealed partial class ConnectionAutomation
 			using (AppDataContext db = new AppDataContext(AccountData.Connection))
 			{
 				// A failure returns 0, which callers cannot tell apart from a real count of zero.
-				var ProfileDetailsPersist = db.ProposalRecords().Where(x=>x.IsSubmitted==true && x.IsMessageSent==true).Count();
-				return ProfileDetailsPersist;
+				return db.ProposalRecords().Where(x=>x.IsSubmitted==true && x.IsMessageSent==true).Count();
 			}
 		}
 		catch (Exception ex)
@@ -155,8 +154,7 @@ internal sealed partial class ConnectionAutomation
 			{
 				// With check true this counts submitted rows, and with false it counts unsubmitted
 				// ones, so the two calls add up to every row in the set.
-				var ProfileDetailsPersist = db.ProposalRecords().Where(x => x.IsSubmitted == check).Count();
-				return ProfileDetailsPersist;
+				return db.ProposalRecords().Where(x => x.IsSubmitted == check).Count();
 			}
 		}
 		catch (Exception ex)
@@ -179,8 +177,7 @@ internal sealed partial class ConnectionAutomation
 			{
 				// This reads the ProfileTemplates() set, not ProposalRecords(), filtered by AccountID and ordered with the
 				// highest ProfileID first.
-				var Employee4Contractor = db.ProfileTemplates().Where(x => x.AccountID == ApplicationID).OrderByDescending(x=>x.ProfileID).ToList();
-				return Employee4Contractor;
+				return db.ProfileTemplates().Where(x => x.AccountID == ApplicationID).OrderByDescending(x=>x.ProfileID).ToList();
 			}
 		}
 		catch (Exception ex)

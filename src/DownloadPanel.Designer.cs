@@ -78,8 +78,7 @@ internal sealed partial class DownloadPanel : UserControl
 
 	public int GetPendingCount()
 	{
-		int mDMacroId = this.MDMacroId;
-		return mDMacroId;
+		return this.MDMacroId;
 	}
 
 	public void SetPendingCount(int value)
@@ -93,8 +92,7 @@ internal sealed partial class DownloadPanel : UserControl
 
 	public int GetSelectedIndex()
 	{
-		int mDTemplateId = this.MDTemplateId;
-		return mDTemplateId;
+		return this.MDTemplateId;
 	}
 
 	public void SetSelectedIndex(int value)
@@ -104,8 +102,7 @@ internal sealed partial class DownloadPanel : UserControl
 
 	public int GetItemType()
 	{
-		int userId = this.UserId;
-		return userId;
+		return this.UserId;
 	}
 
 	public void SetItemType(int value)
@@ -115,8 +112,7 @@ internal sealed partial class DownloadPanel : UserControl
 
 	public string GetStatusText()
 	{
-		string text = this.lbl_MDName.Text;
-		return text;
+		return this.lbl_MDName.Text;
 	}
 
 	public void SetStatusText(string value)
@@ -126,8 +122,7 @@ internal sealed partial class DownloadPanel : UserControl
 
 	public string GetSizeText()
 	{
-		string text = this.lbl_MDTriggerKeyword.Text;
-		return text;
+		return this.lbl_MDTriggerKeyword.Text;
 	}
 
 	public void SetSizeText(string value)
@@ -137,8 +132,7 @@ internal sealed partial class DownloadPanel : UserControl
 
 	public string GetFilePath()
 	{
-		string text = this.m_MDInfo.Text;
-		return text;
+		return this.m_MDInfo.Text;
 	}
 
 	public void SetFilePath(string value)

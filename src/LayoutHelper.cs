@@ -36,8 +36,7 @@ public class LayoutHelper
     {
         // If there is no space to add requested line, "LayoutHelper" 
         // adds a new page and places requested line onto it.
-        XUnit result = GetLinePosition(requestedHeight, -1);
-        return result;
+        return GetLinePosition(requestedHeight, -1);
     }
 
     /// <summary>

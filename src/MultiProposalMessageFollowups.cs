@@ -69,8 +69,7 @@ public class MultiProposalMessageFollowups : global::System.Windows.Forms.UserCo
     {
         get
         {
-            int num = this.keywordId;
-            return num;
+            return this.keywordId;
         }
         set
         {
@@ -91,8 +90,7 @@ public class MultiProposalMessageFollowups : global::System.Windows.Forms.UserCo
     {
         get
         {
-            string text = this.messageTextBox.Text;
-            return text;
+            return this.messageTextBox.Text;
         }
         set
         {

@@ -44,8 +44,7 @@ internal sealed class NotificationBadge : Control
 
     public int GetMaximumValue()
     {
-        int value = maximumValue;
-        return value;
+        return maximumValue;
     }
 
     public void SetMaximumValue(int value)

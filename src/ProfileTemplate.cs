@@ -115,8 +115,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     {
         get
         {
-            int profileID = _profileID;
-            return profileID;
+            return _profileID;
         }
         set
         {
@@ -137,8 +136,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     {
         get
         {
-            int accountID = _accountID;
-            return accountID;
+            return _accountID;
         }
         set
         {
@@ -160,8 +158,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     {
         get
         {
-            string name = _name;
-            return name;
+            return _name;
         }
         set
         {
@@ -179,8 +176,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     {
         get
         {
-            string profileURL = _profileURL;
-            return profileURL;
+            return _profileURL;
         }
         set
         {
@@ -201,8 +197,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     {
         get
         {
-            string proposalDate = _proposalDate;
-            return proposalDate;
+            return _proposalDate;
         }
         set
         {
@@ -220,8 +215,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     {
         get
         {
-            string template = _template;
-            return template;
+            return _template;
         }
         set
         {
@@ -243,8 +237,7 @@ internal sealed class ProfileTemplate : INotifyPropertyChanging, INotifyProperty
     {
         get
         {
-            int consultation = _consultation;
-            return consultation;
+            return _consultation;
         }
         set
         {

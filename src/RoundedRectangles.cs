@@ -18,7 +18,6 @@ internal sealed class RoundedRectangles
 		graphicsPath.AddArc(new Rectangle(bounds.Width - diameter + bounds.X, bounds.Height - diameter + bounds.Y, diameter, diameter), 0f, 90f);
 		graphicsPath.AddArc(new Rectangle(bounds.X, bounds.Height - diameter + bounds.Y, diameter, diameter), 90f, 90f);
 		graphicsPath.AddLine(new Point(bounds.X, bounds.Height - diameter + bounds.Y), new Point(bounds.X, radius + bounds.Y));
-		GraphicsPath result = graphicsPath;
-		return result;
+		return graphicsPath;
 	}
 }

@@ -58,8 +58,7 @@ internal sealed class RoundedTextBox : Control
 	{
 		get
 		{
-			string text = InnerTextBox.Text;
-			return text;
+			return InnerTextBox.Text;
 		}
 		set
 		{
@@ -71,8 +70,7 @@ internal sealed class RoundedTextBox : Control
 
 	public bool GetReadOnly()
 	{
-		bool flag = readOnly;
-		return flag;
+		return readOnly;
 	}
 
 	public void SetReadOnly(bool value)
@@ -89,8 +87,7 @@ internal sealed class RoundedTextBox : Control
 
 	public bool GetWordWrap()
 	{
-		bool flag = wordWrap;
-		return flag;
+		return wordWrap;
 	}
 
 	public void SetWordWrap(bool value)
@@ -105,8 +102,7 @@ internal sealed class RoundedTextBox : Control
 
 	public bool GetAutoWordSelection()
 	{
-		bool flag = autoWordSelection;
-		return flag;
+		return autoWordSelection;
 	}
 
 	public void SetAutoWordSelection(bool value)

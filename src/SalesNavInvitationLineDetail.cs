@@ -105,8 +105,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
     {
         get
         {
-            int recordid = _recordid;
-            return recordid;
+            return _recordid;
         }
         set
         {
@@ -130,8 +129,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
     {
         get
         {
-            int accountid = _accountid;
-            return accountid;
+            return _accountid;
         }
         set
         {
@@ -149,8 +147,7 @@ internal sealed class SalesNavInvitationLineDetail : INotifyPropertyChanging, IN
     {
         get
         {
-            string contactID = _contactID;
-            return contactID;
+            return _contactID;
         }
         set
         {

@@ -31,8 +31,7 @@ internal sealed class SearchQueryBuilder
 	{
 		if (!string.IsNullOrEmpty(presetQuery))
 		{
-			string result = presetQuery;
-			return result;
+			return presetQuery;
 		}
 		StringBuilder stringBuilder = new StringBuilder();
 		stringBuilder.Append(StringTable.Lookup(-61933361) + keywords + StringTable.Lookup(-61942679));

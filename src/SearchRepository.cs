@@ -50,8 +50,7 @@ string country, string location, string keyword, string dateTime)
         {
             SharedConnection.Close();
         }
-        int result = searchId;
-        return result;
+        return searchId;
     }
 
     public static List<SalesNavigatorSearch> GetSearchesByAccount(int accountId)
@@ -77,8 +76,7 @@ string country, string location, string keyword, string dateTime)
         {
             SharedConnection.Close();
         }
-        List<SalesNavigatorSearch> result = searches;
-        return result;
+        return searches;
     }
 
     public static List<SalesNavigatorSearch> GetSearchesNewestFirst()
@@ -100,8 +98,7 @@ string country, string location, string keyword, string dateTime)
         catch (Exception)
         {
         }
-        List<SalesNavigatorSearch> result = searches;
-        return result;
+        return searches;
     }
 
     public static List<SalesNavigatorSearch> GetSearchesInRange(int year, int month)
@@ -125,8 +122,7 @@ string country, string location, string keyword, string dateTime)
         catch (Exception)
         {
         }
-        List<SalesNavigatorSearch> result = searches;
-        return result;
+        return searches;
     }
 
     public static SalesNavigatorSearch GetLatestSearch()
@@ -148,8 +144,7 @@ string country, string location, string keyword, string dateTime)
         catch (Exception)
         {
         }
-        SalesNavigatorSearch result = latest;
-        return result;
+        return latest;
     }
 
     public static void Reserved(int first, int second, string mode)

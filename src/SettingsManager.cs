@@ -6,7 +6,6 @@ public class SettingsManager
 {
 	public static ApplicationSettings GetApplicationSettings()
 	{
-		ApplicationSettings settingsFile = SettingsSerializer.Load();
-		return settingsFile;
+		return SettingsSerializer.Load();
 	}
 }

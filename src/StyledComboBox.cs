@@ -26,8 +26,7 @@ internal sealed class StyledComboBox : ComboBox
 
     public int GetPendingIndex()
     {
-        int index = pendingIndex;
-        return index;
+        return pendingIndex;
     }
 
     public void SetPendingIndex(int index)
@@ -43,8 +42,7 @@ internal sealed class StyledComboBox : ComboBox
 
     public System.Drawing.Color GetHighlightColor()
     {
-        System.Drawing.Color color = highlightColor;
-        return color;
+        return highlightColor;
     }
 
     public void SetHighlightColor(System.Drawing.Color color)

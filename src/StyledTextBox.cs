@@ -28,8 +28,7 @@ internal sealed class StyledTextBox : Control
 	{
 		get
 		{
-			string text = InnerTextBox.Text;
-			return text;
+			return InnerTextBox.Text;
 		}
 		set
 		{

@@ -148,8 +148,7 @@ internal sealed class TagRepository
             {
                 // ToList runs the query while the context is still open. On failure the method
                 // returns null, not an empty list.
-                var tags = context.GetTable<Tag>().ToList();
-                return tags;
+                return context.GetTable<Tag>().ToList();
             }
         }
         catch (Exception ex)

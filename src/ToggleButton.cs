@@ -83,8 +83,7 @@ internal sealed class ToggleButton : Control
 
     public bool GetChecked()
     {
-        bool result = isChecked;
-        return result;
+        return isChecked;
     }
 
     /// <summary>

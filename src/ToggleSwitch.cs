@@ -103,8 +103,7 @@ internal sealed partial class ToggleSwitch : Control
 
 	public bool IsToggled()
 	{
-		bool result = toggled;
-		return result;
+		return toggled;
 	}
 
 	/// <summary>
@@ -123,8 +122,7 @@ internal sealed partial class ToggleSwitch : Control
 
 	public ToggleState GetToggleState()
 	{
-		ToggleState result = toggleState;
-		return result;
+		return toggleState;
 	}
 
 	public void SetToggleState(ToggleState state)
@@ -158,8 +156,7 @@ internal sealed partial class ToggleSwitch : Control
 			graphicsPath.AddLine(bounds.X + bounds.Width, bounds.Y, bounds.X + bounds.Width, bounds.Y + bounds.Height);
 		}
 		graphicsPath.CloseAllFigures();
-		GraphicsPath result = graphicsPath;
-		return result;
+		return graphicsPath;
 	}
 
 	/// <summary>
@@ -168,8 +165,7 @@ internal sealed partial class ToggleSwitch : Control
 	/// </summary>
 	public object CreateTrackPath(int x, int y, int width, int height, TrackOptions options)
 	{
-		object result = CreateTrackPath(new Rectangle(x, y, width, height), options);
-		return result;
+		return CreateTrackPath(new Rectangle(x, y, width, height), options);
 	}
 
 	protected override void OnResize(EventArgs e)

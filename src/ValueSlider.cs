@@ -98,8 +98,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public int GetMinimum()
     {
-        int result = _min;
-        return result;
+        return _min;
     }
     public void SetMinimum(int value)
     {
@@ -120,8 +119,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public int GetMaximum()
     {
-        int result = _max;
-        return result;
+        return _max;
     }
     public void SetMaximum(int value)
     {
@@ -140,8 +138,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public int GetValue()
     {
-        int result = this._sliderPosition;
-        return result;
+        return this._sliderPosition;
     }
     public void SetValue(int value)
     {
@@ -175,8 +172,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public Granularity GetGranularity()
     {
-        Granularity result = _granularity;
-        return result;
+        return _granularity;
     }
     public void SetGranularity(Granularity value)
     {
@@ -187,8 +183,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     {
         // Divides the value by the granularity enum's underlying integer; SetFraction is the
         // inverse, rounding back to a whole value before clamping.
-        float result = (float)((double)this._sliderPosition / (double)(int)_granularity);
-        return result;
+        return (float)((double)this._sliderPosition / (double)(int)_granularity);
     }
     public void SetFraction(float value)
     {
@@ -206,8 +201,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public bool GetShowHatch()
     {
-        bool result = _useGradient;
-        return result;
+        return _useGradient;
     }
     public void SetShowHatch(bool value)
     {
@@ -216,8 +210,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public bool GetExpanded()
     {
-        bool result = _flag;
-        return result;
+        return _flag;
     }
     public void SetExpanded(bool value)
     {
@@ -236,8 +229,7 @@ internal sealed partial class ValueSlider : global::System.Windows.Forms.Control
     }
     public bool GetJumpOnClick()
     {
-        bool result = _showTooltip;
-        return result;
+        return _showTooltip;
     }
     public void SetJumpOnClick(bool value)
     {

@@ -117,8 +117,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
     {
         get
         {
-            int keywordID = _KeywordID;
-            return keywordID;
+            return _KeywordID;
         }
         set
         {
@@ -143,8 +142,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
     {
         get
         {
-            string text = cmbContinue.Text;
-            return text;
+            return cmbContinue.Text;
         }
         set
         {
@@ -158,8 +156,7 @@ public class MultiResponse : System.Windows.Forms.UserControl
     {
         get
         {
-            string text = txtCaseContent.Text;
-            return text;
+            return txtCaseContent.Text;
         }
         set
         {
