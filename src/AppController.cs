@@ -1509,7 +1509,7 @@ internal sealed partial class AppController
                             SheetsWriter.CurrentSheetInfo.SheetID = list2[1];
                             SheetsService sheetsService = new SheetsService(new BaseClientService.Initializer
                             {
-                                HttpClientInitializer = (IConfigurableHttpClientInitializer)SheetsWriter.ContactCredential
+                                HttpClientInitializer = SheetsWriter.ContactCredential
                             });
                             List<string> list3 = new List<string>();
                             list3.Add("Updates");

@@ -125,11 +125,11 @@ internal sealed partial class AutoFollowupWorker
 			}
 			// Any second browser window is closed and control returns to window 0, so that later
 			// navigation acts on the main tab. Only the window at index 1 is closed here.
-			if (BrowserAutomation.FirefoxBrowser != null && ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count > 1)
+			if (BrowserAutomation.FirefoxBrowser != null && BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1)
 			{
-				((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[1]);
-				((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Close();
-				((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[0]);
+				BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[1]);
+				BrowserAutomation.FirefoxBrowser.Close();
+				BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[0]);
 			}
 			// All remaining work requires the license check. The run time is stamped before any
 			// work, so a pass that fails later still counts toward the interval.
@@ -289,14 +289,14 @@ internal sealed partial class AutoFollowupWorker
 					}
 					// Before each template, the code switches to and closes the extra windows,
 					// then returns to window 0.
-					if (BrowserAutomation.FirefoxBrowser != null && ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count > 1)
+					if (BrowserAutomation.FirefoxBrowser != null && BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1)
 					{
-						for (int num5 = 1; num5 < ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count; num5++)
+						for (int num5 = 1; num5 < BrowserAutomation.FirefoxBrowser.WindowHandles.Count; num5++)
 						{
-							((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[num5]);
-							((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Close();
+							BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[num5]);
+							BrowserAutomation.FirefoxBrowser.Close();
 						}
-						((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[0]);
+						BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[0]);
 					}
 					// TemplateName holds the template's age threshold, and Convert.ToInt32 throws
 					// on non-numeric text, which ends the whole pass through the outer catch.
@@ -359,14 +359,14 @@ internal sealed partial class AutoFollowupWorker
 							{
 								// Extra windows left open by the previous row are closed before
 								// each new row.
-								if (BrowserAutomation.FirefoxBrowser != null && ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count > 1)
+								if (BrowserAutomation.FirefoxBrowser != null && BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1)
 								{
-									for (int num4 = 1; num4 < ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count; num4++)
+									for (int num4 = 1; num4 < BrowserAutomation.FirefoxBrowser.WindowHandles.Count; num4++)
 									{
-										((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[num4]);
-										((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Close();
+										BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[num4]);
+										BrowserAutomation.FirefoxBrowser.Close();
 									}
-									((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[0]);
+									BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[0]);
 								}
 								if (num6 >= holder.Template.Limit)
 								{
@@ -661,15 +661,15 @@ internal sealed partial class AutoFollowupWorker
 										// ProfileTracker, and then that window is closed and
 										// control returns to the first.
 										ActivityLog.AddStatus(StringTable.Lookup( -61939201) + gd2.Name);
-										if (BrowserAutomation.FirefoxBrowser != null && ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count > 1)
+										if (BrowserAutomation.FirefoxBrowser != null && BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1)
 										{
-											((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Last());
-											if (((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url.Contains(StringTable.Lookup( -61939305)))
+											BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles.Last());
+											if (BrowserAutomation.FirefoxBrowser.Url.Contains(StringTable.Lookup( -61939305)))
 											{
 												ProfileTracker.ExcludeProfile(context.Profile.ClientProfileID);
 											}
-											((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Close();
-											((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.First());
+											BrowserAutomation.FirefoxBrowser.Close();
+											BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles.First());
 										}
 									}
 								}
@@ -831,11 +831,11 @@ internal sealed partial class AutoFollowupWorker
 		string text = string.Empty;
 		try
 		{
-			if (((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles.Count > 1)
+			if (BrowserAutomation.FirefoxBrowser.WindowHandles.Count > 1)
 			{
-				((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[1]);
-				((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Close();
-				((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).SwitchTo().Window(((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).WindowHandles[0]);
+				BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[1]);
+				BrowserAutomation.FirefoxBrowser.Close();
+				BrowserAutomation.FirefoxBrowser.SwitchTo().Window(BrowserAutomation.FirefoxBrowser.WindowHandles[0]);
 			}
 			BrowserAutomation.NavigateTo(StringTable.Lookup( -61939433), 10, true);
 			ActivityLog.WriteHeader(StringTable.Lookup( -61938552));
@@ -868,7 +868,7 @@ internal sealed partial class AutoFollowupWorker
 			headers.Add(StringTable.Lookup( -61935954), StringTable.Lookup( -61936058));
 			// The referrer is the current Firefox URL, or the Chrome URL when no Firefox driver
 			// exists.
-			text = jalnotecHttpHelper.getHtmlfromUrl(new System.Uri(StringTable.Lookup( -61936107) + filter + StringTable.Lookup( -61935843)), headers, (BrowserAutomation.FirefoxBrowser != null) ? ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url : ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).Url.ToString(), StringTable.Lookup( -61938299), StringTable.Lookup( -61947813));
+			text = jalnotecHttpHelper.getHtmlfromUrl(new System.Uri(StringTable.Lookup( -61936107) + filter + StringTable.Lookup( -61935843)), headers, (BrowserAutomation.FirefoxBrowser != null) ? BrowserAutomation.FirefoxBrowser.Url : BrowserAutomation.ChromeBrowser.Url.ToString(), StringTable.Lookup( -61938299), StringTable.Lookup( -61947813));
 			text = text.Replace(StringTable.Lookup( -61935861), StringTable.Lookup( -61935809));
 			// The response is encoded as UTF-16 bytes, which DataContractJsonSerializer detects as
 			// an encoding it reads. One fragment of the text is replaced before parsing.
@@ -994,7 +994,7 @@ internal sealed partial class AutoFollowupWorker
 									}
 									try
 									{
-										text = jalnotecHttpHelper.getHtmlfromUrl(new System.Uri(StringTable.Lookup( -61936107) + filter + StringTable.Lookup( -61936466) + num3), headers, (BrowserAutomation.FirefoxBrowser != null) ? ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url : ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).Url.ToString(), StringTable.Lookup( -61938299), StringTable.Lookup( -61947813));
+										text = jalnotecHttpHelper.getHtmlfromUrl(new System.Uri(StringTable.Lookup( -61936107) + filter + StringTable.Lookup( -61936466) + num3), headers, (BrowserAutomation.FirefoxBrowser != null) ? BrowserAutomation.FirefoxBrowser.Url : BrowserAutomation.ChromeBrowser.Url.ToString(), StringTable.Lookup( -61938299), StringTable.Lookup( -61947813));
 										text = text.Replace(StringTable.Lookup( -61935861), StringTable.Lookup( -61935809));
 										using (MemoryStream stream2 = new MemoryStream(Encoding.Unicode.GetBytes(text)))
 										{

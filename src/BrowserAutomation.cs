@@ -272,18 +272,18 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				((RemoteWebDriver)FirefoxBrowser).Navigate().GoToUrl(url);
+				FirefoxBrowser.Navigate().GoToUrl(url);
 			}
 			else
 			{
-				((RemoteWebDriver)ChromeBrowser).Navigate().GoToUrl(url);
+				ChromeBrowser.Navigate().GoToUrl(url);
 			}
 			AppController.WaitWhileRunning((double)waitSeconds);
 			if (ensureLoggedIn && url.Contains(StringTable.Lookup(-61974756)))
 			{
 				// The current-URL check reads FirefoxBrowser directly. When the URL already holds
 				// the second marker, the sign-in check is skipped.
-				if (!((RemoteWebDriver)FirefoxBrowser).Url.ToString().Contains(StringTable.Lookup(-61961813)))
+				if (!FirefoxBrowser.Url.ToString().Contains(StringTable.Lookup(-61961813)))
 				{
 					// The presence of this class is the same signed-in test TryLogin uses; finding
 					// it means there is nothing to do.
@@ -302,11 +302,11 @@ internal sealed class BrowserAutomation
 						{
 							if (FirefoxBrowser != null)
 							{
-								((RemoteWebDriver)FirefoxBrowser).Navigate().GoToUrl(url);
+								FirefoxBrowser.Navigate().GoToUrl(url);
 							}
 							else
 							{
-								((RemoteWebDriver)ChromeBrowser).Navigate().GoToUrl(url);
+								ChromeBrowser.Navigate().GoToUrl(url);
 							}
 							AppController.WaitWhileRunning((double)waitSeconds);
 						}
@@ -338,8 +338,8 @@ internal sealed class BrowserAutomation
 		JalnotecHttpHelper jalnotecHttpHelper = new JalnotecHttpHelper();
 		if (FirefoxBrowser != null)
 		{
-			ReadOnlyCollection<Cookie> allCookies = ((RemoteWebDriver)FirefoxBrowser).Manage().Cookies.AllCookies;
-			jalnotecHttpHelper.UserAgent = ((RemoteWebDriver)FirefoxBrowser).ExecuteScript(StringTable.Lookup(-61975919), new object[0]).ToString();
+			ReadOnlyCollection<Cookie> allCookies = FirefoxBrowser.Manage().Cookies.AllCookies;
+			jalnotecHttpHelper.UserAgent = FirefoxBrowser.ExecuteScript(StringTable.Lookup(-61975919), new object[0]).ToString();
 			// Only Name and Value are copied. Domain, path, expiry and secure flags of the browser
 			// cookies are left unset on the System.Net cookies.
 			jalnotecHttpHelper.gCookies = new CookieCollection();
@@ -362,8 +362,8 @@ internal sealed class BrowserAutomation
 		else if (ChromeBrowser != null)
 		{
 			// For Chrome, null entries are filtered out before copying.
-			IEnumerable<Cookie> enumerable = ((RemoteWebDriver)ChromeBrowser).Manage().Cookies.AllCookies.Where(item => item != null);
-			jalnotecHttpHelper.UserAgent = ((RemoteWebDriver)ChromeBrowser).ExecuteScript(StringTable.Lookup(-61975919), new object[0]).ToString();
+			IEnumerable<Cookie> enumerable = ChromeBrowser.Manage().Cookies.AllCookies.Where(item => item != null);
+			jalnotecHttpHelper.UserAgent = ChromeBrowser.ExecuteScript(StringTable.Lookup(-61975919), new object[0]).ToString();
 			jalnotecHttpHelper.gCookies = new CookieCollection();
 			foreach (Cookie cookie2 in enumerable)
 			{
@@ -516,11 +516,11 @@ internal sealed class BrowserAutomation
 		AppController.IsTracking = false;
 		if (FirefoxBrowser != null)
 		{
-			((RemoteWebDriver)FirefoxBrowser).Navigate().GoToUrl(StringTable.Lookup(-61940464));
+			FirefoxBrowser.Navigate().GoToUrl(StringTable.Lookup(-61940464));
 		}
 		else
 		{
-			((RemoteWebDriver)ChromeBrowser).Navigate().GoToUrl(StringTable.Lookup(-61940464));
+			ChromeBrowser.Navigate().GoToUrl(StringTable.Lookup(-61940464));
 		}
 		// A fixed 15-second wait for the page; if the page loads more slowly, the marker check
 		// below misses it.
@@ -1723,9 +1723,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return (parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementByClassName(className) : parent.FindElement(By.ClassName(className));
+				return (parent == null) ? FirefoxBrowser.FindElementByClassName(className) : parent.FindElement(By.ClassName(className));
 			}
-			return (parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementByClassName(className) : parent.FindElement(By.ClassName(className));
+			return (parent == null) ? ChromeBrowser.FindElementByClassName(className) : parent.FindElement(By.ClassName(className));
 		}
 		catch (Exception ex)
 		{
@@ -1742,9 +1742,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return (parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementById(id) : parent.FindElement(By.Id(id));
+				return (parent == null) ? FirefoxBrowser.FindElementById(id) : parent.FindElement(By.Id(id));
 			}
-			return (parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementById(id) : parent.FindElement(By.Id(id));
+			return (parent == null) ? ChromeBrowser.FindElementById(id) : parent.FindElement(By.Id(id));
 		}
 		catch (Exception ex)
 		{
@@ -1761,9 +1761,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return (parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementByTagName(tagName) : parent.FindElement(By.TagName(tagName));
+				return (parent == null) ? FirefoxBrowser.FindElementByTagName(tagName) : parent.FindElement(By.TagName(tagName));
 			}
-			return (parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementByTagName(tagName) : parent.FindElement(By.TagName(tagName));
+			return (parent == null) ? ChromeBrowser.FindElementByTagName(tagName) : parent.FindElement(By.TagName(tagName));
 		}
 		catch (Exception ex)
 		{
@@ -1780,9 +1780,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return (parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementByName(name) : parent.FindElement(By.Name(name));
+				return (parent == null) ? FirefoxBrowser.FindElementByName(name) : parent.FindElement(By.Name(name));
 			}
-			return (parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementByName(name) : parent.FindElement(By.Name(name));
+			return (parent == null) ? ChromeBrowser.FindElementByName(name) : parent.FindElement(By.Name(name));
 		}
 		catch (Exception ex)
 		{
@@ -1800,9 +1800,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return ((parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementsByClassName(className) : parent.FindElements(By.ClassName(className))).ToList<IWebElement>();
+				return ((parent == null) ? FirefoxBrowser.FindElementsByClassName(className) : parent.FindElements(By.ClassName(className))).ToList<IWebElement>();
 			}
-			return ((parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementsByClassName(className) : parent.FindElements(By.ClassName(className))).ToList<IWebElement>();
+			return ((parent == null) ? ChromeBrowser.FindElementsByClassName(className) : parent.FindElements(By.ClassName(className))).ToList<IWebElement>();
 		}
 		catch (Exception ex)
 		{
@@ -1819,9 +1819,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return ((parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementsById(id) : parent.FindElements(By.Id(id))).ToList<IWebElement>();
+				return ((parent == null) ? FirefoxBrowser.FindElementsById(id) : parent.FindElements(By.Id(id))).ToList<IWebElement>();
 			}
-			return ((parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementsById(id) : parent.FindElements(By.Id(id))).ToList<IWebElement>();
+			return ((parent == null) ? ChromeBrowser.FindElementsById(id) : parent.FindElements(By.Id(id))).ToList<IWebElement>();
 		}
 		catch (Exception ex)
 		{
@@ -1839,9 +1839,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return ((parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementsByTagName(tagName) : parent.FindElements(By.TagName(tagName))).ToList<IWebElement>();
+				return ((parent == null) ? FirefoxBrowser.FindElementsByTagName(tagName) : parent.FindElements(By.TagName(tagName))).ToList<IWebElement>();
 			}
-			return ((parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementsByTagName(tagName) : parent.FindElements(By.TagName(tagName))).ToList<IWebElement>();
+			return ((parent == null) ? ChromeBrowser.FindElementsByTagName(tagName) : parent.FindElements(By.TagName(tagName))).ToList<IWebElement>();
 		}
 		catch (Exception ex)
 		{
@@ -1858,9 +1858,9 @@ internal sealed class BrowserAutomation
 		{
 			if (FirefoxBrowser != null)
 			{
-				return ((parent == null) ? ((RemoteWebDriver)FirefoxBrowser).FindElementsByName(name) : parent.FindElements(By.Name(name))).ToList<IWebElement>();
+				return ((parent == null) ? FirefoxBrowser.FindElementsByName(name) : parent.FindElements(By.Name(name))).ToList<IWebElement>();
 			}
-			return ((parent == null) ? ((RemoteWebDriver)ChromeBrowser).FindElementsByName(name) : parent.FindElements(By.Name(name))).ToList<IWebElement>();
+			return ((parent == null) ? ChromeBrowser.FindElementsByName(name) : parent.FindElements(By.Name(name))).ToList<IWebElement>();
 		}
 		catch (Exception ex)
 		{

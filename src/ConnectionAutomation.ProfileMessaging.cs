@@ -643,7 +643,7 @@ internal sealed partial class ConnectionAutomation
                                 // remains in the pane.
                                 if (File.Exists(item.FileAbsolutePath))
                                 {
-                                    IWebElement filemsgselector = ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).FindElement(By.CssSelector(StringTable.Lookup(-61953781)));
+                                    IWebElement filemsgselector = BrowserAutomation.FirefoxBrowser.FindElement(By.CssSelector(StringTable.Lookup(-61953781)));
                                     filemsgselector.SendKeys(item.FileAbsolutePath);
                                     AppController.WaitWhileRunning(5);
                                     IWebElement btnfileupload = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61953756), conversations[0]);
@@ -733,7 +733,7 @@ internal sealed partial class ConnectionAutomation
                                     Directory.CreateDirectory(AppDirectory + StringTable.Lookup(-61950323) + m.ToString());
                                 }
                                 document.Save(AppDirectory + StringTable.Lookup(-61950323) + m.ToString() + StringTable.Lookup(-61942901) + path1);
-                                IWebElement filemsgselector = ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).FindElement(By.CssSelector(StringTable.Lookup(-61953781)));
+                                IWebElement filemsgselector = BrowserAutomation.FirefoxBrowser.FindElement(By.CssSelector(StringTable.Lookup(-61953781)));
                                 filemsgselector.SendKeys(AppDirectory + StringTable.Lookup(-61950323) + m.ToString() + StringTable.Lookup(-61942901) + path1);
                                 AppController.WaitWhileRunning(5);
                                 btnsend = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61936768), conversations[0]);

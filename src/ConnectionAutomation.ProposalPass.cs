@@ -848,11 +848,11 @@ internal sealed partial class ConnectionAutomation
                                         string script = string.Format(StringTable.Lookup(-61934465), 0, ppstat.Location.Y - 150);
                                         if (BrowserAutomation.FirefoxBrowser != null)
                                         {
-                                            ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                            BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                         }
                                         else
                                         {
-                                            ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                            BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                         }
 
                                         AppController.WaitWhileRunning(2);
@@ -1068,11 +1068,11 @@ internal sealed partial class ConnectionAutomation
                                                             script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                             if (BrowserAutomation.FirefoxBrowser != null)
                                                             {
-                                                                ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                             }
                                                             else
                                                             {
-                                                                ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                             }
 
                                                             AppController.WaitWhileRunning(2);
@@ -1226,11 +1226,11 @@ internal sealed partial class ConnectionAutomation
                                                             script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                             if (BrowserAutomation.FirefoxBrowser != null)
                                                             {
-                                                                ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                             }
                                                             else
                                                             {
-                                                                ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                             }
 
                                                             AppController.WaitWhileRunning(2);
@@ -1708,11 +1708,11 @@ internal sealed partial class ConnectionAutomation
                                                                     script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                     if (BrowserAutomation.FirefoxBrowser != null)
                                                                     {
-                                                                        ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                        BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                     }
                                                                     else
                                                                     {
-                                                                        ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                        BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                     }
 
                                                                     AppController.WaitWhileRunning(2);
@@ -1832,11 +1832,11 @@ internal sealed partial class ConnectionAutomation
                                                                 script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                 if (BrowserAutomation.FirefoxBrowser != null)
                                                                 {
-                                                                    ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                    BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                 }
                                                                 else
                                                                 {
-                                                                    ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                    BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                 }
 
                                                                 AppController.WaitWhileRunning(2);
@@ -2008,11 +2008,11 @@ internal sealed partial class ConnectionAutomation
                                                                                 script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                                 if (BrowserAutomation.FirefoxBrowser != null)
                                                                                 {
-                                                                                    ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                                    BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                                    BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                                 }
 
                                                                                 AppController.WaitWhileRunning(2);
@@ -2114,11 +2114,11 @@ internal sealed partial class ConnectionAutomation
                                                                     script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                     if (BrowserAutomation.FirefoxBrowser != null)
                                                                     {
-                                                                        ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                        BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                     }
                                                                     else
                                                                     {
-                                                                        ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                        BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                     }
 
                                                                     AppController.WaitWhileRunning(2);
@@ -2203,11 +2203,11 @@ internal sealed partial class ConnectionAutomation
                                                                                 script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                                 if (BrowserAutomation.FirefoxBrowser != null)
                                                                                 {
-                                                                                    ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                                    BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                                 }
                                                                                 else
                                                                                 {
-                                                                                    ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                                    BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                                 }
 
                                                                                 AppController.WaitWhileRunning(2);
@@ -2348,11 +2348,11 @@ internal sealed partial class ConnectionAutomation
                                                                         script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                         if (BrowserAutomation.FirefoxBrowser != null)
                                                                         {
-                                                                            ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                            BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                         }
                                                                         else
                                                                         {
-                                                                            ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                            BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                         }
 
                                                                         AppController.WaitWhileRunning(2);
@@ -2388,11 +2388,11 @@ internal sealed partial class ConnectionAutomation
                                                                             script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                             if (BrowserAutomation.FirefoxBrowser != null)
                                                                             {
-                                                                                ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                                BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                             }
                                                                             else
                                                                             {
-                                                                                ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                                BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                             }
 
                                                                             AppController.WaitWhileRunning(2);
@@ -2438,11 +2438,11 @@ internal sealed partial class ConnectionAutomation
                                                                     script = string.Format(StringTable.Lookup(-61934465), 0, btnDontIterested.Location.Y - 150);
                                                                     if (BrowserAutomation.FirefoxBrowser != null)
                                                                     {
-                                                                        ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                        BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                                     }
                                                                     else
                                                                     {
-                                                                        ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                        BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                                     }
 
                                                                     AppController.WaitWhileRunning(2);
@@ -2467,11 +2467,11 @@ internal sealed partial class ConnectionAutomation
                                                             script = string.Format(StringTable.Lookup(-61934465), 0, message_box.Location.Y - 150);
                                                             if (BrowserAutomation.FirefoxBrowser != null)
                                                             {
-                                                                ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                                BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                             }
                                                             else
                                                             {
-                                                                ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                                BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                             }
                                                         }
                                                         catch (System.Exception)
@@ -2603,11 +2603,11 @@ internal sealed partial class ConnectionAutomation
 
                                                         if (BrowserAutomation.FirefoxBrowser != null)
                                                         {
-                                                            ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(script, new object[] { });
+                                                            BrowserAutomation.FirefoxBrowser.ExecuteScript(script, new object[] { });
                                                         }
                                                         else
                                                         {
-                                                            ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(script, new object[] { });
+                                                            BrowserAutomation.ChromeBrowser.ExecuteScript(script, new object[] { });
                                                         }
 
                                                         AppController.WaitWhileRunning(2);
@@ -2627,11 +2627,11 @@ internal sealed partial class ConnectionAutomation
                                                             {
                                                                 if (BrowserAutomation.FirefoxBrowser != null)
                                                                 {
-                                                                    ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(StringTable.Lookup(-61947687), new object[] { form_text_gpt_textarea });
+                                                                    BrowserAutomation.FirefoxBrowser.ExecuteScript(StringTable.Lookup(-61947687), new object[] { form_text_gpt_textarea });
                                                                 }
                                                                 else
                                                                 {
-                                                                    ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(StringTable.Lookup(-61947687), new object[] { form_text_gpt_textarea });
+                                                                    BrowserAutomation.ChromeBrowser.ExecuteScript(StringTable.Lookup(-61947687), new object[] { form_text_gpt_textarea });
                                                                 }
 
                                                                 AppController.WaitWhileRunning(2);
@@ -2709,11 +2709,11 @@ internal sealed partial class ConnectionAutomation
 
                                                                         if (BrowserAutomation.FirefoxBrowser != null)
                                                                         {
-                                                                            ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(StringTable.Lookup(-61947687), new object[] { fee });
+                                                                            BrowserAutomation.FirefoxBrowser.ExecuteScript(StringTable.Lookup(-61947687), new object[] { fee });
                                                                         }
                                                                         else
                                                                         {
-                                                                            ((RemoteWebDriver)BrowserAutomation.ChromeBrowser).ExecuteScript(StringTable.Lookup(-61947687), new object[] { fee });
+                                                                            BrowserAutomation.ChromeBrowser.ExecuteScript(StringTable.Lookup(-61947687), new object[] { fee });
                                                                         }
 
                                                                         AppController.WaitWhileRunning(5);

@@ -126,7 +126,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -236,7 +236,7 @@ internal sealed partial class ConnectionAutomation
                         }
                         finally
                         {
-                            ((System.IDisposable)streamTemp).Dispose();
+                            streamTemp.Dispose();
                         }
                     }
                     else
@@ -283,7 +283,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -314,7 +314,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -351,7 +351,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -382,7 +382,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -416,7 +416,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -451,7 +451,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -486,7 +486,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -519,7 +519,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)
@@ -552,7 +552,7 @@ internal sealed partial class ConnectionAutomation
             }
             finally
             {
-                ((System.IDisposable)dbContext).Dispose();
+                dbContext.Dispose();
             }
         }
         catch (Exception ex)

@@ -78,7 +78,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     // The URL is the uniqueness key and is compared as exact text, so the same
                     // profile stored with a different URL form becomes a second row.
@@ -143,7 +143,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     // ToList runs the query while the context and connection are still open. A
                     // deferred query returned instead would run only after the finally had closed
@@ -191,7 +191,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     if (includeWithoutProposal)
                     {
@@ -247,7 +247,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     return dataContext.SheetProfileRecords()
                         .Where(p => p.IsUploaded == false && p.IsProcessed == true)
@@ -281,7 +281,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     return dataContext.SheetProfileRecords().OrderByDescending(p => p.ProfileID).Take(count).ToList();
                 }
@@ -315,7 +315,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     return dataContext.SheetProfileRecords().Take(200)
                         .Where(p => p.InvitationStatusID == connectedStatus)
@@ -351,7 +351,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     SheetProfileRecord record = dataContext.SheetProfileRecords().FirstOrDefault(p => p.ProfileID == profileId);
                     if (record != null)
@@ -391,7 +391,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     SheetProfileRecord record = dataContext.SheetProfileRecords().FirstOrDefault(p => p.ProfileID == profileId);
                     if (record != null)
@@ -431,7 +431,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     foreach (SheetProfileRecord record in dataContext.SheetProfileRecords().Where(p => p.ProposalID == proposalId).ToList())
                     {
@@ -472,7 +472,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     SheetProfileRecord record = dataContext.SheetProfileRecords().FirstOrDefault(p => p.ProfileID == profileId);
                     if (record != null)
@@ -516,7 +516,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     SheetProfileRecord record = dataContext.SheetProfileRecords().FirstOrDefault(p => p.ProfileID == profileId);
                     if (record != null)
@@ -556,7 +556,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     SheetProfileRecord record = dataContext.SheetProfileRecords().FirstOrDefault(p => p.ProfileID == profileId);
                     if (record != null)
@@ -596,7 +596,7 @@ internal sealed class InvitationWorker
                 {
                     AppController.Database.Open();
                 }
-                using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+                using (AppDataContext dataContext = new AppDataContext(AppController.Database))
                 {
                     SheetProfileRecord record = dataContext.SheetProfileRecords().FirstOrDefault(p => p.ProfileID == profileId);
                     if (record != null)
@@ -653,7 +653,7 @@ internal sealed class InvitationWorker
             {
                 AppController.Database.Open();
             }
-            using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+            using (AppDataContext dataContext = new AppDataContext(AppController.Database))
             {
                 // Fill is used only to execute the statement; the resulting table is discarded.
                 new SQLiteDataAdapter(StringTable.Lookup(-61936339), AppController.Database).Fill(new DataTable());
@@ -679,7 +679,7 @@ internal sealed class InvitationWorker
             {
                 AppController.Database.Open();
             }
-            using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+            using (AppDataContext dataContext = new AppDataContext(AppController.Database))
             {
                 new SQLiteDataAdapter(StringTable.Lookup(-61960826), AppController.Database).Fill(new DataTable());
                 VariableStore.UpsertVariable(StringTable.Lookup(-61960834), StringTable.Lookup(-61947190));
@@ -703,7 +703,7 @@ internal sealed class InvitationWorker
             {
                 AppController.Database.Open();
             }
-            using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+            using (AppDataContext dataContext = new AppDataContext(AppController.Database))
             {
                 new SQLiteDataAdapter(StringTable.Lookup(-61960908), AppController.Database).Fill(new DataTable());
                 VariableStore.UpsertVariable(StringTable.Lookup(-61961479), StringTable.Lookup(-61947190));
@@ -727,7 +727,7 @@ internal sealed class InvitationWorker
             {
                 AppController.Database.Open();
             }
-            using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+            using (AppDataContext dataContext = new AppDataContext(AppController.Database))
             {
                 new SQLiteDataAdapter(StringTable.Lookup(-61961547), AppController.Database).Fill(new DataTable());
                 VariableStore.UpsertVariable(StringTable.Lookup(-61961630), StringTable.Lookup(-61947190));
@@ -751,7 +751,7 @@ internal sealed class InvitationWorker
             {
                 AppController.Database.Open();
             }
-            using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+            using (AppDataContext dataContext = new AppDataContext(AppController.Database))
             {
                 new SQLiteDataAdapter(StringTable.Lookup(-61961690), AppController.Database).Fill(new DataTable());
                 VariableStore.UpsertVariable(StringTable.Lookup(-61961324), StringTable.Lookup(-61947190));
@@ -775,7 +775,7 @@ internal sealed class InvitationWorker
             {
                 AppController.Database.Open();
             }
-            using (AppDataContext dataContext = new AppDataContext((IDbConnection)AppController.Database))
+            using (AppDataContext dataContext = new AppDataContext(AppController.Database))
             {
                 new SQLiteDataAdapter(StringTable.Lookup(-61961308), AppController.Database).Fill(new DataTable());
                 VariableStore.UpsertVariable(StringTable.Lookup(-61961441), StringTable.Lookup(-61947190));
@@ -867,7 +867,7 @@ internal sealed class InvitationWorker
                     SheetsWriter.CurrentSheetInfo = SheetsWriter.ReadSheetInfo(SheetsWriter.ArchiveSheetName.Replace(StringTable.Lookup(-61946479), AccountData.GetAllAccounts()[0].UserName));
                     SheetsService sheetsService = new SheetsService(new BaseClientService.Initializer()
                     {
-                        HttpClientInitializer = (IConfigurableHttpClientInitializer)SheetsWriter.StatusCredential
+                        HttpClientInitializer = SheetsWriter.StatusCredential
                     });
                     // Reads a fixed looked-up range of the archive sheet. The rows serve both to
                     // find the column that holds profile URLs and to tell which local rows are
@@ -1019,7 +1019,7 @@ internal sealed class InvitationWorker
                             // When the landed URL contains the looked-up marker, the page is not
                             // scraped, the send step is skipped with a false result, and the row
                             // is marked Failed below.
-                            if (!((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url.ToString().Contains(StringTable.Lookup(-61961813)))
+                            if (!BrowserAutomation.FirefoxBrowser.Url.ToString().Contains(StringTable.Lookup(-61961813)))
                             {
                                 // The location is read from the top card. Its details element's
                                 // attribute is parsed as HTML with HtmlAgilityPack. The first
@@ -1081,7 +1081,7 @@ internal sealed class InvitationWorker
                             }
                             // SendInvitation receives only the display name and the proposal URL;
                             // the note text is the account setting read at the top of the cycle.
-                            bool? invitationSent = !((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url.ToString().Contains(StringTable.Lookup(-61961813)) ? SendInvitation(new Profile3()
+                            bool? invitationSent = !BrowserAutomation.FirefoxBrowser.Url.ToString().Contains(StringTable.Lookup(-61961813)) ? SendInvitation(new Profile3()
                             {
                                 ProfileID = string.Empty,
                                 Name = profile.FirstName + StringTable.Lookup(-61942334) + profile.LastName
@@ -1115,7 +1115,7 @@ internal sealed class InvitationWorker
                                     ProposalDate = profile.ProposalDate
                                 }, false, invitationSent.Value, profile.Source);
                             }
-                            else if (((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url.ToString().Contains(StringTable.Lookup(-61961813)))
+                            else if (BrowserAutomation.FirefoxBrowser.Url.ToString().Contains(StringTable.Lookup(-61961813)))
                             {
                                 // The marker URL is checked again after the attempt, and when
                                 // present the row is marked Failed at once instead of counting a
@@ -1192,7 +1192,7 @@ internal sealed class InvitationWorker
                         SheetsWriter.CurrentSheetInfo.SheetID = sourceParts[1];
                         SheetsService sourceService = new SheetsService(new BaseClientService.Initializer()
                         {
-                            HttpClientInitializer = (IConfigurableHttpClientInitializer)SheetsWriter.SpareCredential
+                            HttpClientInitializer = SheetsWriter.SpareCredential
                         });
                         // A single looked-up range is read from each source sheet.
                         List<string> ranges = new List<string>();
@@ -1254,7 +1254,7 @@ internal sealed class InvitationWorker
                     SheetsWriter.CurrentSheetInfo = SheetsWriter.ReadSheetInfo(SheetsWriter.ArchiveSheetName.Replace(StringTable.Lookup(-61946479), AccountData.GetAllAccounts()[0].UserName));
                     SheetsService statusService = new SheetsService(new BaseClientService.Initializer()
                     {
-                        HttpClientInitializer = (IConfigurableHttpClientInitializer)SheetsWriter.StatusCredential
+                        HttpClientInitializer = SheetsWriter.StatusCredential
                     });
                     SpreadsheetsResource.ValuesResource.GetRequest statusRequest = statusService.Spreadsheets.Values.Get(SheetsWriter.CurrentSheetInfo.SheetID, StringTable.Lookup(-61938095));
                     ValueRange statusRange = statusRequest.Execute();
@@ -1397,7 +1397,7 @@ internal sealed class InvitationWorker
                                     BrowserAutomation.NavigateTo(profile.ProfileURL, 10, true);
                                     // Same location scrape and location filter as in the proposal
                                     // section, with the same handling of an empty result.
-                                    if (!((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).Url.ToString().Contains(StringTable.Lookup(-61961813)))
+                                    if (!BrowserAutomation.FirefoxBrowser.Url.ToString().Contains(StringTable.Lookup(-61961813)))
                                     {
                                         IWebElement topCard = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61937354), null);
                                         BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61941032), topCard);
@@ -2054,7 +2054,7 @@ internal sealed class InvitationWorker
                     {
                         ProfileAutomation.ScrollUntilCount(webElement, num);
                         list = BrowserAutomation.FindElementsByTag(StringTable.Lookup(-61939461), webElement).ToList<IWebElement>();
-                        ((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(StringTable.Lookup(-61936977), new object[] { list[0] });
+                        BrowserAutomation.FirefoxBrowser.ExecuteScript(StringTable.Lookup(-61936977), new object[] { list[0] });
                         AppController.WaitWhileRunning(2d);
                         bool flag = true;
                         int num1 = 0;
@@ -2198,7 +2198,7 @@ internal sealed class InvitationWorker
                     {
                         SheetsService sheetsService = new SheetsService(new BaseClientService.Initializer()
                         {
-                            HttpClientInitializer = (IConfigurableHttpClientInitializer)SheetsWriter.TemplateCredential
+                            HttpClientInitializer = SheetsWriter.TemplateCredential
                         });
                         SpreadsheetsResource.ValuesResource.GetRequest spreadsheetid = sheetsService.Spreadsheets.Values.Get(SheetsWriter.CurrentSheetInfo.SheetID, StringTable.Lookup(-61938656));
                         ValueRange valueRange = spreadsheetid.Execute();

@@ -224,7 +224,7 @@ internal sealed class OutreachWorkflow
 									if (webElement.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61934504)))
 									{
 										flag5 = true;
-										((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(string.Format(StringTable.Lookup(-61934465), 0, webElement.Location.Y - 150), Array.Empty<object>());
+										BrowserAutomation.FirefoxBrowser.ExecuteScript(string.Format(StringTable.Lookup(-61934465), 0, webElement.Location.Y - 150), Array.Empty<object>());
 										AppController.WaitWhileRunning(3.0);
 										BrowserAutomation.DismissPopups();
 										webElement.Click();
@@ -250,7 +250,7 @@ internal sealed class OutreachWorkflow
 									if (webElement2.GetAttribute(StringTable.Lookup(-61938691)).Replace(StringTable.Lookup(-61934561), string.Empty).Contains(StringTable.Lookup(-61938886)))
 									{
 										flag5 = true;
-										((RemoteWebDriver)BrowserAutomation.FirefoxBrowser).ExecuteScript(string.Format(StringTable.Lookup(-61934465), 0, webElement2.Location.Y - 150), Array.Empty<object>());
+										BrowserAutomation.FirefoxBrowser.ExecuteScript(string.Format(StringTable.Lookup(-61934465), 0, webElement2.Location.Y - 150), Array.Empty<object>());
 										AppController.WaitWhileRunning(3.0);
 										BrowserAutomation.DismissPopups();
 										webElement2.Click();
