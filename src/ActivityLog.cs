@@ -58,7 +58,7 @@ internal static class ActivityLog
 	/// The panel Firefox is docked into: the embedded processing window's browser panel, or null
 	/// when no embedded window is open, which leaves the browser in its own window.
 	/// </summary>
-	public static Panel brm()
+	public static Panel GetBrowserPanel()
 	{
 		frmProcessingNewEmbed window = AppController.EmbedProcessingForm;
 		return (window != null) ? window.pnlBrowser : null;

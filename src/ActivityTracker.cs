@@ -2,7 +2,7 @@
  * Keeps the follow-up messages sent to profiles as SentMessage rows (tblSentMessages), one row per
  * profile and template. A row is recorded either for a real send, with IsUploaded false until its
  * line reaches the template log sheet and MarkUploaded is called, or for a profile that is only
- * marked as handled, with IsUploaded already true so it is never written to the sheet. fri lists
+ * marked as handled, with IsUploaded already true so it is never written to the sheet. GetMessagesNotUploaded lists
  * the rows still waiting for the sheet. Every method opens AppController.Database if it is closed,
  * works through a short-lived AppDataContext and closes the connection in its finally block.
  * Failures are logged and give 0 or an empty list.
@@ -73,7 +73,7 @@ internal sealed class ActivityTracker
     /// <summary>
     /// The rows not yet written to the template log sheet, oldest first.
     /// </summary>
-    public static List<SentMessage> fri()
+    public static List<SentMessage> GetMessagesNotUploaded()
     {
         try
         {

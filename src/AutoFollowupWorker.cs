@@ -143,10 +143,10 @@ internal sealed partial class AutoFollowupWorker
 				if (SheetsWriter.TemplateCredential != null)
 				{
 					SheetsWriter.CurrentSheetInfo = SheetsWriter.ReadSheetInfo(SheetsWriter.ErrorSheetName.Replace(StringTable.Lookup( -61946479), AccountData.GetAllAccounts()[0].UserName));
-					// Each entry returned by ActivityTracker.fri gets one log row, with a
+					// Each entry returned by ActivityTracker.GetMessagesNotUploaded gets one log row, with a
 					// one-second wait between rows. A missing profile is replaced by a Profile3
 					// that carries only the id and an empty Name.
-					List<SentMessage> list = ActivityTracker.fri();
+					List<SentMessage> list = ActivityTracker.GetMessagesNotUploaded();
 					foreach (SentMessage item in list)
 					{
 						AutoFollowUpTemplate template = TemplateRepository.FindByPersonalMessageTemplateId(item.TemplateID);

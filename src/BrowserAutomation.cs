@@ -225,7 +225,7 @@ internal sealed class BrowserAutomation
 			select runningProcess.Id).Except(enumerable).ToList<int>();
 		// Docking happens only when the host form supplies a panel. With a null panel the browser
 		// stays a separate window, but the IDs are still saved.
-		Panel panel = ActivityLog.brm();
+		Panel panel = ActivityLog.GetBrowserPanel();
 		if (panel != null)
 		{
 			foreach (int num in list2)

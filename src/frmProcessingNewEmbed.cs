@@ -1,6 +1,6 @@
 /*
  * The processing window that also hosts the browser: besides the lines of frmProcessingNew it has
- * the panel that ActivityLog.brm() hands to BrowserAutomation.StartBrowser for docking Firefox, the
+ * the panel that ActivityLog.GetBrowserPanel() hands to BrowserAutomation.StartBrowser for docking Firefox, the
  * notification box that workflows show for limits and pending items, and the Processing line (the
  * page in hand).
  */
