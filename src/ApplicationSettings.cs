@@ -71,7 +71,7 @@ public class ApplicationSettings
 		RunforHours = 24;
 		// DontStart begins as true, so a freshly built settings object is marked not to start.
 		DontStart = true;
-		BrowserType = 2;
+		BrowserType = Convert.ToInt32(global::BrowserType.OpenSameWindow);
 		Notifications = string.Empty;
 		Days = new List<string>();
 		// Seven entries are added from StringTable.Lookup, so Days starts with every entry
@@ -86,6 +86,6 @@ public class ApplicationSettings
 		APIKey = string.Empty;
 		GetProspectsLoginEmail = string.Empty;
 		GetProspectsLoginPassword = string.Empty;
-		ProfileDetailsFetchType = 1;
+		ProfileDetailsFetchType = Convert.ToInt32(ProfileDetailsFetchTypes.Linkedin);
 	}
 }
