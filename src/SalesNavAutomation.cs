@@ -56,8 +56,6 @@ internal sealed class SalesNavAutomation
         // Counts rows that had both a member id and a non-empty headline; only this count feeds
         // the per-run cap used when limitPerRun is set.
         int processedCount = 0;
-        // Set to the running total only on the stop path after the row loop.
-        int savedCount = 0;
         // Cleared by either stop condition inside the row loop, and read after the loop to decide
         // whether to move to the next page.
         bool keepGoing;
@@ -251,14 +249,9 @@ internal sealed class SalesNavAutomation
                     }
                 }
 
-                // After the loop, a stop leaves the variables as cleared above and copies the
-                // running total into savedCount. Otherwise the pager is located so the method can
-                // move to the next page.
-                if (!keepGoing || !AppController.IsRunning)
-                {
-                    savedCount = collectedCount;
-                }
-                else
+                // After the loop, a stop leaves the variables as cleared above. Otherwise the pager
+                // is located so the method can move to the next page.
+                if (keepGoing && AppController.IsRunning)
                 {
                     // The pager is looked for inside the result list first, then inside a separate
                     // host element found by id.
