@@ -467,19 +467,9 @@ internal sealed partial class ConnectionAutomation
 				dataAdapter.Fill(dt);
 				// The backfill runs only if the ALTER succeeded, because an exception from the
 				// ALTER jumps straight to the outer catch.
-				try
-				{
-					dataAdapter = new SQLiteDataAdapter(
-						"UPDATE Profile SET ClientMessage = '' WHERE ClientMessage is NULL;", KeywordRepository.Connection);
-					dataAdapter.Fill(dt);
-				}
-				catch
-				{
-					// If the first UPDATE throws, the same backfill is retried using IS NULL.
-					dataAdapter = new SQLiteDataAdapter(
-						"UPDATE Profile SET ClientMessage = '' WHERE ClientMessage is NULL;", KeywordRepository.Connection);
-					dataAdapter.Fill(dt);
-				}
+				dataAdapter = new SQLiteDataAdapter(
+					"UPDATE Profile SET ClientMessage = '' WHERE ClientMessage is NULL;", KeywordRepository.Connection);
+				dataAdapter.Fill(dt);
 			}
 		}
 		catch (Exception ex)
@@ -506,19 +496,9 @@ internal sealed partial class ConnectionAutomation
 
 				var dt = new DataTable();
 				dataAdapter.Fill(dt);
-				try
-				{
-					// If the first UPDATE throws, the catch reruns it with IS NULL.
-					dataAdapter = new SQLiteDataAdapter(
-						"UPDATE Profile SET ConsultationConnects = 0 WHERE ConsultationConnects is NULL;", KeywordRepository.Connection);
-					dataAdapter.Fill(dt);
-				}
-				catch
-				{
-					dataAdapter = new SQLiteDataAdapter(
-						"UPDATE Profile SET ConsultationConnects = 0 WHERE ConsultationConnects is NULL;", KeywordRepository.Connection);
-					dataAdapter.Fill(dt);
-				}
+				dataAdapter = new SQLiteDataAdapter(
+					"UPDATE Profile SET ConsultationConnects = 0 WHERE ConsultationConnects is NULL;", KeywordRepository.Connection);
+				dataAdapter.Fill(dt);
 			}
 		}
 		catch (Exception ex)
