@@ -61,16 +61,7 @@ public class CustomControlBox : Control
         set
         {
             _enableMaximize = value;
-            if (_enableMaximize)
-            {
-                Size = new Size(64, 22);
-            }
-
-            else
-            {
-                Size = new Size(64, 22);
-            }
-
+            Size = new Size(64, 22);
             Invalidate();
         }
     }
@@ -176,15 +167,7 @@ public class CustomControlBox : Control
         // Assigning a size equal to the current one raises no further resize, so this does not
         // recurse.
         base.OnResize(e);
-        if (_enableMaximize == true)
-        {
-            Size = new Size(64, 22);
-        }
-
-        else
-        {
-            Size = new Size(64, 22);
-        }
+        Size = new Size(64, 22);
     }
 
     // Forcing Location on ... Onload!
