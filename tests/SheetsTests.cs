@@ -31,6 +31,21 @@ public sealed class SheetsTests : IClassFixture<DataTests.Folder>, IDisposable
         dialogs.Dispose();
     }
 
+    /// <summary>The tag import, reading the spreadsheets named in profiles.txt beside the executable.</summary>
+    private static void ImportTags(string profilesText)
+    {
+        string profiles = Application.StartupPath + "/profiles.txt";
+        File.WriteAllText(profiles, profilesText);
+        try
+        {
+            TagRepository.ImportFromSheets();
+        }
+        finally
+        {
+            File.Delete(profiles);
+        }
+    }
+
     [Fact]
     public void ContactRowAppendedToASheetIsReadBackByTheTagImport()
     {
@@ -47,17 +62,7 @@ public sealed class SheetsTests : IClassFixture<DataTests.Folder>, IDisposable
         SheetsWriter.AppendContactRow(second);
 
         Assert.Equal(2, ProfileRepository.LoadProfiles().Count(p => p.IsUploaded));
-        // The import reads the spreadsheets named in profiles.txt beside the executable.
-        string profiles = Application.StartupPath + "/profiles.txt";
-        File.WriteAllText(profiles, sheetId + "\r\n");
-        try
-        {
-            TagRepository.ImportFromSheets();
-        }
-        finally
-        {
-            File.Delete(profiles);
-        }
+        ImportTags(sheetId + "\r\n");
         // Its range starts at row 2 and every row comes in; both rows leave column A, the tag's
         // name, empty, so the second contact's name is the one tag's value.
         Assert.Equal(new[] { "Second Contact" }, TagRepository.GetAllTags().Select(t => t.Value));
@@ -73,16 +78,7 @@ public sealed class SheetsTests : IClassFixture<DataTests.Folder>, IDisposable
         string sheetId = "tags" + Guid.NewGuid().ToString("N");
         // Tag names in column A and their values in column C, from row 2 on, as the import reads them.
         new SheetsService(new BaseClientService.Initializer()).Spreadsheets.Values.Append(new ValueRange { Values = new List<IList<object>> { new List<object> { "company", "", "Acme" }, new List<object> { "city", "", "Berlin" } } }, sheetId, "A2:C2").Execute();
-        string profiles = Application.StartupPath + "/profiles.txt";
-        File.WriteAllText(profiles, sheetId);
-        try
-        {
-            TagRepository.ImportFromSheets();
-        }
-        finally
-        {
-            File.Delete(profiles);
-        }
+        ImportTags(sheetId);
 
         Assert.Equal("Hello Ada from Acme in Berlin.", AppController.ReplaceTemplateTokens("ADA LOVELACE", "Hello [[FIRSTNAME]] from [[company]] in [[city]][[unknown]]."));
     }
