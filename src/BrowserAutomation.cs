@@ -630,8 +630,9 @@ internal sealed class BrowserAutomation
 					webElement8 = FindElementByClass(StringTable.Lookup(-61941140), null);
 				}
 				// Polls every 3 seconds for as long as either the ID element or the class element
-				// is present, and ends only when both are gone.
-				while (webElement8 != null)
+				// is present, and ends when both are gone or after 30 rounds.
+				int loadingRounds = 0;
+				while (webElement8 != null && loadingRounds < 30)
 				{
 					AppController.WaitWhileRunning(3.0);
 					webElement8 = FindElementById2(StringTable.Lookup(-61941184), null);
@@ -639,6 +640,7 @@ internal sealed class BrowserAutomation
 					{
 						webElement8 = FindElementByClass(StringTable.Lookup(-61941140), null);
 					}
+					loadingRounds++;
 				}
 				// The presence of this class after submission counts as failure and returns false
 				// without polling.

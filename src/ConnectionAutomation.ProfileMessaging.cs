@@ -639,7 +639,7 @@ internal sealed partial class ConnectionAutomation
                             {
                                 // Missing files are skipped. Each path is typed into the page-wide
                                 // file input found by CSS selector. The code then polls every two
-                                // seconds, with no limit, while an element of a looked-up class
+                                // seconds, at most 30 times, while an element of a looked-up class
                                 // remains in the pane.
                                 if (File.Exists(item.FileAbsolutePath))
                                 {
@@ -647,10 +647,12 @@ internal sealed partial class ConnectionAutomation
                                     filemsgselector.SendKeys(item.FileAbsolutePath);
                                     AppController.WaitWhileRunning(5);
                                     IWebElement btnfileupload = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61953756), conversations[0]);
-                                    while (btnfileupload != null)
+                                    int uploadWaits = 0;
+                                    while (btnfileupload != null && uploadWaits < 30)
                                     {
                                         AppController.WaitWhileRunning(2);
                                         btnfileupload = BrowserAutomation.FindElementByClass(StringTable.Lookup(-61953756), conversations[0]);
+                                        uploadWaits++;
                                     }
                                 }
                             }
