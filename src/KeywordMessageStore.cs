@@ -1,7 +1,8 @@
 /*
  * Stores keyword-triggered reply messages as rows through a LINQ data context built on one shared
  * SQLite connection. Each method except the listing opens that connection if it is closed, runs
- * one query or change, and closes it in finally. Any exception is caught and discarded.
+ * one query or change, and closes it in finally. A failed save or delete is passed on to the
+ * editor; any other exception is caught and discarded.
  */
 using System;
 using System.Collections.Generic;
@@ -15,7 +16,7 @@ internal sealed class KeywordMessageStore
 	public static SQLiteConnection WriteConnection = new SQLiteConnection(AppController.GetConnectionString());
 	/// <summary>
 	/// A keywordId of zero or less inserts a new row; a positive id updates the matching row, and
-	/// nothing changes if no row matches. Returns 0 on every path.
+	/// nothing changes if no row matches. Returns 0; a failed insert or update throws.
 	/// </summary>
 	public static int UpsertMessage(int keywordId, string keywords, string message)
 	{
@@ -47,8 +48,7 @@ internal sealed class KeywordMessageStore
 		}
 		catch (Exception)
 		{
-
-
+			throw;
 		}
 		finally
 		{
@@ -98,8 +98,7 @@ internal sealed class KeywordMessageStore
 		}
 		catch (Exception)
 		{
-
-
+			throw;
 		}
 		finally
 		{

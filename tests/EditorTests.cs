@@ -15,10 +15,12 @@ public sealed class EditorTests : IDisposable
 {
     private readonly string folder = Path.Combine(Path.GetTempPath(), "outreach-editors-" + Guid.NewGuid().ToString("N"));
 
+    private readonly string connectionString;
+
     public EditorTests()
     {
         Directory.CreateDirectory(this.folder);
-        string connectionString = new SQLiteConnectionStringBuilder { DataSource = Path.Combine(this.folder, "data.sqlite") }.ConnectionString;
+        connectionString = new SQLiteConnectionStringBuilder { DataSource = Path.Combine(this.folder, "data.sqlite") }.ConnectionString;
         AppController.SetConnectionString(connectionString);
         AppController.Database = new SQLiteConnection(connectionString);
         AccountData.Connection = AppController.Database;
@@ -67,6 +69,35 @@ public sealed class EditorTests : IDisposable
             Handler.Click(editor, "btnInsert_Click");
             Assert.Equal(new[] { "Keyword already exist in database.", "Please enter Keyword." }, dialogs.Seen);
             Assert.Equal("first", KeywordMessageStore.GetAllMessages().Single().Message);
+        }
+    }
+
+    /// <summary>
+    /// A save or delete the database refuses, while another connection holds its write lock, is
+    /// shown to the user and raises no completion; the stored reply stays as it was.
+    /// </summary>
+    [Fact]
+    public void KeywordSaveAndDeleteRefusedByALockedDatabaseAreReportedNotConfirmed()
+    {
+        KeywordMessageStore.UpsertMessage(0, "hello", "first");
+        MultiResponse2 row = KeywordMessageStore.FindByKeywords("hello");
+        AppController.Database = new SQLiteConnection(connectionString + ";Default Timeout=1");
+        using (var dialogs = new Dialogs("Yes"))
+        using (var holder = new SQLiteConnection(connectionString))
+        {
+            var raised = new List<int>();
+            var editor = new MultiResponse { KeywordID = row.KeywordID, Keywords = "hello", Message = "second" };
+            editor.ConfirmAddUpdateCompleted += id => raised.Add(id);
+            holder.Open();
+            new SQLiteCommand("BEGIN EXCLUSIVE", holder).ExecuteNonQuery();
+            Handler.Click(editor, "btnInsert_Click");
+            Handler.Click(editor, "btnDelete_Click");
+            new SQLiteCommand("ROLLBACK", holder).ExecuteNonQuery();
+
+            Assert.Empty(raised);
+            Assert.DoesNotContain("Keyword completed.", dialogs.Seen);
+            Assert.DoesNotContain("Keyword successfully deleted", dialogs.Seen);
+            Assert.Equal("first", KeywordMessageStore.FindByKeywords("hello").Message);
         }
     }
 
