@@ -122,10 +122,10 @@ internal sealed partial class ConnectionAutomation
 					crawledEmail2.ProfileID = profileID;
 					crawledEmail2.Name = profileName;
 					crawledEmail2.Location = profileLocation;
-					// Both branches of the conditional give an empty string, so new rows never
-					// start with null Emails or Phones.
-					crawledEmail2.Emails = (AppController.Settings.FetchProfileDetails ? string.Empty : string.Empty);
-					crawledEmail2.Phones = (AppController.Settings.FetchProfileDetails ? string.Empty : string.Empty);
+					// With profile details to be fetched, new rows start with null Emails and
+					// Phones, so GetProfilesWithoutEmails selects them; otherwise they start empty.
+					crawledEmail2.Emails = (AppController.Settings.FetchProfileDetails ? null : string.Empty);
+					crawledEmail2.Phones = (AppController.Settings.FetchProfileDetails ? null : string.Empty);
 					// Assigns false to IsConnected and then uses that value for
 					// IsMessagingProcessed, so both flags start false.
 					crawledEmail2.IsMessagingProcessed = (crawledEmail2.IsConnected = false);
@@ -213,7 +213,7 @@ internal sealed partial class ConnectionAutomation
 
 	/// <summary>
 	/// Matches only rows whose Emails is null; an empty string, as written by UpdateContactDetails
-	/// or UpsertProfile, excludes the row.
+	/// or by UpsertProfile when details are not fetched, excludes the row.
 	/// </summary>
 	public static List<Profile3> GetProfilesWithoutEmails()
 	{

@@ -154,4 +154,27 @@ public sealed class DataTests : IClassFixture<DataTests.Folder>, IDisposable
 
         Assert.Equal(new[] { second }, SearchRepository.GetSearchesByAccount(7).Select(s => s.SalesNavigatorSearchID));
     }
+
+    /// <summary>
+    /// With profile details to be fetched, a client first stored by the proposal pass waits among
+    /// the profiles without emails; with fetching off it does not.
+    /// </summary>
+    [Fact]
+    public void NewClientWaitsForItsDetailsOnlyWhenDetailsAreFetched()
+    {
+        ApplicationSettings saved = AppController.Settings;
+        try
+        {
+            AppController.Settings = new ApplicationSettings { FetchProfileDetails = true };
+            ConnectionAutomation.UpsertProfile("fetched-client", "Fetched Client", "Oslo");
+            AppController.Settings.FetchProfileDetails = false;
+            ConnectionAutomation.UpsertProfile("kept-client", "Kept Client", "Oslo");
+
+            Assert.Equal(new[] { "fetched-client" }, ConnectionAutomation.GetProfilesWithoutEmails().Select(p => p.ProfileID));
+        }
+        finally
+        {
+            AppController.Settings = saved;
+        }
+    }
 }
