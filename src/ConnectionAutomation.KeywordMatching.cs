@@ -101,15 +101,14 @@ internal sealed partial class ConnectionAutomation
     }
 
     /// <summary>
-    /// Rebuilds the name list on every call from the English names of all specific cultures,
-    /// removes duplicates, sorts them, drops three names and appends six table entries. Matching is
-    /// trimmed, case-sensitive equality only, with no containment. Specific-culture names usually
-    /// carry a region, as in "English (United States)", so a bare language name matches only if it
-    /// is among the appended entries.
+    /// Rebuilds the name list on every call from the English names of all neutral cultures, which
+    /// are bare language names such as "English", removes duplicates, sorts them, drops three names
+    /// and appends six table entries. Matching is trimmed, case-sensitive equality only, with no
+    /// containment.
     /// </summary>
     private static bool IsKnownCulture(string proposalKeyword)
     {
-        CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
+        CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.NeutralCultures);
         List<string> cultureNames = cultures.Select(culture => culture.EnglishName).Distinct().OrderBy(name => name).ToList();
 
         // Remove drops at most one occurrence, which is enough after Distinct; a name that is

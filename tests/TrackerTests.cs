@@ -104,6 +104,19 @@ public sealed class TrackerTests : IClassFixture<OwnDatabase>
     }
 
     /// <summary>
+    /// The location filter the proposal pass and the workers share: a bare language name is no
+    /// location and is refused even when listed, except the names the filter takes out of its list.
+    /// </summary>
+    [Fact]
+    public void LanguageNameIsRefusedAsALocationUnlessTakenOutOfTheList()
+    {
+        var allowed = new List<string> { "English", "Catalan" };
+
+        Assert.False(ConnectionAutomation.IsKeywordsMatching(allowed, "English"));
+        Assert.True(ConnectionAutomation.IsKeywordsMatching(allowed, "Catalan"));
+    }
+
+    /// <summary>
     /// The predicate the follow-up worker filters the sent list with, on a context built the way
     /// the worker builds it for a row.
     /// </summary>
