@@ -232,7 +232,7 @@ internal sealed partial class AutoFollowupWorker
 					Google.Apis.Sheets.v4.SpreadsheetsResource.ValuesResource.GetRequest getRequest = sheetsService.Spreadsheets.Values.Get(SheetsWriter.CurrentSheetInfo.SheetID, StringTable.Lookup( -61938656));
 					Google.Apis.Sheets.v4.Data.ValueRange valueRange = getRequest.Execute();
 					IList<IList<object>> values = valueRange.Values;
-					if (values.Count > 1)
+					if (values != null && values.Count > 1)
 					{
 						// Reading starts at index 1 so that the header row is skipped. Each later
 						// row's first cell is passed to ProfileTracker.ExcludeProfile, the same call the loop
@@ -430,8 +430,9 @@ internal sealed partial class AutoFollowupWorker
 								}
 								// Clients rejected by ConnectionAutomation.IsKeywordsMatching against the location
 								// list are logged and marked through ExcludeProfile, so later passes skip
-								// them at the check above. A five-second wait follows.
-								if (!ConnectionAutomation.IsKeywordsMatching(list6, gd2.Location))
+								// them at the check above. A five-second wait follows. A client with no
+								// stored profile or no stored location is not checked.
+								if (gd2 != null && gd2.Location != null && !ConnectionAutomation.IsKeywordsMatching(list6, gd2.Location))
 								{
 									ActivityLog.AddStatus(StringTable.Lookup( -61939189) + gd2.Name + StringTable.Lookup( -61946652) + gd2.Location);
 									ProfileTracker.ExcludeProfile(gd2.ProfileID);
@@ -555,10 +556,11 @@ internal sealed partial class AutoFollowupWorker
 								}
 								// Next the code navigates to a fixed URL prefix followed by the
 								// client profile id. The result of TryConfirmAction alone decides
-								// whether a send is attempted.
+								// whether a send is attempted. The buttons are looked up inside that
+								// page's own element of the same tag as the status element.
 								BrowserAutomation.NavigateTo(StringTable.Lookup( -61947714) + context.Profile.ClientProfileID, 10, true);
 								bool flag = BrowserAutomation.TryConfirmAction();
-								List<IWebElement> list9 = BrowserAutomation.FindElementsByTag(StringTable.Lookup( -61940747), webElement);
+								List<IWebElement> list9 = BrowserAutomation.FindElementsByTag(StringTable.Lookup( -61940747), BrowserAutomation.FindElementByTag(StringTable.Lookup( -61938744), null));
 								IWebElement webElement2 = null;
 								// The first listed element whose attribute contains the marker
 								// becomes the element passed to SendMessageToProfile. It is null
