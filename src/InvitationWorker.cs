@@ -48,10 +48,14 @@ internal sealed class InvitationWorker
     public static DateTime lastRunTime;
     /// <summary>
     /// Set when the page shows the invitation-limit marker after a send, or when today's sheet
-    /// count is already past the daily limit. No code in this class clears it, so once true every
-    /// later RunInvitationCycle call returns at once until the process restarts.
+    /// count is already past the daily limit. Once true, every later RunInvitationCycle call on
+    /// the same day returns at once; the first call on a later day clears it.
     /// </summary>
     private static bool limitReached = false;
+    /// <summary>
+    /// The day limitReached was last set.
+    /// </summary>
+    private static DateTime limitReachedDay;
     /// <summary>
     /// Usernames that skip the three-hour throttle and the non-exempt early return, and whose
     /// pending queue is narrowed to recent proposal dates. Filled on the first RunInvitationCycle
@@ -800,8 +804,12 @@ internal sealed class InvitationWorker
     {
         try
         {
-            // A limit reached in any earlier call stops the whole cycle, including the messaging
-            // branch.
+            // A limit reached in an earlier call on the same day stops the whole cycle, including
+            // the messaging branch.
+            if (limitReached && limitReachedDay != DateTime.Today)
+            {
+                limitReached = false;
+            }
             if (limitReached)
             {
                 return;
@@ -1577,8 +1585,9 @@ internal sealed class InvitationWorker
                     else
                     {
                         // Today's count is already past the limit, so the flag blocks every later
-                        // call of this method until restart.
+                        // call of this method on the same day.
                         limitReached = true;
+                        limitReachedDay = DateTime.Today;
                     }
                 }
             }
@@ -1807,7 +1816,7 @@ internal sealed class InvitationWorker
                                 element = BrowserAutomation.FindElementByTag(StringTable.Lookup(-61938744), null);
                                 // After a 10-second wait, the page element's attribute is checked
                                 // for a marker. When it is present, the limit notice is shown,
-                                // limitReached is set for the rest of the process and false is
+                                // limitReached is set for the rest of the day and false is
                                 // returned.
                                 if (element.GetAttribute(StringTable.Lookup(-61938691)).Contains(StringTable.Lookup(-61958555)))
                                 {
@@ -1815,6 +1824,7 @@ internal sealed class InvitationWorker
                                     AppController.EmbedProcessingForm.messageNotificationBox.ShowMessage(StringTable.Lookup(-61961953), MonoFlat.MonoFlat_NotificationBox.Type.Error);
                                     ActivityLog.AddStatus(StringTable.Lookup(-61934616) + profile.Name);
                                     limitReached = true;
+                                    limitReachedDay = DateTime.Today;
                                     return false;
                                 }
                                 // Otherwise the send counts as done, the profile is marked
@@ -2203,7 +2213,7 @@ internal sealed class InvitationWorker
                         SpreadsheetsResource.ValuesResource.GetRequest spreadsheetid = sheetsService.Spreadsheets.Values.Get(SheetsWriter.CurrentSheetInfo.SheetID, StringTable.Lookup(-61938656));
                         ValueRange valueRange = spreadsheetid.Execute();
                         IList<IList<object>> values = valueRange.Values;
-                        if (values.Count > 1)
+                        if (values != null && values.Count > 1)
                         {
                             for (int i = 1; i < values.Count; i++)
                             {
