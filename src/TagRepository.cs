@@ -186,7 +186,7 @@ internal sealed class TagRepository
                         var request = service.Spreadsheets.Values.Get(SheetsWriter.CurrentSheetInfo.SheetID, range);
                         var ExecuteRequest = request.Execute();
                         var data = ExecuteRequest.Values;
-                        for (var row = 0; row < data.Count; row++)
+                        for (var row = 0; data != null && row < data.Count; row++)
                         {
                             try
                             {

@@ -78,7 +78,10 @@ public sealed class SheetsTests : IClassFixture<DataTests.Folder>, IDisposable
         string sheetId = "tags" + Guid.NewGuid().ToString("N");
         // Tag names in column A and their values in column C, from row 2 on, as the import reads them.
         new SheetsService(new BaseClientService.Initializer()).Spreadsheets.Values.Append(new ValueRange { Values = new List<IList<object>> { new List<object> { "company", "", "Acme" }, new List<object> { "city", "", "Berlin" } } }, sheetId, "A2:C2").Execute();
-        ImportTags(sheetId);
+        // Listed first, a sheet with only its header row gives no rows and the import goes on.
+        string headerOnlyId = "header" + Guid.NewGuid().ToString("N");
+        new SheetsService(new BaseClientService.Initializer()).Spreadsheets.Values.Append(new ValueRange { Values = new List<IList<object>> { new List<object> { "Tag", "", "Value" } } }, headerOnlyId, "A1:C1").Execute();
+        ImportTags(headerOnlyId + "\n" + sheetId);
 
         Assert.Equal("Hello Ada from Acme in Berlin.", AppController.ReplaceTemplateTokens("ADA LOVELACE", "Hello [[FIRSTNAME]] from [[company]] in [[city]][[unknown]]."));
     }
